@@ -1,0 +1,113 @@
+-- Sample data standing in for the hospital's dictionaries, a few templates, one patient and the
+-- system parameters the module reads.
+
+insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('ZS_YZMBSFQFMZZY', 'Y', '模板搜索是否区分门诊住院');
+
+insert into BM_BMBM00 (BMBH00, BMMC00, BMXZ00, PYSM00) values (101, '内科门诊', '1', 'NKMZ');
+insert into BM_BMBM00 (BMBH00, BMMC00, BMXZ00, PYSM00) values (102, '外科门诊', '1', 'WKMZ');
+insert into BM_BMBM00 (BMBH00, BMMC00, BMXZ00, PYSM00) values (201, '西药房', '2', 'XYF');
+insert into BM_BMBM00 (BMBH00, BMMC00, BMXZ00, PYSM00) values (202, '中药房', '2', 'ZYF');
+
+insert into BM_YGBM00 (YGBH00, ZWXM00, BMBH00, SJYSCFJB) values (1001, '张明', 101, 2);
+insert into BM_YGBM00 (YGBH00, ZWXM00, BMBH00, SJYSCFJB) values (1002, '李华', 102, 1);
+
+insert into BM_FBBH00 (FBBH00, FBMC00, YPZK00) values (1, '普通', 100);
+insert into BM_FBBH00 (FBBH00, FBMC00, YPZK00) values (2, '职工', 90);
+
+insert into BM_BRXX00 (BRID00, XM0000, FBBH00, YBBRLB, YBZXLB) values (50001, '王小明', 2, '11', '01');
+insert into MZ_GHXX00 (GHXH00, BRID00, GHKSBH, YSBH00, GHRQ00) values (90001, 50001, 101, 1001, '20261214');
+
+-- Frequencies, usages, skin tests
+insert into BM_PC0000 (PCID00, PCMC00, ZQCD00, ZQCS00, ZQDW00, PYSM00, ORDER0) values (1, '每日一次', 1, 1, '日', 'MRYC', 1);
+insert into BM_PC0000 (PCID00, PCMC00, ZQCD00, ZQCS00, ZQDW00, PYSM00, ORDER0) values (2, '每日两次', 1, 2, '日', 'MRLC', 2);
+insert into BM_PC0000 (PCID00, PCMC00, ZQCD00, ZQCS00, ZQDW00, PYSM00, ORDER0) values (3, '每日三次', 1, 3, '日', 'MRSC', 3);
+insert into BM_PC0000 (PCID00, PCMC00, ZQCD00, ZQCS00, ZQDW00, PYSM00, ORDER0) values (4, '隔日一次', 2, 1, '日', 'GRYC', 4);
+
+insert into BM_YPYF00 (YFID00, YPYFMC, YFLB00, MZZYBZ, PYSM00, ORDER0) values ('01', '口服', '0', '0', 'KF', 1);
+insert into BM_YPYF00 (YFID00, YPYFMC, YFLB00, MZZYBZ, PYSM00, ORDER0) values ('02', '静脉滴注', '0', '0', 'JMDZ', 2);
+insert into BM_YPYF00 (YFID00, YPYFMC, YFLB00, MZZYBZ, PYSM00, ORDER0) values ('11', '先煎', '1', '0', 'XJ', 3);
+insert into BM_YPYF00 (YFID00, YPYFMC, YFLB00, MZZYBZ, PYSM00, ORDER0) values ('12', '后下', '1', '0', 'HX', 4);
+insert into BM_YPYF00 (YFID00, YPYFMC, YFLB00, MZZYBZ, PYSM00, ORDER0) values ('21', '水煎服', '2', '0', 'SJF', 5);
+insert into BM_YPYF00 (YFID00, YPYFMC, YFLB00, MZZYBZ, PYSM00, ORDER0) values ('22', '代煎', '2', '0', 'DJ', 6);
+
+insert into BM_PS0000 (PSID00, PSMC00) values ('1', '青霉素皮试');
+
+-- Drug master: Western (LBBH00 0), patent (1), herbal (2); doses in JLDW00, F2J000 per prescribing
+-- unit MZKFDW, M2J000 per dispensing unit MZFYDW, K2J000 per stock unit, ZJJL2J per ZJJLDW
+insert into BM_YD0000 (YPNM00, YPMC00, YPGG00, LBBH00, YPPZBH, LSJ000, PSLX00, F2J000, ZJJL2J, K2J000, M2J000, MZDJ00, DPDJ00, SJDJ00, JLDW00, MZKFDW, ZJJLDW, MZFYDW, KCDW00, ZJMZCF, CYL000, CFJB00, TZRQ00, PYSM00, WBSM00)
+    values (10001, '阿莫西林胶囊', '0.25g*24粒', '0', 'H001', 12.5, '1', 250, 1000, 6000, 6000, '1', '1', '1', 'mg', '粒', 'g', '盒', '盒', '0', 500, 1, null, 'AMXLJN', 'BASSEG');
+insert into BM_YD0000 (YPNM00, YPMC00, YPGG00, LBBH00, YPPZBH, LSJ000, PSLX00, F2J000, ZJJL2J, K2J000, M2J000, MZDJ00, DPDJ00, SJDJ00, JLDW00, MZKFDW, ZJJLDW, MZFYDW, KCDW00, ZJMZCF, CYL000, CFJB00, TZRQ00, PYSM00, WBSM00)
+    values (10002, '布洛芬缓释胶囊', '0.3g*20粒', '0', 'H002', 18, null, 300, 1000, 6000, 6000, '1', '1', '1', 'mg', '粒', 'g', '盒', '盒', '0', 300, 1, null, 'BLFHSJN', 'DIAXTEY');
+insert into BM_YD0000 (YPNM00, YPMC00, YPGG00, LBBH00, YPPZBH, LSJ000, PSLX00, F2J000, ZJJL2J, K2J000, M2J000, MZDJ00, DPDJ00, SJDJ00, JLDW00, MZKFDW, ZJJLDW, MZFYDW, KCDW00, ZJMZCF, CYL000, CFJB00, TZRQ00, PYSM00, WBSM00)
+    values (10003, '感冒清热颗粒', '12g*10袋', '1', 'Z001', 15, null, 12, 1, 120, 120, '1', '1', '1', 'g', '袋', 'g', '盒', '盒', '0', 12, 1, null, 'GMQRKL', 'DJIRJO');
+insert into BM_YD0000 (YPNM00, YPMC00, YPGG00, LBBH00, YPPZBH, LSJ000, PSLX00, F2J000, ZJJL2J, K2J000, M2J000, MZDJ00, DPDJ00, SJDJ00, JLDW00, MZKFDW, ZJJLDW, MZFYDW, KCDW00, ZJMZCF, CYL000, CFJB00, TZRQ00, PYSM00, WBSM00)
+    values (10004, '复方甘草片', '100片', '0', 'H004', 6, null, 1, 1, 100, 100, '1', '1', '1', '片', '片', '片', '瓶', '瓶', '0', 2, 1, '20250101', 'FFGCP', 'TYAAT');
+insert into BM_YD0000 (YPNM00, YPMC00, YPGG00, LBBH00, YPPZBH, LSJ000, PSLX00, F2J000, ZJJL2J, K2J000, M2J000, MZDJ00, DPDJ00, SJDJ00, JLDW00, MZKFDW, ZJJLDW, MZFYDW, KCDW00, ZJMZCF, CYL000, CFJB00, TZRQ00, PYSM00, WBSM00)
+    values (10005, '头孢克肟胶囊', '0.1g*6粒', '0', 'H005', 28, null, 100, 1000, 600, 600, '1', '1', '1', 'mg', '粒', 'g', '盒', '盒', '0', 100, 2, null, 'TBKWJN', 'UBDEEY');
+insert into BM_YD0000 (YPNM00, YPMC00, YPGG00, LBBH00, YPPZBH, LSJ000, PSLX00, F2J000, ZJJL2J, K2J000, M2J000, MZDJ00, DPDJ00, SJDJ00, JLDW00, MZKFDW, ZJJLDW, MZFYDW, KCDW00, ZJMZCF, CYL000, CFJB00, TZRQ00, PYSM00, WBSM00)
+    values (10006, '头孢克肟分散片', '0.1g*6片', '0', 'H005', 30, null, 100, 1000, 600, 600, '1', '1', '1', 'mg', '片', 'g', '盒', '盒', '0', 100, 2, null, 'TBKWFSP', 'UBDEWAT');
+insert into BM_YD0000 (YPNM00, YPMC00, YPGG00, LBBH00, YPPZBH, LSJ000, PSLX00, F2J000, ZJJL2J, K2J000, M2J000, MZDJ00, DPDJ00, SJDJ00, JLDW00, MZKFDW, ZJJLDW, MZFYDW, KCDW00, ZJMZCF, CYL000, CFJB00, TZRQ00, PYSM00, WBSM00)
+    values (20001, '金银花', '饮片', '2', 'Y001', 0.12, null, 1, 1, 1, 1, '1', '1', '1', 'g', 'g', 'g', 'g', 'g', '0', 10, 1, null, 'JYH', 'QQA');
+insert into BM_YD0000 (YPNM00, YPMC00, YPGG00, LBBH00, YPPZBH, LSJ000, PSLX00, F2J000, ZJJL2J, K2J000, M2J000, MZDJ00, DPDJ00, SJDJ00, JLDW00, MZKFDW, ZJJLDW, MZFYDW, KCDW00, ZJMZCF, CYL000, CFJB00, TZRQ00, PYSM00, WBSM00)
+    values (20002, '连翘', '饮片', '2', 'Y002', 0.08, null, 1, 1, 1, 1, '1', '1', '1', 'g', 'g', 'g', 'g', 'g', '0', 10, 1, null, 'LQ', 'LA');
+insert into BM_YD0000 (YPNM00, YPMC00, YPGG00, LBBH00, YPPZBH, LSJ000, PSLX00, F2J000, ZJJL2J, K2J000, M2J000, MZDJ00, DPDJ00, SJDJ00, JLDW00, MZKFDW, ZJJLDW, MZFYDW, KCDW00, ZJMZCF, CYL000, CFJB00, TZRQ00, PYSM00, WBSM00)
+    values (20003, '甘草', '饮片', '2', 'Y003', 0.05, null, 1, 1, 1, 1, '1', '1', '1', 'g', 'g', 'g', 'g', 'g', '0', 6, 1, null, 'GC', 'AA');
+
+-- Stock and pharmacy prices: 西药房 201 (头孢克肟胶囊 out of stock, its substitute in stock), 中药房 202
+insert into YF_YPKCXX (YPNM00, YFBMBH, YKKCSL, FYDJ00) values (10001, 201, 120, 13.8);
+insert into YF_YPKCXX (YPNM00, YFBMBH, YKKCSL, FYDJ00) values (10002, 201, 50, null);
+insert into YF_YPKCXX (YPNM00, YFBMBH, YKKCSL, FYDJ00) values (10003, 201, 30.5, null);
+insert into YF_YPKCXX (YPNM00, YFBMBH, YKKCSL, FYDJ00) values (10005, 201, 0, null);
+insert into YF_YPKCXX (YPNM00, YFBMBH, YKKCSL, FYDJ00) values (10006, 201, 40, null);
+insert into YF_YPKCXX (YPNM00, YFBMBH, YKKCSL, FYDJ00) values (20001, 202, 1000, null);
+insert into YF_YPKCXX (YPNM00, YFBMBH, YKKCSL, FYDJ00) values (20002, 202, 800, null);
+insert into YF_YPKCXX (YPNM00, YFBMBH, YKKCSL, FYDJ00) values (20003, 202, 500, null);
+
+insert into BM_YBYPDZ (YPNM00, YBZXLB, YBLB00, YBLBMC, ZFBL00) values (10001, '01', '1', '甲类', 0);
+insert into BM_YBYPDZ (YPNM00, YBZXLB, YBLB00, YBLBMC, ZFBL00) values (10003, '01', '2', '乙类', 10);
+insert into BM_YBYPDZ (YPNM00, YBZXLB, YBLB00, YBLBMC, ZFBL00) values (10003, '02', '2', '乙类', 20);
+
+-- Treatment items and charge items
+insert into BM_ZLZD00 (ZLXMID, ZLXMBH, ZLXMJC, DW0000, DJ0000, LBBH00, JCMLID, SFTCXM, TZRQ00, PYSM00, WBSM00) values (301, 'JY001', '血常规', '次', 20, 2, null, '0', null, 'XCG', 'TIF');
+insert into BM_ZLZD00 (ZLXMID, ZLXMBH, ZLXMJC, DW0000, DJ0000, LBBH00, JCMLID, SFTCXM, TZRQ00, PYSM00, WBSM00) values (302, 'JC001', '胸部正位片', '次', 60, 1, 1, '0', null, 'XBZWP', 'EUGWT');
+insert into BM_ZLZD00 (ZLXMID, ZLXMBH, ZLXMJC, DW0000, DJ0000, LBBH00, JCMLID, SFTCXM, TZRQ00, PYSM00, WBSM00) values (303, 'ZL001', '换药', '次', 15, 3, null, '0', null, 'HY', 'RA');
+insert into BM_ZLZD00 (ZLXMID, ZLXMBH, ZLXMJC, DW0000, DJ0000, LBBH00, JCMLID, SFTCXM, TZRQ00, PYSM00, WBSM00) values (304, 'JY002', '尿常规', '次', 10, 2, null, '0', '20250601', 'NCG', 'NIF');
+insert into BM_YYSFXM (SFXMID, XMMC00, DW0000, SFJE00, JSXM00, PYSM00) values (401, '一次性换药包', '个', 8, '2', 'YCXHYB');
+
+-- Template categories (MBLBBH two characters a level; MBGS00 0 personal, 1 department, 2 hospital)
+insert into XT_YZMBLB (MBLBID, MBLBBH, MBLBMC, MBGS00, SYMBYS, SYMBKS, MBFL00, MZZYBZ, SFTCMB, PLXH00, CJRQ00, CJSJ00, CZY000) values (1, '01', '我的常用', '0', 1001, 0, null, '0', '0', 1, '20261201', '08:00:00', 1001);
+insert into XT_YZMBLB (MBLBID, MBLBBH, MBLBMC, MBGS00, SYMBYS, SYMBKS, MBFL00, MZZYBZ, SFTCMB, PLXH00, CJRQ00, CJSJ00, CZY000) values (2, '0101', '感冒', '0', 1001, 0, null, '0', '0', 1, '20261201', '08:00:00', 1001);
+insert into XT_YZMBLB (MBLBID, MBLBBH, MBLBMC, MBGS00, SYMBYS, SYMBKS, MBFL00, MZZYBZ, SFTCMB, PLXH00, CJRQ00, CJSJ00, CZY000) values (3, '02', '内科', '1', 0, 101, null, '0', '0', 1, '20261201', '08:00:00', 1001);
+insert into XT_YZMBLB (MBLBID, MBLBBH, MBLBMC, MBGS00, SYMBYS, SYMBKS, MBFL00, MZZYBZ, SFTCMB, PLXH00, CJRQ00, CJSJ00, CZY000) values (4, '0201', '呼吸道感染', '1', 0, 101, null, '0', '0', 1, '20261201', '08:00:00', 1001);
+insert into XT_YZMBLB (MBLBID, MBLBBH, MBLBMC, MBGS00, SYMBYS, SYMBKS, MBFL00, MZZYBZ, SFTCMB, PLXH00, CJRQ00, CJSJ00, CZY000) values (5, '03', '全院通用', '2', 0, 0, null, '0', '0', 1, '20261201', '08:00:00', 1001);
+insert into XT_YZMBLB (MBLBID, MBLBBH, MBLBMC, MBGS00, SYMBYS, SYMBKS, MBFL00, MZZYBZ, SFTCMB, PLXH00, CJRQ00, CJSJ00, CZY000) values (6, '0301', '常规检查', '2', 0, 0, null, '0', '0', 1, '20261201', '08:00:00', 1001);
+insert into XT_YZMBLB (MBLBID, MBLBBH, MBLBMC, MBGS00, SYMBYS, SYMBKS, MBFL00, MZZYBZ, SFTCMB, PLXH00, CJRQ00, CJSJ00, CZY000) values (7, '04', '外科', '1', 0, 102, null, '0', '0', 1, '20261201', '08:00:00', 1002);
+
+-- Templates (MBNRBZ: Western, treatment, herbal flags)
+insert into XT_YZMB00 (MBID00, MBLBID, MBMC00, PYSM00, WBSM00, YXBZ00, BZ0000, CZY000, ZYZJYF, MBNRBZ, CJRQ00, CJSJ00, MZZYBZ, PLXH00) values (1, 2, '感冒西药', 'GMXY', 'DJSA', '1', '普通感冒', 1001, null, '100', '20261201', '08:10:00', '0', 1);
+insert into XT_YZMB00 (MBID00, MBLBID, MBMC00, PYSM00, WBSM00, YXBZ00, BZ0000, CZY000, ZYZJYF, MBNRBZ, CJRQ00, CJSJ00, MZZYBZ, PLXH00) values (2, 4, '上呼吸道感染', 'SHXDGR', 'HKEUDW', '1', '上感', 1001, null, '110', '20261201', '08:20:00', '0', 1);
+insert into XT_YZMB00 (MBID00, MBLBID, MBMC00, PYSM00, WBSM00, YXBZ00, BZ0000, CZY000, ZYZJYF, MBNRBZ, CJRQ00, CJSJ00, MZZYBZ, PLXH00) values (3, 4, '银翘散', 'YQS', 'QAA', '1', '风热感冒', 1001, '21', '001', '20261201', '08:30:00', '0', 2);
+insert into XT_YZMB00 (MBID00, MBLBID, MBMC00, PYSM00, WBSM00, YXBZ00, BZ0000, CZY000, ZYZJYF, MBNRBZ, CJRQ00, CJSJ00, MZZYBZ, PLXH00) values (4, 4, '停用的感冒方', 'TYDGMF', 'WEFDJY', '0', null, 1001, null, '100', '20261201', '08:40:00', '0', 3);
+insert into XT_YZMB00 (MBID00, MBLBID, MBMC00, PYSM00, WBSM00, YXBZ00, BZ0000, CZY000, ZYZJYF, MBNRBZ, CJRQ00, CJSJ00, MZZYBZ, PLXH00) values (5, 6, '血常规检查', 'XCGJC', 'TIFSS', '1', '常规', 1001, null, '010', '20261201', '08:50:00', '0', 1);
+insert into XT_YZMB00 (MBID00, MBLBID, MBMC00, PYSM00, WBSM00, YXBZ00, BZ0000, CZY000, ZYZJYF, MBNRBZ, CJRQ00, CJSJ00, MZZYBZ, PLXH00) values (6, 5, '住院感冒处理', 'ZYGMCL', 'WBDJTG', '1', '住院用', 1001, null, '100', '20261201', '09:00:00', '1', 1);
+insert into XT_YZMB00 (MBID00, MBLBID, MBMC00, PYSM00, WBSM00, YXBZ00, BZ0000, CZY000, ZYZJYF, MBNRBZ, CJRQ00, CJSJ00, MZZYBZ, PLXH00) values (7, 7, '外科换药', 'WKHY', 'QTRA', '1', '伤口换药', 1002, null, '110', '20261201', '09:10:00', '0', 1);
+
+insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (1, 1, 1, 10001, '阿莫西林胶囊', '0', '1', 1, 0, 500, '01', 3, 3, '日', 1, '盒', '饭后', null, null, '0');
+insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (2, 1, 2, 10002, '布洛芬缓释胶囊', '0', '1', 1, 1, 300, '01', 3, 3, '日', 1, '盒', null, null, null, '0');
+insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (3, 2, 1, 10001, '阿莫西林胶囊', null, '0', null, 0, 500, '01', 3, 5, '日', 2, '盒', null, null, null, '1');
+insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (4, 2, 2, 10003, '感冒清热颗粒', '0', '0', null, 0, 12, '01', 2, 3, '日', 1, '盒', '开水冲服', null, null, '1');
+insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (5, 2, 3, 10004, '复方甘草片', '0', '0', null, 0, 2, '01', 3, 3, '日', 1, '瓶', null, null, null, '0');
+insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (6, 2, 4, 10005, '头孢克肟胶囊', '0', '0', null, 0, 100, '01', 2, 3, '日', 1, '盒', null, null, null, '0');
+insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (7, 3, 1, 20001, '金银花', '1', null, null, 0, 15, null, null, null, null, 15, 'g', null, '后下', 7, '0');
+insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (8, 3, 2, 20002, '连翘', '1', null, null, 0, 15, '11', null, null, null, 15, 'g', null, '先煎', 7, '0');
+insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (9, 3, 3, 20003, '甘草', '1', null, null, 0, 6, null, null, null, null, 6, 'g', '少放', null, 7, '0');
+insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (10, 6, 1, 10001, '阿莫西林胶囊', '0', '0', null, 0, 500, '01', 3, 3, '日', 1, '盒', null, null, null, '0');
+insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (11, 7, 1, 10002, '布洛芬缓释胶囊', '0', '0', null, 0, 300, '01', 2, 3, '日', 1, '盒', '痛时服', null, null, '0');
+insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (12, 4, 1, 10002, '布洛芬缓释胶囊', '0', '0', null, 0, 300, '01', 2, 3, '日', 1, '盒', null, null, null, '0');
+update XT_YPMBMX set YFID00 = '12' where MXID00 = 7;
+
+insert into XT_ZLMBMX (MXID00, MBID00, PLXH00, XSXH00, ZLXMID, ZLXMJC, CLBZ00, PCID00, PCMC00, MCSL00, DW0000, TS0000, TSDW00, BZ0000, BBID00, BB0000, ZLSFBZ, XMZK00, XMJM00, XMJE00) values (1, 2, 1, 0, 301, '血常规', '1', null, null, 1, '次', null, null, null, null, null, '0', 100, 0, 20);
+insert into XT_ZLMBMX (MXID00, MBID00, PLXH00, XSXH00, ZLXMID, ZLXMJC, CLBZ00, PCID00, PCMC00, MCSL00, DW0000, TS0000, TSDW00, BZ0000, BBID00, BB0000, ZLSFBZ, XMZK00, XMJM00, XMJE00) values (2, 5, 1, 0, 301, '血常规', '1', null, null, 1, '次', null, null, '空腹', null, null, '0', 100, 0, 20);
+insert into XT_ZLMBMX (MXID00, MBID00, PLXH00, XSXH00, ZLXMID, ZLXMJC, CLBZ00, PCID00, PCMC00, MCSL00, DW0000, TS0000, TSDW00, BZ0000, BBID00, BB0000, ZLSFBZ, XMZK00, XMJM00, XMJE00) values (3, 5, 2, 0, 302, '胸部正位片', '1', null, null, 1, '次', null, null, null, null, null, '0', 100, 0, 60);
+insert into XT_ZLMBMX (MXID00, MBID00, PLXH00, XSXH00, ZLXMID, ZLXMJC, CLBZ00, PCID00, PCMC00, MCSL00, DW0000, TS0000, TSDW00, BZ0000, BBID00, BB0000, ZLSFBZ, XMZK00, XMJM00, XMJE00) values (4, 5, 3, 0, 304, '尿常规', '1', null, null, 1, '次', null, null, null, null, null, '0', 100, 0, 10);
+insert into XT_ZLMBMX (MXID00, MBID00, PLXH00, XSXH00, ZLXMID, ZLXMJC, CLBZ00, PCID00, PCMC00, MCSL00, DW0000, TS0000, TSDW00, BZ0000, BBID00, BB0000, ZLSFBZ, XMZK00, XMJM00, XMJE00) values (5, 7, 1, 0, 303, '换药', '1', 1, '每日一次', 1, '次', 3, '日', null, null, null, '0', 100, 0, 15);
