@@ -25,11 +25,11 @@ namespace PrescriptionTemplateManager.Tests
         public void CategoryChildrenFollowParentAndScope()
         {
             ArrayList top = handler.GetCategoryList(0, 101, "", null);
-            Assert.Equal(new[] { "内科" }, top.Cast<Xt_yzmblbDTO>().Select(c => c.Mblbmc));
-            ArrayList children = handler.GetCategoryList(0, 101, "02", null);
-            Assert.Equal(new[] { "0201" }, children.Cast<Xt_yzmblbDTO>().Select(c => c.Mblbbh));
-            Assert.Equal(new[] { "我的常用" }, handler.GetCategoryList(1001, 0, "", null).Cast<Xt_yzmblbDTO>().Select(c => c.Mblbmc));
-            Assert.Empty(handler.GetCategoryList(0, 101, "0201", null));
+            Assert.Equal(new[] { "内科模板" }, top.Cast<Xt_yzmblbDTO>().Select(c => c.Mblbmc));
+            ArrayList children = handler.GetCategoryList(0, 101, "01", null);
+            Assert.Equal(new[] { "0102" }, children.Cast<Xt_yzmblbDTO>().Select(c => c.Mblbbh));
+            Assert.Equal(new[] { "我的模板" }, handler.GetCategoryList(1001, 0, "", null).Cast<Xt_yzmblbDTO>().Select(c => c.Mblbmc));
+            Assert.Empty(handler.GetCategoryList(0, 101, "0102", null));
         }
 
         [Fact]
