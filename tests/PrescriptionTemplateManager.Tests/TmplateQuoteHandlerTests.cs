@@ -99,7 +99,7 @@ namespace PrescriptionTemplateManager.Tests
             Vw_xt_ypmbmxExtDTO selfPaying = (Vw_xt_ypmbmxExtDTO)handler.GetVw_xt_ypmbmxExtDTOList(new ArrayList { 3 }, 201)[0];
             Assert.Equal(13.8, selfPaying.Lsdj00, 2);
             Assert.Null(selfPaying.Yblb00);
-            Assert.Empty(handler.GetVw_xt_ypmbmxExtDTOList(new ArrayList { 3 }, 999).Cast<Vw_xt_ypmbmxExtDTO>().Where(l => l.Ykkcsl != null));
+            Assert.Null(((Vw_xt_ypmbmxExtDTO)handler.GetVw_xt_ypmbmxExtDTOList(new ArrayList { 3 }, 999)[0]).Ykkcsl);
         }
 
         [Fact]

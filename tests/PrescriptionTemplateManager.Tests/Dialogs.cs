@@ -1,0 +1,59 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Com.Obvivio.PubSystem.Common.Exceptions;
+
+namespace PrescriptionTemplateManager.Tests
+{
+    /// <summary>
+    /// Answers the modal message boxes a test brings up (MessageBox and MessageBoxX) and keeps
+    /// their texts.
+    /// </summary>
+    public sealed class Dialogs : IDisposable
+    {
+        private readonly Timer timer = new Timer { Interval = 50 };
+        private readonly HashSet<Form> seen = new HashSet<Form>();
+
+        public Dialogs()
+        {
+            Answer = DialogResult.Yes;
+            timer.Tick += delegate { Close(); };
+            timer.Start();
+        }
+
+        /// <summary>
+        /// The button pressed in each box (Yes or No; OK boxes take OK).
+        /// </summary>
+        public DialogResult Answer { get; set; }
+
+        public List<string> Texts { get; } = new List<string>();
+
+        private void Close()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !seen.Contains(f)).ToList())
+            {
+                seen.Add(form);
+                MessageBoxX box = form as MessageBoxX;
+                if (box != null)
+                {
+                    Texts.Add(box.Message);
+                    form.DialogResult = DialogResult.OK;
+                    continue;
+                }
+                string text = form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(form))
+                    .FirstOrDefault(s => !string.IsNullOrEmpty(s) && s != form.Text);
+                Texts.Add(text ?? form.Text);
+                bool yesNo = form.Controls.OfType<Button>().Any(b => b.DialogResult == DialogResult.Yes);
+                form.DialogResult = yesNo ? Answer : DialogResult.OK;
+            }
+        }
+
+        public void Dispose()
+        {
+            timer.Dispose();
+        }
+    }
+}
