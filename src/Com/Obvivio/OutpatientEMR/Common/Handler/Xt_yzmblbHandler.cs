@@ -1,0 +1,162 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data.OracleClient;
+using System.Globalization;
+using Com.Obvivio.PubSystem.Common.Base;
+using Com.Obvivio.PubSystem.Common.Data;
+using Com.Obvivio.PubSystem.Common.Exceptions;
+using com.obvivio.his.model.emr.dto;
+
+namespace Com.Obvivio.OutpatientEMR.Common.Handler
+{
+    /// <summary>
+    /// Template categories (XT_YZMBLB). A category's number MBLBBH takes two characters a level
+    /// ("01", "0101") and is unique over the table; its scope is MBGS00 "0" personal (SYMBYS),
+    /// "1" department (SYMBKS) or "2" hospital-wide.
+    /// </summary>
+    public static class Xt_yzmblbHandler
+    {
+        private static readonly string[] Columns =
+        {
+            "MBLBID", "MBLBBH", "MBLBMC", "MBGS00", "SYMBYS", "SYMBKS", "MBFL00", "MZZYBZ", "SFTCMB",
+            "TCXMID", "ZKL000", "TCJE00", "PLXH00", "CJRQ00", "CJSJ00", "CZY000"
+        };
+
+        /// <summary>
+        /// Every category of the scope whose number starts with mblbbh ("" for all), in tree
+        /// order (UCImportTemplate's category lists).
+        /// </summary>
+        public static List<Xt_yzmblbDTO> GetAllCategoryList(string mblbbh, string mbgs00, int symbys, int symbks, int? czy000)
+        {
+            List<OracleParameter> parms = new List<OracleParameter>();
+            string prefix = mblbbh ?? "";
+            string sql = "select * from XT_YZMBLB where MBLBBH like :prefix and length(MBLBBH) > :len and "
+                + ScopeCondition(mbgs00, symbys, symbks, czy000, parms) + " order by MBLBBH";
+            parms.Add(new OracleParameter(":prefix", prefix + "%"));
+            parms.Add(new OracleParameter(":len", prefix.Length));
+            List<Xt_yzmblbDTO> list = new List<Xt_yzmblbDTO>();
+            foreach (Xt_yzmblbDTO dto in DataSetUtil.DataSetToList<Xt_yzmblbDTO>(OracleDataAccess.ExecuteDataSet(sql, parms.ToArray())))
+            {
+                list.Add(dto);
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// Adds a category under the parent numbered dto.Mblbbh ("" for the top level): its number is
+        /// the parent's followed by the next free two digits, its id comes from SEQ_XT_YZMBLB and it
+        /// goes last among its siblings unless Plxh00 is set. Returns the DTO with Mblbid and the new
+        /// Mblbbh.
+        /// </summary>
+        public static Xt_yzmblbDTO AddCategory(Xt_yzmblbDTO dto)
+        {
+            dto.Mblbbh = NextCode(dto.Mblbbh ?? "");
+            if (dto.Plxh00 == null)
+            {
+                object max = OracleDataAccess.ExecuteScalar("select max(PLXH00) from XT_YZMBLB where MBLBBH like :prefix and length(MBLBBH) = :len",
+                    new OracleParameter(":prefix", dto.Mblbbh.Substring(0, dto.Mblbbh.Length - 2) + "%"),
+                    new OracleParameter(":len", dto.Mblbbh.Length));
+                dto.Plxh00 = (max == null ? 1 : Convert.ToInt32(max, CultureInfo.InvariantCulture) + 1).ToString(CultureInfo.InvariantCulture);
+            }
+            dto.Mblbid = DtoSql.NextId("SEQ_XT_YZMBLB");
+            DtoSql.Insert("XT_YZMBLB", dto, Columns);
+            return dto;
+        }
+
+        /// <summary>
+        /// Copies the templates of the source category, with their drug and treatment lines, into
+        /// the target category under new ids, after the target's own templates.
+        /// </summary>
+        public static void ImportCategory(int? srcMblbid, int? desMblbid)
+        {
+            if (!srcMblbid.HasValue || !desMblbid.HasValue)
+            {
+                throw new ServiceException("请选择源分类和目标分类", "ImportCategory: srcMblbid=" + srcMblbid + ", desMblbid=" + desMblbid);
+            }
+            object max = OracleDataAccess.ExecuteScalar("select max(PLXH00) from XT_YZMB00 where MBLBID = :mblbid",
+                new OracleParameter(":mblbid", desMblbid));
+            int plxh00 = max == null ? 0 : Convert.ToInt32(max, CultureInfo.InvariantCulture);
+            ArrayList templates = DataSetUtil.DataSetToList<Xt_yzmb00DTO>(OracleDataAccess.ExecuteDataSet(
+                "select MBID00 from XT_YZMB00 where MBLBID = :mblbid order by PLXH00, MBID00", new OracleParameter(":mblbid", srcMblbid)));
+            foreach (Xt_yzmb00DTO template in templates)
+            {
+                int mbid00 = DtoSql.NextId("SEQ_XT_YZMB00");
+                OracleParameter[] parms =
+                {
+                    new OracleParameter(":newid", mbid00), new OracleParameter(":oldid", template.Mbid00),
+                    new OracleParameter(":mblbid", desMblbid), new OracleParameter(":plxh00", ++plxh00)
+                };
+                OracleDataAccess.ExecuteNoneQuery("insert into XT_YZMB00 (MBID00, MBLBID, MBMC00, PYSM00, WBSM00, YXBZ00, BZ0000, CZY000,"
+                    + " ZYZJYF, MBNRBZ, XDFKC0, DJFS00, DJFSMC, CJRQ00, CJSJ00, MZZYBZ, PLXH00, GLBZBH, GLBZMC)"
+                    + " select :newid, :mblbid, MBMC00, PYSM00, WBSM00, YXBZ00, BZ0000, CZY000, ZYZJYF, MBNRBZ, XDFKC0, DJFS00, DJFSMC,"
+                    + " CJRQ00, CJSJ00, MZZYBZ, :plxh00, GLBZBH, GLBZMC from XT_YZMB00 where MBID00 = :oldid", parms);
+                OracleDataAccess.ExecuteNoneQuery("insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00,"
+                    + " ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0, ZFFSBZ)"
+                    + " select SEQ_XT_YPMBMX.nextval, :newid, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00,"
+                    + " PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0, ZFFSBZ from XT_YPMBMX where MBID00 = :oldid"
+                    + " order by PLXH00, MXID00", parms);
+                OracleDataAccess.ExecuteNoneQuery("insert into XT_ZLMBMX (MXID00, MBID00, PLXH00, XSXH00, ZLXMID, ZLXMJC, CLBZ00, PCID00,"
+                    + " PCMC00, MCSL00, DW0000, TS0000, TSDW00, BZ0000, BBID00, BB0000, ZLSFBZ, SFXMID, SFXMMC, YZLB00, XMZK00, XMJM00,"
+                    + " XMJE00, ZFFSBZ, BWMC00)"
+                    + " select SEQ_XT_ZLMBMX.nextval, :newid, PLXH00, XSXH00, ZLXMID, ZLXMJC, CLBZ00, PCID00, PCMC00, MCSL00, DW0000,"
+                    + " TS0000, TSDW00, BZ0000, BBID00, BB0000, ZLSFBZ, SFXMID, SFXMMC, YZLB00, XMZK00, XMJM00, XMJE00, ZFFSBZ, BWMC00"
+                    + " from XT_ZLMBMX where MBID00 = :oldid order by PLXH00, MXID00", parms);
+            }
+        }
+
+        /// <summary>
+        /// The number of a new child of the parent: the parent's number followed by two digits, one
+        /// more than the highest child number in use, or the lowest free one after "99".
+        /// </summary>
+        private static string NextCode(string parent)
+        {
+            System.Data.DataSet ds = OracleDataAccess.ExecuteDataSet("select MBLBBH from XT_YZMBLB where MBLBBH like :prefix and length(MBLBBH) = :len",
+                new OracleParameter(":prefix", parent + "%"), new OracleParameter(":len", parent.Length + 2));
+            HashSet<int> used = new HashSet<int>();
+            int max = 0;
+            foreach (System.Data.DataRow row in ds.Tables[0].Rows)
+            {
+                int n;
+                if (int.TryParse(Convert.ToString(row[0], CultureInfo.InvariantCulture).Substring(parent.Length), NumberStyles.None, CultureInfo.InvariantCulture, out n))
+                {
+                    used.Add(n);
+                    max = Math.Max(max, n);
+                }
+            }
+            int next = max + 1;
+            if (next > 99)
+            {
+                next = 1;
+                while (next <= 99 && used.Contains(next))
+                {
+                    next++;
+                }
+            }
+            if (next > 99)
+            {
+                throw new ServiceException("该分类下的子分类已满", "NextCode: " + parent);
+            }
+            return parent + next.ToString("00", CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// "MBGS00 = ... and SYMBYS/SYMBKS = ..." for a scope: "0" the doctor symbys (czy000 when
+        /// symbys is 0), "1" the department symbks, otherwise hospital-wide.
+        /// </summary>
+        private static string ScopeCondition(string mbgs00, int symbys, int symbks, int? czy000, List<OracleParameter> parms)
+        {
+            if (mbgs00 == "0")
+            {
+                parms.Add(new OracleParameter(":symbys", symbys != 0 ? (int?)symbys : czy000));
+                return "MBGS00 = '0' and SYMBYS = :symbys";
+            }
+            if (mbgs00 == "1")
+            {
+                parms.Add(new OracleParameter(":symbks", symbks));
+                return "MBGS00 = '1' and SYMBKS = :symbks";
+            }
+            return "MBGS00 = '2'";
+        }
+    }
+}
