@@ -271,3 +271,34 @@ create view VW_XT_ZLMBMX as
     from XT_ZLMBMX m
     left join BM_ZLZD00 z on z.ZLXMID = m.ZLXMID
     left join BM_YYSFXM s on s.SFXMID = m.SFXMID;
+
+-- Herbal whole-prescription usages (Bm_ypyf00Handler.GetCyzjyfList)
+create view VW_ZS_CYZJYF as
+    select YFID00, YPYFMC, MZZYBZ, PYSM00, ORDER0 from BM_YPYF00 where YFLB00 = '2';
+
+-- Treatment items as the package bar reads them
+create view VW_BM_ZLZD00 as select * from BM_ZLZD00;
+
+-- Specimens and the specimens of each examination item
+create table BM_BBZD00 (
+    BBID00 varchar2(10) primary key,
+    BBMC00 varchar2(50),
+    SFYX00 varchar2(1)
+);
+
+create table BM_JYXMBB (
+    BBID00 varchar2(10),
+    ZLXMID number(12)
+);
+
+-- Body sites and the body sites of each examination directory
+create table BM_ZDMS00 (
+    ZDMSH0 varchar2(10) primary key,
+    ZDMSMC varchar2(50),
+    PYSM00 varchar2(20)
+);
+
+create table BM_JCMLBW (
+    JCMLID number(10),
+    BWBH00 varchar2(10)
+);

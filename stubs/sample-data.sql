@@ -111,3 +111,24 @@ insert into XT_ZLMBMX (MXID00, MBID00, PLXH00, XSXH00, ZLXMID, ZLXMJC, CLBZ00, P
 insert into XT_ZLMBMX (MXID00, MBID00, PLXH00, XSXH00, ZLXMID, ZLXMJC, CLBZ00, PCID00, PCMC00, MCSL00, DW0000, TS0000, TSDW00, BZ0000, BBID00, BB0000, ZLSFBZ, XMZK00, XMJM00, XMJE00) values (3, 5, 2, 0, 302, '胸部正位片', '1', null, null, 1, '次', null, null, null, null, null, '0', 100, 0, 60);
 insert into XT_ZLMBMX (MXID00, MBID00, PLXH00, XSXH00, ZLXMID, ZLXMJC, CLBZ00, PCID00, PCMC00, MCSL00, DW0000, TS0000, TSDW00, BZ0000, BBID00, BB0000, ZLSFBZ, XMZK00, XMJM00, XMJE00) values (4, 5, 3, 0, 304, '尿常规', '1', null, null, 1, '次', null, null, null, null, null, '0', 100, 0, 10);
 insert into XT_ZLMBMX (MXID00, MBID00, PLXH00, XSXH00, ZLXMID, ZLXMJC, CLBZ00, PCID00, PCMC00, MCSL00, DW0000, TS0000, TSDW00, BZ0000, BBID00, BB0000, ZLSFBZ, XMZK00, XMJM00, XMJE00) values (5, 7, 1, 0, 303, '换药', '1', 1, '每日一次', 1, '次', 3, '日', null, null, null, '0', 100, 0, 15);
+
+-- Specimens and body sites
+insert into BM_BBZD00 (BBID00, BBMC00, SFYX00) values ('01', '血液', '1');
+insert into BM_BBZD00 (BBID00, BBMC00, SFYX00) values ('02', '尿液', '1');
+insert into BM_BBZD00 (BBID00, BBMC00, SFYX00) values ('03', '粪便', '0');
+insert into BM_JYXMBB (BBID00, ZLXMID) values ('01', 301);
+insert into BM_JYXMBB (BBID00, ZLXMID) values ('02', 304);
+insert into BM_ZDMS00 (ZDMSH0, ZDMSMC, PYSM00) values ('B01', '胸部', 'XB');
+insert into BM_ZDMS00 (ZDMSH0, ZDMSMC, PYSM00) values ('B02', '腹部', 'FB');
+insert into BM_JCMLBW (JCMLID, BWBH00) values (1, 'B01');
+
+-- Package items (SFTCXM '1') and a hospital-wide package category (SFTCMB '1', rate ZKL000 in
+-- percent) whose template lines carry rate XMZK00 (a fraction), reduction XMJM00 and amount XMJE00
+insert into BM_ZLZD00 (ZLXMID, ZLXMBH, ZLXMJC, DW0000, DJ0000, LBBH00, JCMLID, SFTCXM, TZRQ00, PYSM00, WBSM00) values (305, 'TC001', '入职体检套餐', '次', 100, 9, null, '1', null, 'RZTJTC', 'TBWSWH');
+insert into BM_ZLZD00 (ZLXMID, ZLXMBH, ZLXMJC, DW0000, DJ0000, LBBH00, JCMLID, SFTCXM, TZRQ00, PYSM00, WBSM00) values (306, 'TC002', '老年体检套餐', '次', 200, 9, null, '1', null, 'LNTJTC', 'FRWSWH');
+insert into XT_YZMBLB (MBLBID, MBLBBH, MBLBMC, MBGS00, SYMBYS, SYMBKS, MBFL00, MZZYBZ, SFTCMB, TCXMID, ZKL000, TCJE00, PLXH00, CJRQ00, CJSJ00, CZY000) values (8, '0302', '入职体检', '2', 0, 0, null, '0', '1', 305, 90, 103, 2, '20261201', '08:00:00', 1001);
+insert into XT_YZMBLB (MBLBID, MBLBBH, MBLBMC, MBGS00, SYMBYS, SYMBKS, MBFL00, MZZYBZ, SFTCMB, TCXMID, ZKL000, TCJE00, PLXH00, CJRQ00, CJSJ00, CZY000) values (9, '0303', '老年体检', '2', 0, 0, null, '0', '1', 306, 100, null, 3, '20261201', '08:00:00', 1001);
+insert into XT_YZMB00 (MBID00, MBLBID, MBMC00, PYSM00, WBSM00, YXBZ00, BZ0000, CZY000, ZYZJYF, MBNRBZ, CJRQ00, CJSJ00, MZZYBZ, PLXH00) values (8, 8, '入职体检项目', 'RZTJXM', 'TBWSAW', '1', '入职', 1001, null, '010', '20261201', '09:20:00', '0', 1);
+insert into XT_ZLMBMX (MXID00, MBID00, PLXH00, XSXH00, ZLXMID, ZLXMJC, CLBZ00, MCSL00, DW0000, BBID00, BB0000, ZLSFBZ, YZLB00, XMZK00, XMJM00, XMJE00, BWMC00) values (6, 8, 1, 1, 301, '血常规', '1', 2, '次', '01', '血液', '0', 2, 1, 5, 35, null);
+insert into XT_ZLMBMX (MXID00, MBID00, PLXH00, XSXH00, ZLXMID, ZLXMJC, CLBZ00, MCSL00, DW0000, BBID00, BB0000, ZLSFBZ, YZLB00, XMZK00, XMJM00, XMJE00, BWMC00) values (7, 8, 2, 2, 302, '胸部正位片', '1', 1, '次', null, null, '0', 1, 1, 0, 60, '胸部');
+insert into XT_ZLMBMX (MXID00, MBID00, PLXH00, XSXH00, ZLXMID, ZLXMJC, SFXMID, SFXMMC, CLBZ00, MCSL00, DW0000, ZLSFBZ, YZLB00, XMZK00, XMJM00, XMJE00) values (8, 8, 3, 3, 0, ' ', 401, '一次性换药包', '1', 1, '个', '1', 2, 1, 0, 8);
