@@ -1,12 +1,14 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Data;
 using System.Data.OracleClient;
 using System.Globalization;
 using Com.Obvivio.PubSystem.Common.Base;
 using Com.Obvivio.PubSystem.Common.Data;
 using Com.Obvivio.PubSystem.Common.Exceptions;
 using com.obvivio.his.model.emr.dto;
+using com.obvivio.his.model.emr.ext;
 
 namespace Com.Obvivio.OutpatientEMR.Common.Handler
 {
@@ -41,6 +43,42 @@ namespace Com.Obvivio.OutpatientEMR.Common.Handler
                 list.Add(dto);
             }
             return list;
+        }
+
+        /// <summary>
+        /// The children of the parent category (mblbbh "" for the top level) in the scope, by
+        /// PLXH00; with tcxmids (a comma list of package item ids) the package categories of
+        /// those items at any depth below the parent instead. Never null.
+        /// </summary>
+        public static ArrayList GetCategoryList(string mblbbh, string mbgs00, int symbys, int symbks, int czy000, string tcxmids)
+        {
+            List<OracleParameter> parms = new List<OracleParameter>();
+            string prefix = mblbbh ?? "";
+            string sql = "select * from XT_YZMBLB where MBLBBH like :prefix and "
+                + ScopeCondition(mbgs00, symbys, symbks, czy000, parms);
+            parms.Add(new OracleParameter(":prefix", prefix + "%"));
+            if (string.IsNullOrEmpty(tcxmids) || tcxmids.Trim() == "")
+            {
+                sql += " and length(MBLBBH) = :len";
+                parms.Add(new OracleParameter(":len", prefix.Length + 2));
+            }
+            else
+            {
+                List<string> names = new List<string>();
+                foreach (string part in tcxmids.Split(','))
+                {
+                    long id;
+                    if (long.TryParse(part.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out id))
+                    {
+                        names.Add(":tcxmid" + names.Count);
+                        parms.Add(new OracleParameter(names[names.Count - 1], id));
+                    }
+                }
+                sql += names.Count == 0 ? " and 1 = 0" : " and length(MBLBBH) > :len and TCXMID in (" + string.Join(", ", names) + ")";
+                parms.Add(new OracleParameter(":len", prefix.Length));
+            }
+            sql += " order by nvl(PLXH00, 0), MBLBBH";
+            return DataSetUtil.DataSetToList<Xt_yzmblbDTO>(OracleDataAccess.ExecuteDataSet(sql, parms.ToArray()));
         }
 
         /// <summary>
@@ -106,16 +144,93 @@ namespace Com.Obvivio.OutpatientEMR.Common.Handler
         }
 
         /// <summary>
+        /// Updates the category dto.Mblbid, only the fields the DTO sets (e.g. Mblbmc alone,
+        /// Tcje00 alone, or Tcxmid and Zkl000).
+        /// </summary>
+        public static void UpdateCategory(Xt_yzmblbDTO dto)
+        {
+            DtoSql.Update("XT_YZMBLB", "MBLBID", dto.Mblbid, dto, Columns);
+        }
+
+        /// <summary>
+        /// Deletes the category numbered dto.Mblbbh with its subcategories (in its scope), their
+        /// templates and the templates' lines.
+        /// </summary>
+        public static void DeleteCategory(Xt_yzmblbDTO dto)
+        {
+            List<OracleParameter> parms = new List<OracleParameter>();
+            string condition = SubtreeCondition(dto.Mblbbh, parms);
+            string subtree = "select MBLBID from XT_YZMBLB where " + condition;
+            string templates = "select MBID00 from XT_YZMB00 where MBLBID in (" + subtree + ")";
+            OracleDataAccess.ExecuteNoneQuery("delete from XT_YPMBMX where MBID00 in (" + templates + ")", parms.ToArray());
+            OracleDataAccess.ExecuteNoneQuery("delete from XT_ZLMBMX where MBID00 in (" + templates + ")", parms.ToArray());
+            OracleDataAccess.ExecuteNoneQuery("delete from XT_YZMB00 where MBLBID in (" + subtree + ")", parms.ToArray());
+            OracleDataAccess.ExecuteNoneQuery("delete from XT_YZMBLB where " + condition, parms.ToArray());
+        }
+
+        /// <summary>
+        /// Moves the category numbered dto.Psolbbh with its subtree under the category numbered
+        /// dto.Pdelbbh ("" for the top level): it takes the next free number under the new parent,
+        /// as AddCategory numbers, and its subcategories take that number as their prefix.
+        /// </summary>
+        public static void MoveCategory(Xt_yzmblbExtDTO dto)
+        {
+            string source = dto.Psolbbh ?? "";
+            string target = dto.Pdelbbh ?? "";
+            if (source == "" || target.StartsWith(source, StringComparison.Ordinal))
+            {
+                throw new ServiceException("不能移动到该分类下", "MoveCategory: " + source + " -> " + target);
+            }
+            if (target != "" && OracleDataAccess.ExecuteScalar("select count(*) from XT_YZMBLB where MBLBBH = :mblbbh",
+                new OracleParameter(":mblbbh", target)).ToString() == "0")
+            {
+                throw new ServiceException("目标分类不存在", "MoveCategory: " + target);
+            }
+            List<OracleParameter> parms = new List<OracleParameter>();
+            string condition = SubtreeCondition(source, parms);
+            parms.Add(new OracleParameter(":newcode", NextCode(target)));
+            parms.Add(new OracleParameter(":start", source.Length + 1));
+            OracleDataAccess.ExecuteNoneQuery("update XT_YZMBLB set MBLBBH = :newcode || substr(MBLBBH, :start) where " + condition, parms.ToArray());
+        }
+
+        /// <summary>
+        /// Sets PLXH00 = Plxh00 of each category by Mblbid.
+        /// </summary>
+        public static void UpdateCategoryIndex(List<Xt_yzmblbDTO> list)
+        {
+            foreach (Xt_yzmblbDTO dto in list)
+            {
+                OracleDataAccess.ExecuteNoneQuery("update XT_YZMBLB set PLXH00 = :plxh00 where MBLBID = :mblbid",
+                    new OracleParameter(":plxh00", dto.Plxh00), new OracleParameter(":mblbid", dto.Mblbid));
+            }
+        }
+
+        /// <summary>
+        /// Re-prices the treatment lines of the templates of package category dto.Mblbid at its
+        /// overall rate dto.Zkl000 (percent): the reduction XMJM00 is cleared, the rate XMZK00 becomes
+        /// Zkl000 / 100 and the amount XMJE00 = charge amount × rate × quantity − reduction, as the
+        /// manager's treatment grid computes it (quantity 1 when empty).
+        /// </summary>
+        public static void ResetDiscount(Xt_yzmblbDTO dto)
+        {
+            OracleDataAccess.ExecuteNoneQuery("update XT_ZLMBMX m set XMJM00 = 0, XMZK00 = :zkl000 / 100,"
+                + " XMJE00 = round(nvl((select s.SFJE00 from BM_YYSFXM s where s.SFXMID = m.SFXMID),"
+                + " (select z.DJ0000 from BM_ZLZD00 z where z.ZLXMID = m.ZLXMID)) * :zkl000 / 100 * nvl(m.MCSL00, 1), 2)"
+                + " where m.MBID00 in (select MBID00 from XT_YZMB00 where MBLBID = :mblbid)",
+                new OracleParameter(":zkl000", dto.Zkl000), new OracleParameter(":mblbid", dto.Mblbid));
+        }
+
+        /// <summary>
         /// The number of a new child of the parent: the parent's number followed by two digits, one
         /// more than the highest child number in use, or the lowest free one after "99".
         /// </summary>
         private static string NextCode(string parent)
         {
-            System.Data.DataSet ds = OracleDataAccess.ExecuteDataSet("select MBLBBH from XT_YZMBLB where MBLBBH like :prefix and length(MBLBBH) = :len",
+            DataSet ds = OracleDataAccess.ExecuteDataSet("select MBLBBH from XT_YZMBLB where MBLBBH like :prefix and length(MBLBBH) = :len",
                 new OracleParameter(":prefix", parent + "%"), new OracleParameter(":len", parent.Length + 2));
             HashSet<int> used = new HashSet<int>();
             int max = 0;
-            foreach (System.Data.DataRow row in ds.Tables[0].Rows)
+            foreach (DataRow row in ds.Tables[0].Rows)
             {
                 int n;
                 if (int.TryParse(Convert.ToString(row[0], CultureInfo.InvariantCulture).Substring(parent.Length), NumberStyles.None, CultureInfo.InvariantCulture, out n))
@@ -157,6 +272,26 @@ namespace Com.Obvivio.OutpatientEMR.Common.Handler
                 return "MBGS00 = '1' and SYMBKS = :symbks";
             }
             return "MBGS00 = '2'";
+        }
+
+        /// <summary>
+        /// The category numbered mblbbh and its subcategories in the same scope (codes are
+        /// prefixes); matches nothing when there is no such category.
+        /// </summary>
+        private static string SubtreeCondition(string mblbbh, List<OracleParameter> parms)
+        {
+            ArrayList roots = DataSetUtil.DataSetToList<Xt_yzmblbDTO>(OracleDataAccess.ExecuteDataSet(
+                "select MBGS00, SYMBYS, SYMBKS from XT_YZMBLB where MBLBBH = :mblbbh", new OracleParameter(":mblbbh", mblbbh ?? "")));
+            if (roots.Count == 0)
+            {
+                return "1 = 0";
+            }
+            Xt_yzmblbDTO root = (Xt_yzmblbDTO)roots[0];
+            parms.Add(new OracleParameter(":prefix", mblbbh + "%"));
+            parms.Add(new OracleParameter(":mbgs00", root.Mbgs00));
+            parms.Add(new OracleParameter(":symbys", root.Symbys ?? 0));
+            parms.Add(new OracleParameter(":symbks", root.Symbks ?? 0));
+            return "MBLBBH like :prefix and MBGS00 = :mbgs00 and nvl(SYMBYS, 0) = :symbys and nvl(SYMBKS, 0) = :symbks";
         }
     }
 }
