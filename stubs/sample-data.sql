@@ -3,6 +3,7 @@
 
 insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('ZS_YZMBSFQFMZZY', 'Y', '模板搜索是否区分门诊住院');
 
+insert into BM_BMBM00 (BMBH00, BMMC00, BMXZ00, PYSM00) values (100, '儿科门诊', '1', 'EKMZ');
 insert into BM_BMBM00 (BMBH00, BMMC00, BMXZ00, PYSM00) values (101, '内科门诊', '1', 'NKMZ');
 insert into BM_BMBM00 (BMBH00, BMMC00, BMXZ00, PYSM00) values (102, '外科门诊', '1', 'WKMZ');
 insert into BM_BMBM00 (BMBH00, BMMC00, BMXZ00, PYSM00) values (201, '西药房', '2', 'XYF');

@@ -18,7 +18,7 @@ namespace PrescriptionTemplateManager.Tests
         public void ComboListsInTheirThreeShapes()
         {
             ArrayList depts = CommonHandler.getComboxList("to_char(BMBH00)", "BMMC00", "BM_BMBM00", " where bmxz00= '1' ", null, null, -1);
-            Assert.Equal(new[] { "101:内科门诊", "102:外科门诊" }, depts.Cast<NameValueEntity>().Select(n => n.Name + ":" + n.Value));
+            Assert.Equal(new[] { "100:儿科门诊", "101:内科门诊", "102:外科门诊" }, depts.Cast<NameValueEntity>().Select(n => n.Name + ":" + n.Value));
 
             ArrayList withBlank = CommonHandler.getComboxList(null, null, "to_char(PCID00)", "PCMC00", "BM_PC0000", " where ZQCD00 = 1 order by PCID00", " ", "-1", 0);
             Assert.Equal(4, withBlank.Count);

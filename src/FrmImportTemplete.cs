@@ -1,0 +1,22 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
+{
+    /// <summary>
+    /// 导入模板: copies a department category's templates into another department's category.
+    /// </summary>
+    public class FrmImportTemplete : Form
+    {
+        public FrmImportTemplete()
+        {
+            Text = "导入模板";
+            ClientSize = new Size(689, 243);
+            StartPosition = FormStartPosition.CenterParent;
+            MaximizeBox = false;
+            MinimizeBox = false;
+            ShowInTaskbar = false;
+            Controls.Add(new UCImportTemplate { Dock = DockStyle.Fill });
+        }
+    }
+}
