@@ -10,13 +10,17 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
     {
         public FrmImportTemplete()
         {
+            SuspendLayout();
             Text = "导入模板";
+            AutoScaleDimensions = new SizeF(6F, 12F);
+            AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new Size(689, 243);
             StartPosition = FormStartPosition.CenterParent;
             MaximizeBox = false;
             MinimizeBox = false;
             ShowInTaskbar = false;
             Controls.Add(new UCImportTemplate { Dock = DockStyle.Fill });
+            ResumeLayout(false);
         }
     }
 }
