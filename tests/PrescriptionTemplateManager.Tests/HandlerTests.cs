@@ -100,5 +100,91 @@ namespace PrescriptionTemplateManager.Tests
             Assert.All(lines.Cast<Xt_zlmbmxDTO>(), l => Assert.Equal(new double?[] { 0, 0.8 }, new[] { l.Xmjm00, l.Xmzk00 }));
             Assert.Equal(20, ((Xt_zlmbmxDTO)Xt_zlmbmxHandler.GetClinicsList(2)[0]).Xmje00);
         }
+
+        [Fact]
+        public void TemplatesListSearchSaveReorderAndDeleteWithLines()
+        {
+            List<Vw_xt_yzmb00_allDTO> list = Xt_yzmb00Handler.GetTemplateList(4, null).Cast<Vw_xt_yzmb00_allDTO>().ToList();
+            Assert.Equal(new[] { "西诊", "草", "西" }, list.Select(t => t.Mbnrbz));
+            Assert.Equal(new[] { "有效", "有效", "无效" }, list.Select(t => t.Yxbz00));
+            Func<ArrayList, IEnumerable<int?>> ids = l => l.Cast<Vw_xt_yzmb00_allDTO>().Select(t => t.Mbid00);
+            Assert.Equal(new int?[] { 3 }, ids(Xt_yzmb00Handler.GetTemplateList(4, "yqs")));
+            Assert.Equal(new int?[] { 3 }, ids(Xt_yzmb00Handler.GetTemplateList(4, "QAA")));
+            Assert.Equal(new int?[] { 4 }, ids(Xt_yzmb00Handler.GetTemplateList(4, "停用")));
+            Assert.Equal(new int?[] { 2, 3 }, ids(Xt_yzmb00Handler.GetTemplateListFilter(4, null, "", null)));
+            Assert.Equal(new int?[] { 2 }, ids(Xt_yzmb00Handler.GetTemplateListFilter(4, null, "", "1")));
+            Assert.Equal(3, Convert.ToInt32(Xt_yzmb00Handler.GetMaxPlxh00("4")));
+            Assert.Null(Xt_yzmb00Handler.GetMaxPlxh00("9"));
+
+            Xt_yzmb00DTO added = Xt_yzmb00Handler.AddTemplate(new Xt_yzmb00DTO { Mblbid = 9, Mbmc00 = "老年", Yxbz00 = "1", Mbnrbz = "010", Plxh00 = 1 });
+            Assert.True(added.Mbid00 >= 1000);
+            Xt_yzmb00Handler.UpdateTemplate(new Xt_yzmb00DTO { Mbid00 = added.Mbid00, Glbzbh = "1,2", Glbzmc = "高血压,糖尿病" });
+            Xt_yzmb00Handler.UpdateTemplateIndex(new List<Xt_yzmb00DTO> { new Xt_yzmb00DTO { Mbid00 = 2, Plxh00 = 5 } });
+            Vw_xt_yzmb00_allDTO saved = (Vw_xt_yzmb00_allDTO)Xt_yzmb00Handler.GetTemplateList(9, null)[0];
+            Assert.Equal(new[] { "老年", "诊关", "高血压,糖尿病" }, new[] { saved.Mbmc00, saved.Mbnrbz, saved.Glbzmc });
+            Assert.Equal(new int?[] { 3, 4, 2 }, ids(Xt_yzmb00Handler.GetTemplateList(4, null)));
+
+            Xt_yzmb00Handler.DeleteTemplate(2);
+            Assert.Equal(new int?[] { 3, 4 }, ids(Xt_yzmb00Handler.GetTemplateList(4, null)));
+            Assert.Equal(0, Count("select count(*) from XT_YPMBMX where MBID00 = :id", 2) + Count("select count(*) from XT_ZLMBMX where MBID00 = :id", 2));
+        }
+
+        [Fact]
+        public void DrugLinesOfAKindAndTheirSaves()
+        {
+            Xt_ypmbmxHandler handler = new Xt_ypmbmxHandler();
+            List<Xt_ypmbmxExtDTO> western = handler.GetDrugList(2, 0).Cast<Xt_ypmbmxExtDTO>().ToList();
+            Assert.Equal(new int?[] { 3, 4, 5, 6 }, western.Select(l => l.Mxid00));
+            Assert.Equal(new object[] { "0.25g*24粒", "粒", "盒", 250.0, 6000.0, 6000.0, "口服", "每日三次", 3 },
+                new object[] { western[0].Ypgg00, western[0].Mzkfdw, western[0].Mzfydw, western[0].F2j000, western[0].M2j000, western[0].Zhl000, western[0].Ypyfmc, western[0].Pcmc00, western[0].Zqcs00 });
+            Assert.Equal(new[] { "后下", "先煎", null }, handler.GetDrugList(3, 1).Cast<Xt_ypmbmxExtDTO>().Select(l => l.Ypyfmc));
+
+            handler.AddUpdateDrug(new ArrayList
+            {
+                new Xt_ypmbmxDTO { Mbid00 = 2, Plxh00 = 5, Ypnm00 = 10001, Ypmc00 = "阿莫西林胶囊", Jl0000 = 500, Pcid00 = 3, Ypzsl0 = 12000, Zldw00 = "盒" },
+                new Xt_ypmbmxDTO { Mxid00 = 3, Yyzf00 = "睡前" },
+            });
+            western = handler.GetDrugList(2, 0).Cast<Xt_ypmbmxExtDTO>().ToList();
+            Assert.Equal(2, western[4].Zsl000);
+            Assert.True(western[4].Mxid00 >= 1000);
+            Assert.Equal(new object[] { "睡前", 500.0, "01" }, new object[] { western[0].Yyzf00, western[0].Jl0000, western[0].Yfid00 });
+            Assert.Equal(5, Convert.ToInt32(handler.GetMaxPLXH00(2)));
+            Assert.Null(handler.GetMaxPLXH00(99));
+
+            handler.UpdateDrupIndex(new List<Xt_ypmbmxDTO> { new Xt_ypmbmxDTO { Mxid00 = 3, Plxh00 = 9 } });
+            handler.DeleteDrug(new ArrayList { new Xt_ypmbmxDTO { Mxid00 = 4 } });
+            Assert.Equal(new int?[] { 5, 6, western[4].Mxid00, 3 }, handler.GetDrugList(2, 0).Cast<Xt_ypmbmxExtDTO>().Select(l => l.Mxid00));
+        }
+
+        [Fact]
+        public void CalculateGrossRoundsUpInTheGivenUnit()
+        {
+            Xt_ypmbmxHandler handler = new Xt_ypmbmxHandler();
+            Func<Hashtable, double> total = h => Convert.ToDouble(h["p_zsl000"]);
+            Assert.Equal(2, total(handler.CalculateGross("5", 10001, 2, 6000, "盒", 3, 5, 250)));
+            Assert.Equal(30, total(handler.CalculateGross("5", 10001, 2, 6000, "粒", 3, 5, 250)));
+            Assert.Equal(2, total(handler.CalculateGross("5", 10001, 1, 6000, "粒", 4, 3, 250)));
+            Assert.Equal(7500, total(handler.CalculateGross("1", 10001, 2, 6000, "mg", 3, 5, 250)));
+        }
+
+        [Fact]
+        public void TreatmentLinesSaveReorderDeleteAndHerbalUsages()
+        {
+            Xt_zlmbmxHandler.AddUpdateClinics(new ArrayList
+            {
+                new Xt_zlmbmxDTO { Mbid00 = 5, Plxh00 = 4, Zlxmid = 303, Zlxmjc = "换药", Mcsl00 = 2, Xmzk00 = 1, Sfje00 = 99 },
+                new Xt_zlmbmxDTO { Mxid00 = 2, Bz0000 = "晨起" },
+            });
+            List<Xt_zlmbmxDTO> lines = Xt_zlmbmxHandler.GetClinicsList(5).Cast<Xt_zlmbmxDTO>().ToList();
+            Assert.Equal(new[] { "血常规", "胸部正位片", "尿常规", "换药" }, lines.Select(l => l.Zlxmjc));
+            Assert.Equal(new object[] { "晨起", 301, 15.0 }, new object[] { lines[0].Bz0000, lines[0].Zlxmid, lines[3].Sfje00 });
+
+            Xt_zlmbmxHandler.UpdateClinicsIndex(new List<Xt_zlmbmxDTO> { new Xt_zlmbmxDTO { Mxid00 = 2, Plxh00 = 9 } });
+            Xt_zlmbmxHandler.DeleteClinics(new ArrayList { new Xt_zlmbmxDTO { Mxid00 = 3 } });
+            Assert.Equal(new int?[] { 4, lines[3].Mxid00, 2 }, Xt_zlmbmxHandler.GetClinicsList(5).Cast<Xt_zlmbmxDTO>().Select(l => l.Mxid00));
+
+            List<Vw_zs_cyzjyfDTO> usages = Bm_ypyf00Handler.GetCyzjyfList().Cast<Vw_zs_cyzjyfDTO>().ToList();
+            Assert.Equal(new[] { "21:水煎服", "22:代煎" }, usages.Select(u => u.Yfid00 + ":" + u.Ypyfmc));
+        }
     }
 }
