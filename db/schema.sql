@@ -271,3 +271,125 @@ create view VW_XT_ZLMBMX as
     from XT_ZLMBMX m
     left join BM_ZLZD00 z on z.ZLXMID = m.ZLXMID
     left join BM_YYSFXM s on s.SFXMID = m.SFXMID;
+
+-- Dictionaries that the pickers (Medical.Control.DictionarySelector.SelectBox) read. A picker
+-- selects every column of its table or view; the code reads them by upper-case name.
+
+-- Diseases (picker selJb: a category named after a disease)
+create table BM_JBZD00 (
+    JBBH00 varchar2(20) primary key,
+    JBMC00 varchar2(100),
+    ICD000 varchar2(20),
+    PYSM00 varchar2(50),
+    WBSM00 varchar2(50),
+    PXH000 number(6),
+    YXBZ00 varchar2(1)
+);
+create view VW_YS_JBZDZD as
+    select JBBH00, JBMC00, ICD000, PYSM00, WBSM00, PXH000 from BM_JBZD00 where YXBZ00 = '1';
+
+-- Special diseases linked to templates (selTsbz), one row per insurance centre YBZXLB
+-- (the picker and the code select distinct rows); TSBZFL '0' outpatient special disease
+create table BM_TSBZB0 (
+    BH0000 varchar2(20),
+    MC0000 varchar2(100),
+    PYSM00 varchar2(50),
+    WBSM00 varchar2(50),
+    TSBZFL varchar2(1),
+    SFYX00 varchar2(1),
+    MZZYBZ varchar2(1),
+    YBZXLB varchar2(10)
+);
+
+-- Treatment items: active package items (selTcxm) come from BM_ZLZD00 itself; the price view
+-- and the treatment-item picker view (selZl) with the item's first specimen BBID00
+create view VW_BM_ZLZD00 as select * from BM_ZLZD00;
+
+-- Specimens and the specimens that a laboratory item takes
+create table BM_BBZD00 (
+    BBID00 varchar2(10) primary key,
+    BBMC00 varchar2(50),
+    SFYX00 varchar2(1)
+);
+create table BM_JYXMBB (
+    BBID00 varchar2(10),
+    ZLXMID number(12)
+);
+
+create view VW_YS_ZLXMSRF_MZDZBL as
+    select z.ZLXMID, z.ZLXMBH, z.ZLXMJC, z.DW0000, z.DJ0000 SFJE00, z.LBBH00, z.JCMLID,
+           (select min(b.BBID00) from BM_JYXMBB b where b.ZLXMID = z.ZLXMID) BBID00,
+           z.PYSM00, z.WBSM00
+    from BM_ZLZD00 z
+    where z.TZRQ00 is null;
+
+-- Charge items (selSfxm, JSXM00 '2')
+create view VW_YS_MZSFXM as
+    select SFXMID, XMMC00, DW0000, SFJE00, JSXM00, PYSM00 from BM_YYSFXM;
+
+-- Usages: drug usages (selYf) and herbal item usages (selXmyf) from BM_YPYF00
+create view VW_BM_YPYF00_MZDZBL as
+    select YFID00, YPYFMC, MZZYBZ, PYSM00, ORDER0 from BM_YPYF00 where YFLB00 = '0';
+create view VW_ZS_CYXMYF_MZDZBL as
+    select YFID00, YPYFMC, MZZYBZ, PYSM00, ORDER0 from BM_YPYF00 where YFLB00 = '1';
+
+-- Frequencies (selPc, selZlpc)
+create view VW_MZ_PC0000_MZDZBL as
+    select PCID00, PCMC00, ZQCD00, ZQCS00, ZQDW00, PYSM00, ORDER0 from BM_PC0000;
+
+-- Herbal drugs for herbal lines (selZy, LBBH00 '2'; TZBZ00 '1' when stopped)
+create view VW_YS_YSMBYD_MZDZBL as
+    select YPNM00, YPMC00 YDYPMC, YPGG00, LBBH00, CYL000, JLDW00, LSJ000, PYSM00, WBSM00,
+           case when TZRQ00 is null then '0' else '1' end TZBZ00
+    from BM_YD0000;
+
+-- Drug instructions (selZf: 饭后, 睡前, ...)
+create table BM_YPYFSM (
+    YFSMID varchar2(10) primary key,
+    YFSMMC varchar2(50),
+    PYSM00 varchar2(20),
+    WBSM00 varchar2(20)
+);
+
+-- Body sites (selBw), the examination catalogue tree and the sites of each catalogue
+create table BM_ZDMS00 (
+    ZDMSH0 varchar2(20) primary key,
+    ZDMSMC varchar2(50),
+    PYSM00 varchar2(20),
+    WBSM00 varchar2(20)
+);
+create table BM_JCML00 (
+    JCMLID number(10) primary key,
+    JCMLMC varchar2(50),
+    SJMLID number(10)
+);
+create table BM_JCMLBW (
+    JCMLID number(10),
+    BWBH00 varchar2(20)
+);
+
+-- General dictionary: entries BH0000/MC0000 of the group ZDMC00 (e.g. '草药方配送方式')
+create table BM_TYZD00 (
+    ZDMC00 varchar2(50),
+    BH0000 varchar2(20),
+    MC0000 varchar2(50),
+    YXBZ00 varchar2(1)
+);
+
+-- SF_ZS_GETFLIDSTR(JCMLID): the comma list of the ids of every catalogue under JCMLID (children,
+-- their children, ...; not JCMLID itself), null when it has none
+DELIMITER //
+create function SF_ZS_GETFLIDSTR(P_JCMLID number) return varchar2
+as
+    V_IDS varchar2(4000);
+begin
+    with recursive SUB (JCMLID) as (
+        select JCMLID from BM_JCML00 where SJMLID = P_JCMLID
+        union
+        select c.JCMLID from BM_JCML00 c join SUB s on c.SJMLID = s.JCMLID
+    )
+    select group_concat(JCMLID order by JCMLID separator ',') into V_IDS from SUB;
+    return V_IDS;
+end;
+//
+DELIMITER ;

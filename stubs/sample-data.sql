@@ -111,3 +111,46 @@ insert into XT_ZLMBMX (MXID00, MBID00, PLXH00, XSXH00, ZLXMID, ZLXMJC, CLBZ00, P
 insert into XT_ZLMBMX (MXID00, MBID00, PLXH00, XSXH00, ZLXMID, ZLXMJC, CLBZ00, PCID00, PCMC00, MCSL00, DW0000, TS0000, TSDW00, BZ0000, BBID00, BB0000, ZLSFBZ, XMZK00, XMJM00, XMJE00) values (3, 5, 2, 0, 302, '胸部正位片', '1', null, null, 1, '次', null, null, null, null, null, '0', 100, 0, 60);
 insert into XT_ZLMBMX (MXID00, MBID00, PLXH00, XSXH00, ZLXMID, ZLXMJC, CLBZ00, PCID00, PCMC00, MCSL00, DW0000, TS0000, TSDW00, BZ0000, BBID00, BB0000, ZLSFBZ, XMZK00, XMJM00, XMJE00) values (4, 5, 3, 0, 304, '尿常规', '1', null, null, 1, '次', null, null, null, null, null, '0', 100, 0, 10);
 insert into XT_ZLMBMX (MXID00, MBID00, PLXH00, XSXH00, ZLXMID, ZLXMJC, CLBZ00, PCID00, PCMC00, MCSL00, DW0000, TS0000, TSDW00, BZ0000, BBID00, BB0000, ZLSFBZ, XMZK00, XMJM00, XMJE00) values (5, 7, 1, 0, 303, '换药', '1', 1, '每日一次', 1, '次', 3, '日', null, null, null, '0', 100, 0, 15);
+
+-- Dictionaries of the pickers
+insert into BM_JBZD00 (JBBH00, JBMC00, ICD000, PYSM00, WBSM00, PXH000, YXBZ00) values ('J00', '感冒', 'J00.x00', 'GM', 'DJ', 1, '1');
+insert into BM_JBZD00 (JBBH00, JBMC00, ICD000, PYSM00, WBSM00, PXH000, YXBZ00) values ('J20', '急性支气管炎', 'J20.900', 'JXZQGY', 'QNFAAO', 2, '1');
+insert into BM_JBZD00 (JBBH00, JBMC00, ICD000, PYSM00, WBSM00, PXH000, YXBZ00) values ('I10', '高血压', 'I10.x00', 'GXY', 'YTD', 3, '1');
+
+insert into BM_TSBZB0 (BH0000, MC0000, PYSM00, WBSM00, TSBZFL, SFYX00, MZZYBZ, YBZXLB) values ('M001', '高血压', 'GXY', 'YTD', '0', '1', '0', '01');
+insert into BM_TSBZB0 (BH0000, MC0000, PYSM00, WBSM00, TSBZFL, SFYX00, MZZYBZ, YBZXLB) values ('M001', '高血压', 'GXY', 'YTD', '0', '1', '0', '02');
+insert into BM_TSBZB0 (BH0000, MC0000, PYSM00, WBSM00, TSBZFL, SFYX00, MZZYBZ, YBZXLB) values ('M002', '糖尿病', 'TNB', 'ONU', '0', '1', '2', '01');
+insert into BM_TSBZB0 (BH0000, MC0000, PYSM00, WBSM00, TSBZFL, SFYX00, MZZYBZ, YBZXLB) values ('M003', '恶性肿瘤放化疗', 'EXZLFHL', 'GNEQYWU', '0', '0', '0', '01');
+
+insert into BM_ZLZD00 (ZLXMID, ZLXMBH, ZLXMJC, DW0000, DJ0000, LBBH00, JCMLID, SFTCXM, TZRQ00, PYSM00, WBSM00) values (305, 'TC001', '感冒套餐', '次', 50, 3, null, '1', null, 'GMTC', 'DJWW');
+
+insert into BM_BBZD00 (BBID00, BBMC00, SFYX00) values ('01', '静脉血', '1');
+insert into BM_BBZD00 (BBID00, BBMC00, SFYX00) values ('02', '尿液', '1');
+insert into BM_BBZD00 (BBID00, BBMC00, SFYX00) values ('03', '末梢血', '0');
+insert into BM_JYXMBB (BBID00, ZLXMID) values ('01', 301);
+insert into BM_JYXMBB (BBID00, ZLXMID) values ('03', 301);
+insert into BM_JYXMBB (BBID00, ZLXMID) values ('02', 304);
+
+insert into BM_YPYF00 (YFID00, YPYFMC, YFLB00, MZZYBZ, PYSM00, ORDER0) values ('03', '外用', '0', '1', 'WY', 7);
+
+insert into BM_YPYFSM (YFSMID, YFSMMC, PYSM00, WBSM00) values ('01', '饭后', 'FH', 'QR');
+insert into BM_YPYFSM (YFSMID, YFSMMC, PYSM00, WBSM00) values ('02', '睡前', 'SQ', 'HU');
+insert into BM_YPYFSM (YFSMID, YFSMMC, PYSM00, WBSM00) values ('03', '饭前', 'FQ', 'QU');
+
+-- Body sites; catalogue 1 放射 holds 2 X线 (胸部, 腹部) and 3 CT (头颅, under it 4 头颅CT增强)
+insert into BM_ZDMS00 (ZDMSH0, ZDMSMC, PYSM00, WBSM00) values ('01', '胸部', 'XB', 'EU');
+insert into BM_ZDMS00 (ZDMSH0, ZDMSMC, PYSM00, WBSM00) values ('02', '腹部', 'FB', 'EU');
+insert into BM_ZDMS00 (ZDMSH0, ZDMSMC, PYSM00, WBSM00) values ('03', '头颅', 'TL', 'UQ');
+insert into BM_ZDMS00 (ZDMSH0, ZDMSMC, PYSM00, WBSM00) values ('04', '左膝关节', 'ZXGJ', 'DEUA');
+insert into BM_JCML00 (JCMLID, JCMLMC, SJMLID) values (1, '放射', null);
+insert into BM_JCML00 (JCMLID, JCMLMC, SJMLID) values (2, 'X线', 1);
+insert into BM_JCML00 (JCMLID, JCMLMC, SJMLID) values (3, 'CT', 1);
+insert into BM_JCML00 (JCMLID, JCMLMC, SJMLID) values (4, '头颅CT增强', 3);
+insert into BM_JCML00 (JCMLID, JCMLMC, SJMLID) values (5, '超声', null);
+insert into BM_JCMLBW (JCMLID, BWBH00) values (2, '01');
+insert into BM_JCMLBW (JCMLID, BWBH00) values (2, '02');
+insert into BM_JCMLBW (JCMLID, BWBH00) values (4, '03');
+insert into BM_JCMLBW (JCMLID, BWBH00) values (5, '04');
+
+insert into BM_TYZD00 (ZDMC00, BH0000, MC0000, YXBZ00) values ('草药方配送方式', '1', '患者自取', '1');
+insert into BM_TYZD00 (ZDMC00, BH0000, MC0000, YXBZ00) values ('草药方配送方式', '2', '快递到家', '1');

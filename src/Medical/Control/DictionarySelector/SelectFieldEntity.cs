@@ -1,0 +1,82 @@
+using System;
+using System.ComponentModel;
+using System.Globalization;
+
+namespace Medical.Control.DictionarySelector
+{
+    /// <summary>
+    /// A column that a <see cref="SelectBox"/> matches its typed text against.
+    /// </summary>
+    /// <remarks>
+    /// As text (a .resx entry of this type, read through
+    /// <see cref="SelectFieldEntityConverter"/>) it is the bare column name, e.g. <c>PYSM00</c>.
+    /// </remarks>
+    [Serializable]
+    [TypeConverter(typeof(SelectFieldEntityConverter))]
+    public class SelectFieldEntity
+    {
+        /// <summary>Creates an empty search column.</summary>
+        public SelectFieldEntity()
+        {
+        }
+
+        /// <summary>Creates a search column.</summary>
+        public SelectFieldEntity(string fieldName)
+        {
+            FieldName = fieldName;
+        }
+
+        /// <summary>The column name in the picker's table or view.</summary>
+        public string FieldName { get; set; }
+
+        /// <summary>The text form: the column name.</summary>
+        public override string ToString()
+        {
+            return FieldName;
+        }
+    }
+
+    /// <summary>
+    /// Converts a <see cref="SelectFieldEntity"/> from and to its text form, the column name.
+    /// </summary>
+    public class SelectFieldEntityConverter : TypeConverter
+    {
+        /// <inheritdoc/>
+        public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType)
+        {
+            return sourceType == typeof(string) || base.CanConvertFrom(context, sourceType);
+        }
+
+        /// <inheritdoc/>
+        public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
+        {
+            return destinationType == typeof(string) || base.CanConvertTo(context, destinationType);
+        }
+
+        /// <inheritdoc/>
+        public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
+        {
+            string text = value as string;
+            if (text == null)
+            {
+                return base.ConvertFrom(context, culture, value);
+            }
+            if (text.Trim().Length == 0)
+            {
+                throw new FormatException("A picker search column needs a name.");
+            }
+            return new SelectFieldEntity(text.Trim());
+        }
+
+        /// <inheritdoc/>
+        public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
+        {
+            SelectFieldEntity field = value as SelectFieldEntity;
+            if (destinationType == typeof(string) && field != null)
+            {
+                return field.FieldName;
+            }
+            return base.ConvertTo(context, culture, value, destinationType);
+        }
+    }
+}
