@@ -32,12 +32,13 @@ namespace PrescriptionTemplateManager.Tests
         [Fact]
         public void AddCategoryNumbersUnderTheParentAndImportCopiesTemplatesWithLines()
         {
-            Xt_yzmblbDTO child = Xt_yzmblbHandler.AddCategory(new Xt_yzmblbDTO { Mblbbh = "02", Mblbmc = "消化", Mbgs00 = "1", Symbys = 0, Symbks = 101 });
-            Assert.Equal("0202", child.Mblbbh);
+            Xt_yzmblbDTO child = Xt_yzmblbHandler.AddCategory(new Xt_yzmblbDTO { Mblbbh = "01", Mblbmc = "消化", Mbgs00 = "1", Symbys = 0, Symbks = 101 });
+            Assert.Equal("0107", child.Mblbbh);
             Assert.True(child.Mblbid >= 1000);
-            Assert.Equal("05", Xt_yzmblbHandler.AddCategory(new Xt_yzmblbDTO { Mblbbh = "", Mblbmc = "新", Mbgs00 = "1", Symbks = 101 }).Mblbbh);
-            Assert.Equal(new[] { "02", "0201", "0202", "05" }, Xt_yzmblbHandler.GetAllCategoryList("", "1", 0, 101, 1001).Select(c => c.Mblbbh));
-            Assert.Equal(new[] { "我的常用", "感冒" }, Xt_yzmblbHandler.GetAllCategoryList("", "0", 0, 0, 1001).Select(c => c.Mblbmc));
+            Assert.Equal("02", Xt_yzmblbHandler.AddCategory(new Xt_yzmblbDTO { Mblbbh = "", Mblbmc = "新", Mbgs00 = "1", Symbks = 101 }).Mblbbh);
+            Assert.Equal("01", Xt_yzmblbHandler.AddCategory(new Xt_yzmblbDTO { Mblbbh = "", Mblbmc = "儿科模板", Mbgs00 = "1", Symbks = 100 }).Mblbbh);
+            Assert.Equal(new[] { "01", "0102", "0107", "02" }, Xt_yzmblbHandler.GetAllCategoryList("", "1", 0, 101, 1001).Select(c => c.Mblbbh));
+            Assert.Equal(new[] { "我的模板", "感冒" }, Xt_yzmblbHandler.GetAllCategoryList("", "0", 0, 0, 1001).Select(c => c.Mblbmc));
 
             Xt_yzmblbHandler.ImportCategory(4, child.Mblbid);
             List<Xt_yzmb00DTO> copies = Rows<Xt_yzmb00DTO>("select * from XT_YZMB00 where MBLBID = :id order by PLXH00", child.Mblbid.Value);
@@ -53,19 +54,19 @@ namespace PrescriptionTemplateManager.Tests
         public void CategoryListsFollowParentScopeAndPackageItems()
         {
             Func<ArrayList, IEnumerable<string>> codes = l => l.Cast<Xt_yzmblbDTO>().Select(c => c.Mblbbh);
-            Assert.Equal(new[] { "内科" }, Xt_yzmblbHandler.GetCategoryList("", "1", 0, 101, 1001, null).Cast<Xt_yzmblbDTO>().Select(c => c.Mblbmc));
+            Assert.Equal(new[] { "内科模板" }, Xt_yzmblbHandler.GetCategoryList("", "1", 0, 101, 1001, null).Cast<Xt_yzmblbDTO>().Select(c => c.Mblbmc));
             Assert.Equal(new[] { "01" }, codes(Xt_yzmblbHandler.GetCategoryList("", "0", 1001, 0, 1001, null)));
-            Assert.Equal(new[] { "0301", "0302", "0303" }, codes(Xt_yzmblbHandler.GetCategoryList("03", "2", 0, 0, 1001, null)));
+            Assert.Equal(new[] { "0103", "0105", "0106" }, codes(Xt_yzmblbHandler.GetCategoryList("01", "2", 0, 0, 1001, null)));
             Xt_yzmblbDTO package = (Xt_yzmblbDTO)Xt_yzmblbHandler.GetCategoryList("", "2", 0, 0, 1001, "306, 999")[0];
             Assert.Equal("老年体检", package.Mblbmc);
             Assert.Equal(306, package.Tcxmid);
             Assert.Empty(Xt_yzmblbHandler.GetCategoryList("", "2", 0, 0, 1001, "x"));
 
-            Xt_yzmblbHandler.UpdateCategory(new Xt_yzmblbDTO { Mblbid = 8, Tcje00 = 50 });
-            Xt_yzmblbHandler.UpdateCategory(new Xt_yzmblbDTO { Mblbid = 8, Mblbmc = "入职" });
+            Xt_yzmblbHandler.UpdateCategory(new Xt_yzmblbDTO { Mblbid = 9, Tcje00 = 50 });
+            Xt_yzmblbHandler.UpdateCategory(new Xt_yzmblbDTO { Mblbid = 9, Mblbmc = "入职" });
             Xt_yzmblbHandler.UpdateCategoryIndex(new List<Xt_yzmblbDTO> { new Xt_yzmblbDTO { Mblbid = 6, Plxh00 = "9" } });
-            ArrayList children = Xt_yzmblbHandler.GetCategoryList("03", "2", 0, 0, 1001, null);
-            Assert.Equal(new[] { "0302", "0303", "0301" }, codes(children));
+            ArrayList children = Xt_yzmblbHandler.GetCategoryList("01", "2", 0, 0, 1001, null);
+            Assert.Equal(new[] { "0105", "0106", "0103" }, codes(children));
             Xt_yzmblbDTO updated = (Xt_yzmblbDTO)children[0];
             Assert.Equal(new object[] { "入职", 50.0, 90, "1", 305L }, new object[] { updated.Mblbmc, updated.Tcje00, updated.Zkl000, updated.Sftcmb, updated.Tcxmid });
         }
@@ -73,27 +74,27 @@ namespace PrescriptionTemplateManager.Tests
         [Fact]
         public void MoveCategoryRenumbersTheSubtreeAndDeleteCategoryRemovesItWithTemplates()
         {
-            Xt_yzmblbHandler.AddCategory(new Xt_yzmblbDTO { Mblbbh = "0201", Mblbmc = "上感", Mbgs00 = "1", Symbks = 101 });
+            Xt_yzmblbHandler.AddCategory(new Xt_yzmblbDTO { Mblbbh = "0102", Mblbmc = "上感", Mbgs00 = "1", Symbks = 101 });
             Xt_yzmblbDTO target = Xt_yzmblbHandler.AddCategory(new Xt_yzmblbDTO { Mblbbh = "", Mblbmc = "专科", Mbgs00 = "1", Symbks = 101 });
             Assert.Throws<Com.Obvivio.PubSystem.Common.Exceptions.ServiceException>(() => Xt_yzmblbHandler.MoveCategory(
-                new Xt_yzmblbExtDTO { Psolbbh = "02", Pdelbbh = "0201", Pmbgs00 = "1", Pbh0000 = 101 }));
-            Xt_yzmblbHandler.MoveCategory(new Xt_yzmblbExtDTO { Pbh0000 = 101, Psolbbh = "0201", Pdelbbh = target.Mblbbh, Pmbgs00 = "1", Popname = "M", Pczy000 = 1001, Pcommit = "Y" });
+                new Xt_yzmblbExtDTO { Psolbbh = "0102", Pdelbbh = "010201", Pmbgs00 = "1", Pbh0000 = 101 }));
+            Xt_yzmblbHandler.MoveCategory(new Xt_yzmblbExtDTO { Pbh0000 = 101, Psolbbh = "0102", Pdelbbh = target.Mblbbh, Pmbgs00 = "1", Popname = "M", Pczy000 = 1001, Pcommit = "Y" });
             List<Xt_yzmblbDTO> all = Xt_yzmblbHandler.GetAllCategoryList("", "1", 0, 101, 1001);
-            Assert.Equal(new[] { "02", "05", "0501", "050101" }, all.Select(c => c.Mblbbh));
+            Assert.Equal(new[] { "01", "02", "0201", "020101" }, all.Select(c => c.Mblbbh));
             Assert.Equal(4, all[2].Mblbid);
 
-            Xt_yzmblbHandler.DeleteCategory(new Xt_yzmblbDTO { Mblbbh = "05", Czy000 = 1001 });
-            Assert.Equal(new[] { "02" }, Xt_yzmblbHandler.GetAllCategoryList("", "1", 0, 101, 1001).Select(c => c.Mblbbh));
+            Xt_yzmblbHandler.DeleteCategory(new Xt_yzmblbDTO { Mblbbh = "02", Czy000 = 1001 });
+            Assert.Equal(new[] { "01" }, Xt_yzmblbHandler.GetAllCategoryList("", "1", 0, 101, 1001).Select(c => c.Mblbbh));
             Assert.Equal(0, Count("select count(*) from XT_YZMB00 where MBLBID = :id", 4));
             Assert.Equal(0, Count("select count(*) from XT_YPMBMX where MBID00 in (2, 3, :id)", 4));
             Assert.Equal(0, Count("select count(*) from XT_ZLMBMX where MBID00 = :id", 2));
-            Assert.Equal(1, Count("select count(*) from XT_YZMB00 where MBLBID = :id", 7));
+            Assert.Equal(1, Count("select count(*) from XT_YZMB00 where MBLBID = :id", 8));
         }
 
         [Fact]
         public void ResetDiscountRepricesThePackageLinesAtTheCategoryRate()
         {
-            Xt_yzmblbHandler.ResetDiscount(new Xt_yzmblbDTO { Zkl000 = 80, Mblbid = 8 });
+            Xt_yzmblbHandler.ResetDiscount(new Xt_yzmblbDTO { Zkl000 = 80, Mblbid = 9 });
             ArrayList lines = Xt_zlmbmxHandler.GetClinicsList(8);
             Assert.Equal(new double?[] { 20, 60, 8 }, lines.Cast<Xt_zlmbmxDTO>().Select(l => l.Sfje00));
             Assert.Equal(new double?[] { 32, 48, 6.4 }, lines.Cast<Xt_zlmbmxDTO>().Select(l => l.Xmje00));
@@ -114,13 +115,13 @@ namespace PrescriptionTemplateManager.Tests
             Assert.Equal(new int?[] { 2, 3 }, ids(Xt_yzmb00Handler.GetTemplateListFilter(4, null, "", null)));
             Assert.Equal(new int?[] { 2 }, ids(Xt_yzmb00Handler.GetTemplateListFilter(4, null, "", "1")));
             Assert.Equal(3, Convert.ToInt32(Xt_yzmb00Handler.GetMaxPlxh00("4")));
-            Assert.Null(Xt_yzmb00Handler.GetMaxPlxh00("9"));
+            Assert.Null(Xt_yzmb00Handler.GetMaxPlxh00("10"));
 
-            Xt_yzmb00DTO added = Xt_yzmb00Handler.AddTemplate(new Xt_yzmb00DTO { Mblbid = 9, Mbmc00 = "老年", Yxbz00 = "1", Mbnrbz = "010", Plxh00 = 1 });
+            Xt_yzmb00DTO added = Xt_yzmb00Handler.AddTemplate(new Xt_yzmb00DTO { Mblbid = 10, Mbmc00 = "老年", Yxbz00 = "1", Mbnrbz = "010", Plxh00 = 1 });
             Assert.True(added.Mbid00 >= 1000);
             Xt_yzmb00Handler.UpdateTemplate(new Xt_yzmb00DTO { Mbid00 = added.Mbid00, Glbzbh = "1,2", Glbzmc = "高血压,糖尿病" });
             Xt_yzmb00Handler.UpdateTemplateIndex(new List<Xt_yzmb00DTO> { new Xt_yzmb00DTO { Mbid00 = 2, Plxh00 = 5 } });
-            Vw_xt_yzmb00_allDTO saved = (Vw_xt_yzmb00_allDTO)Xt_yzmb00Handler.GetTemplateList(9, null)[0];
+            Vw_xt_yzmb00_allDTO saved = (Vw_xt_yzmb00_allDTO)Xt_yzmb00Handler.GetTemplateList(10, null)[0];
             Assert.Equal(new[] { "老年", "诊关", "高血压,糖尿病" }, new[] { saved.Mbmc00, saved.Mbnrbz, saved.Glbzmc });
             Assert.Equal(new int?[] { 3, 4, 2 }, ids(Xt_yzmb00Handler.GetTemplateList(4, null)));
 
