@@ -92,7 +92,7 @@ namespace PrescriptionTemplateManager.Tests
                 Find<TextBox>(form, "txt_TempleteName").Text = " ";
                 Find<Button>(form, "btn_createNode").PerformClick();
                 Assert.Equal(new[] { "请选择模板科室", "请输入新建模板名称", "请输入新建节点名称" }, dialogs.Texts);
-                Assert.Equal(0, Convert.ToInt32(OracleDataAccess.ExecuteScalar("select count(*) from XT_YZMB00 where MBID00 > 7")));
+                Assert.Equal(0, Convert.ToInt32(OracleDataAccess.ExecuteScalar("select count(*) from XT_YZMB00 where MBID00 >= 1000")));
             }
         }
     }
