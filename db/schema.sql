@@ -262,7 +262,10 @@ create table BM_YYSFXM (
     DW0000 varchar2(10),
     SFJE00 number(12,2),
     JSXM00 varchar2(2),
-    PYSM00 varchar2(50)
+    PYSM00 varchar2(50),
+    WBSM00 varchar2(50),
+    XMGG00 varchar2(50),
+    XMLB00 varchar2(20)
 );
 
 -- Treatment lines with the item's stop date and charge amount
@@ -329,7 +332,7 @@ create view VW_YS_ZLXMSRF_MZDZBL as
 
 -- Charge items (selSfxm, JSXM00 '2')
 create view VW_YS_MZSFXM as
-    select SFXMID, XMMC00, DW0000, SFJE00, JSXM00, PYSM00 from BM_YYSFXM;
+    select SFXMID, XMMC00, DW0000, SFJE00, JSXM00, PYSM00, WBSM00, XMGG00, XMLB00 from BM_YYSFXM;
 
 -- Usages: drug usages (selYf) and herbal item usages (selXmyf) from BM_YPYF00
 create view VW_BM_YPYF00_MZDZBL as

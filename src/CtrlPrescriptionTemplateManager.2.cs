@@ -10,9 +10,6 @@ using com.obvivio.his.model.emr.dto;
 using com.obvivio.his.model.emr.ext;
 using Com.Obvivio.PubSystem.Common.Exceptions;
 using Com.Obvivio.OutpatientEMR.Common.Handler;
-using com.obvivio.his.model.emr.po;
-using Com.Obvivio.OutpatientEMR.ChineseZangHerbCommon.Common;
-using Com.Obvivio.OutpatientEMR.ChineseZangHerbCommon.Entity;
 
 
 namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager

@@ -5,29 +5,17 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Com.Obvivio.OutpatientEMR.Control.Attributes;
 using Com.Obvivio.PubSystem.ResidentControl;
-using Com.Obvivio.OutpatientEMR.Control.Common;
 using Com.Obvivio.PubSystem.Common;
 using Com.Obvivio.OutpatientEMR.Common;
-using Com.Obvivio.OutpatientEmrCommon.Common;
-using Com.Obvivio.PubSystem.Common.PubInfo;
 using System.Collections;
-using Com.Obvivio.PubSystem.Common.Common;
 using Com.Obvivio.OutpatientEMR.Common.Handler;
-using Com.Obvivio.OutpatientEMR.Common.Constant;
 using Com.Obvivio.OutpatientEMR.Entity.Common;
-using Com.Obvivio.OutpatientEMR.Control.Common.DateSelection;
-using Com.Obvivio.OutpatientEMR.Control.Common.navigateForm;
-using Com.Obvivio.OutpatientEMR.Control.Common.costradio;
-using DotNet.Common.Handler;
-using Com.Obvivio.OutpatientEMR.Common.utility;
 using Com.Obvivio.PubSystem.Common.sqlite;
 using Com.Obvivio.PubSystem.Common.Exceptions;
 using Com.Obvivio.PubSystem.Common.Handler;
 using com.obvivio.his.model.emr.dto;
 using com.obvivio.his.model.emr.ext;
-using Com.Obvivio.OutpatientEMR.dictionaryselector;
 
 namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
 {

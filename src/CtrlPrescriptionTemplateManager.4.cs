@@ -4,19 +4,12 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using System.Collections;
-using DevComponents.AdvTree;
 using DevComponents.DotNetBar;
-using Com.Obvivio.OutpatientEMR.Common.Data;
-using Com.Obvivio.OutpatientEMR.Common.Gadget;
 using Com.Obvivio.OutpatientEMR.Common.Handler;
-using Com.Obvivio.OutpatientEMR.Common.Util;
-using Com.Obvivio.OutpatientEMR.CommonEntity.Printer;
-using Com.Obvivio.OutpatientEMR.DictionarySelector;
 using Com.Obvivio.PubSystem.Common.Exceptions;
 using Com.Obvivio.PubSystem.Common.Util;
 using Com.Obvivio.PubSystem.Common.Data;
 using com.obvivio.his.model.emr.dto;
-using com.obvivio.his.model.emr.vo;
 
 namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
 {

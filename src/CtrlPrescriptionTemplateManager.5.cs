@@ -7,22 +7,15 @@ using System.Text;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using Com.Obvivio.PubSystem.Common.Handler;
-using Com.Obvivio.PubSystem.Common.Dto;
 using Com.Obvivio.PubSystem.Common.Util;
-using Com.Obvivio.PubSystem.Common.Common;
-using Com.Obvivio.PubSystem.Common.Const;
 using Com.Obvivio.PubSystem.Common.Exceptions;
 using Com.Obvivio.PubSystem.Common.Data;
 using Com.Obvivio.PubSystem.ResidentControl;
-using Com.Dorleza.PubSystem.Common.Dto;
 using System.Data.OracleClient;
-using Com.Obvivio.PubSystem.JmEntity;
 using Com.Obvivio.OutpatientEMR.Common;
 using Com.Obvivio.OutpatientEMR.Common.Handler;
-using Com.Obvivio.OutpatientEMR.Common.Util;
 using com.obvivio.his.model.emr.dto;
 using com.obvivio.his.model.emr.ext;
-using Com.Obvivio.PubSystem.Vo;
 using DevComponents.DotNetBar;
 
 namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager

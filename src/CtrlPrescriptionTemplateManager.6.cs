@@ -8,12 +8,7 @@ using com.obvivio.his.model.emr.dto;
 using Com.Obvivio.PubSystem.Common.Exceptions;
 using Com.Obvivio.OutpatientEMR.Common.Handler;
 using Com.Obvivio.PubSystem.Common.Handler;
-using Com.Obvivio.OutpatientEMR.Common.Util;
-using Com.Obvivio.PubSystem.Tools;
-using Com.Obvivio.PubSystem.Common.ComCtrl.Filter;
 using Com.Obvivio.PubSystem.Common.Util;
-using Com.Obvivio.PubSystem.Common.ComCtrl.PubTableBase;
-using Com.Obvivio.PubSystem.Common.Enum;
 using Com.Obvivio.PubSystem.Common;
 #endregion
 
@@ -50,14 +45,14 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                     {
                         Xt_yzmblbDTO lb = new Xt_yzmblbDTO();
                         // A top-level node has no parent, so the parent number is empty. A child
-                        // node takes its parent number from the selected node's Tag.
+                        // node takes its parent number from its parent's Tag.
                         if (tvCategory.SelectedNode.Level == 0)
                         {
                             lb.Mblbbh = "";
                         }
                         else
                         {
-                            lb.Mblbbh = (tvCategory.SelectedNode.Tag as Xt_yzmblbDTO).Mblbbh;
+                            lb.Mblbbh = (tvCategory.SelectedNode.Parent.Tag as Xt_yzmblbDTO).Mblbbh;
                         }
                         lb.Symbys = symbys;
                         lb.Symbks = symbks;
@@ -65,14 +60,14 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                         lb.Mbgs00 = mbgs00.ToString();
                         lb.Mblbmc = tvCategory.SelectedNode.Text;
                         lb.Cjrq00 = DateTime.Now.ToString("yyyyMMdd");
-                        lb.Cjsj00 = DateTime.Now.ToString("HH:mm:dd");
+                        lb.Cjsj00 = DateTime.Now.ToString("HH:mm:ss");
                         // The current user's employee number must be numeric. Otherwise int.Parse
                         // throws, and the general catch below shows the error.
                         lb.Czy000 = int.Parse(CommonUIUtil.GetCurUserContext().getBm_ygbm00_ygbh00().ToString());
                         // The saved category comes back from the handler with its assigned number
                         // and id, which are then stored on the node.
                         lb = Xt_yzmblbHandler.AddCategory(lb);
-                        tvCategory.SelectedNode.Tag = lb.Mblbbh;
+                        tvCategory.SelectedNode.Tag = lb;
                         tvCategory.SelectedNode.Name = lb.Mblbid.ToString();
                         BindDgvTemplate();
                     }
@@ -261,7 +256,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
             {
                 // Each of these cells is passed to the calculation, so the method gives up if any
                 // one is empty. In that case the old total in Zsl000 is left unchanged.
-                if (row.Cells[dgvXcy_Ypnm00.Name].Value == null || row.Cells[dgvXcy_Jl0000.Name].Value == null || row.Cells[dgvXcy_M2j000.Name].Value == null || row.Cells[dgvXcy_Pcid00.Name].Value == null || row.Cells[dgvXcy_Yysj00.Name].Value == null || row.Cells[dgvXcy_F2J000.Name].Value == null) return;
+                if (row.Cells[dgvXcy_Ypnm00.Name].Value == null || row.Cells[dgvXcy_Jl0000.Name].Value == null || row.Cells[dgvXcy_M2j000.Name].Value == null || row.Cells[dgvXcy_Pcid00.Name].Value == null || row.Cells[dgvXcy_Yysj00.Name].Value == null || row.Cells[dgvXcy_F2j000.Name].Value == null) return;
                 string zylx = "1";
                 // The category comes from the node selected in the tree, so the total is always
                 // computed with the current category's Mbfl00, not the one the row was created
@@ -282,7 +277,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                         break;
                 }
                 double zsl = 0;
-                Hashtable result = handler.CalculateGross(zylx, long.Parse(row.Cells[dgvXcy_Ypnm00.Name].Value.ToString()), Convert.ToDouble(row.Cells[dgvXcy_Jl0000.Name].Value), Convert.ToDouble(row.Cells[dgvXcy_Zhl000.Name].Value), Convert.ToString(row.Cells[dgvXcy_Zldw00.Name].Value), Convert.ToInt32(row.Cells[dgvXcy_Pcid00.Name].Value), Convert.ToInt32(row.Cells[dgvXcy_Yysj00.Name].Value), Convert.ToDouble(row.Cells[dgvXcy_F2J000.Name].Value));
+                Hashtable result = handler.CalculateGross(zylx, long.Parse(row.Cells[dgvXcy_Ypnm00.Name].Value.ToString()), Convert.ToDouble(row.Cells[dgvXcy_Jl0000.Name].Value), Convert.ToDouble(row.Cells[dgvXcy_Zhl000.Name].Value), Convert.ToString(row.Cells[dgvXcy_Zldw00.Name].Value), Convert.ToInt32(row.Cells[dgvXcy_Pcid00.Name].Value), Convert.ToInt32(row.Cells[dgvXcy_Yysj00.Name].Value), Convert.ToDouble(row.Cells[dgvXcy_F2j000.Name].Value));
                 zsl = Convert.ToDouble(result["p_zsl000"]);
                 row.Cells[dgvXcy_Zsl000.Name].Value = zsl;
             }

@@ -9,11 +9,9 @@ using Com.Obvivio.OutpatientEMR.Common;
 using Com.Obvivio.OutpatientEMR.Common.Handler;
 using Com.Obvivio.OutpatientEMR.Entity.Common;
 using Com.Obvivio.PubSystem.Common;
-using Com.Obvivio.PubSystem.Common.CacheDataManager;
 using Com.Obvivio.PubSystem.Common.Exceptions;
 using Com.Obvivio.PubSystem.Common.Handler;
 using Com.Obvivio.PubSystem.ResidentControl;
-using Com.Obvivio.PubSystem.Security;
 
 namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
 {

@@ -3,27 +3,12 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Com.Obvivio.OutpatientEMR.Common.Controls.BarCode;
-using Com.Obvivio.OutpatientEMR.Common.Controls.DataGridView;
 using com.obvivio.his.model.emr.dto;
 using Com.Obvivio.OutpatientEMR.Common.Handler;
 using Com.Obvivio.OutpatientEMR.Entity.Common;
-using Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager.PrescriprionTemplateCompentManager;
-using PublicBasic;
-using Com.Obvivio.OutpatientEMR.Entity.Diagnosis;
-using Additional = Com.Obvivio.OutpatientEMR.Common.Additional;
 using CommonHandler = Com.Obvivio.PubSystem.Common.Handler.CommonHandler;
 using DataGridViewNew = Com.Obvivio.PubSystem.Common.Controls.DataGridView.DataGridViewNew;
-using DistrictHandler = Com.Obvivio.PubSystem.Common.Handler.DistrictHandler;
-using ResidentCulture = Com.Obvivio.PubSystem.ResidentControl.ResidentCulture;
-using ResidentSystem = Com.Obvivio.OutpatientEMR.Common.Handler.ResidentSystem;
-using Com.Obvivio.OutpatientEMR.Common.Parameter;
-using UserInfo = Com.Obvivio.OutpatientEMR.Common.Model.UserInfo;
-using WardHandler = Com.Obvivio.OutpatientEMR.Common.Handler.WardHandler;
-using Com.Obvivio.PubSystem.ResidentControl.ResidenControlHelper;
-using Outpatient.DispensingManage.LocalDrugHelper;
 using System.Data.OracleClient;
-using OutpatientEMR.PrescriptionTemplateManager.Helper;
 
 namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
 {

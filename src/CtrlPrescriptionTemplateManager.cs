@@ -4,16 +4,11 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using Com.Obvivio.PubSystem.Development;
 using com.obvivio.his.model.emr.dto;
 using Com.Obvivio.PubSystem.Common.Util;
-using Com.Obvivio.OutpatientEMR.Common.Utils;
-using com.obvivio.his.model.emr.query;
-using com.obvivio.his.model.emr.dto.query;
 using Com.Obvivio.PubSystem.Common.Exceptions;
 using Com.Obvivio.OutpatientEMR.Common.Handler;
 using Com.Obvivio.OutpatientEMR.Entity.Common;
-using Com.Obvivio.OutpatientEMR.Common.DataActions;
 using Medical.Control.DictionarySelector;
 using Com.Obvivio.PubSystem.Common.Handler;
 
@@ -483,7 +478,9 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                 TreeNode tn = new TreeNode();
                 tn.Text = "请输入";
                 // With no node selected, SelectedNode is null. The resulting exception is caught
-                // and shown by the general handler below.
+                // and shown by the general handler below. The node is expanded first: expanding it
+                // later (selecting tn does) reloads its children and would drop tn.
+                tvCategory.SelectedNode.Expand();
                 tvCategory.SelectedNode.Nodes.Add(tn);
                 tvCategory.SelectedNode = tn;
                 tn.BeginEdit();

@@ -73,7 +73,7 @@ insert into BM_ZLZD00 (ZLXMID, ZLXMBH, ZLXMJC, DW0000, DJ0000, LBBH00, JCMLID, S
 insert into BM_ZLZD00 (ZLXMID, ZLXMBH, ZLXMJC, DW0000, DJ0000, LBBH00, JCMLID, SFTCXM, TZRQ00, PYSM00, WBSM00) values (302, 'JC001', '胸部正位片', '次', 60, 1, 1, '0', null, 'XBZWP', 'EUGWT');
 insert into BM_ZLZD00 (ZLXMID, ZLXMBH, ZLXMJC, DW0000, DJ0000, LBBH00, JCMLID, SFTCXM, TZRQ00, PYSM00, WBSM00) values (303, 'ZL001', '换药', '次', 15, 3, null, '0', null, 'HY', 'RA');
 insert into BM_ZLZD00 (ZLXMID, ZLXMBH, ZLXMJC, DW0000, DJ0000, LBBH00, JCMLID, SFTCXM, TZRQ00, PYSM00, WBSM00) values (304, 'JY002', '尿常规', '次', 10, 2, null, '0', '20250601', 'NCG', 'NIF');
-insert into BM_YYSFXM (SFXMID, XMMC00, DW0000, SFJE00, JSXM00, PYSM00) values (401, '一次性换药包', '个', 8, '2', 'YCXHYB');
+insert into BM_YYSFXM (SFXMID, XMMC00, DW0000, SFJE00, JSXM00, PYSM00, WBSM00, XMGG00, XMLB00) values (401, '一次性换药包', '个', 8, '2', 'YCXHYB', 'GUQRQQ', '10cm*10cm', '材料');
 
 -- Template categories: each scope (MBGS00 0 personal by SYMBYS, 1 department by SYMBKS, 2 hospital)
 -- has one root coded '01'; below it codes add two characters a level and are unique.
@@ -168,3 +168,14 @@ insert into BM_JCMLBW (JCMLID, BWBH00) values (5, '04');
 
 insert into BM_TYZD00 (ZDMC00, BH0000, MC0000, YXBZ00) values ('草药方配送方式', '1', '患者自取', '1');
 insert into BM_TYZD00 (ZDMC00, BH0000, MC0000, YXBZ00) values ('草药方配送方式', '2', '快递到家', '1');
+
+-- System parameters of the template manager (CtrlPrescriptionTemplateManager)
+insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('XT_HISXTDBB', '9.0', 'HIS系统版本');
+insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_SFXMKQYY', 'N', '处方模板是否可维护收费项目和材料');
+insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_SFQYXDFGN', 'Y', '是否启用协定方功能');
+insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_SFKQMBSYCSPXGLBZ', 'Y', '是否开启模板关联病种');
+insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_CFMBWHSFZCSDSRMSXYZ', 'Y', '处方模板维护是否支持手动输入描述性医嘱');
+insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_CFMBYYSFQFMBFL', 'Y', '处方模板一级分类是否只作分组');
+insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_JYJCSFTJMLR', 'N', '检验检查是否同界面录入');
+insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_CFMBWHZCYXMYFSFBT', 'Y', '处方模板维护草药项目用法是否必填');
+insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_BWSFZDYSR', 'N', '部位是否自定义输入');

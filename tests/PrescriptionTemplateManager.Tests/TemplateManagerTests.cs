@@ -1,0 +1,331 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OracleClient;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager;
+using Com.Obvivio.PubSystem.Common.Data;
+using Com.Obvivio.PubSystem.Common.Util;
+using DevComponents.DotNetBar;
+using Xunit;
+
+namespace PrescriptionTemplateManager.Tests
+{
+    /// <summary>
+    /// The template manager hosted in a form on the sample data, driven as a user drives it.
+    /// </summary>
+    public sealed class ManagerHost : IDisposable
+    {
+        public readonly Form Form = new Form { Size = new Size(1100, 720) };
+        public readonly CtrlPrescriptionTemplateManager Ctrl;
+        public readonly Dialogs Dialogs = new Dialogs();
+
+        public ManagerHost(string mbgs00, params string[] parameters)
+        {
+            TestDb.Reset();
+            for (int i = 0; i < parameters.Length; i += 2)
+            {
+                Sql("update XT_XTCS00 set CSZ000 = :v where CSMC00 = :k", parameters[i + 1], parameters[i]);
+            }
+            ShellSignIn.SignIn(1001, 101);
+            Ctrl = new CtrlPrescriptionTemplateManager(mbgs00) { Dock = DockStyle.Fill };
+            Form.Controls.Add(Ctrl);
+            Form.Show();
+            Application.DoEvents();
+        }
+
+        public void Dispose()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != Form && f.Visible).ToList())
+            {
+                f.Close();
+            }
+            Form.Dispose();
+            Dialogs.Dispose();
+        }
+
+        public static void Sql(string sql, params object[] values)
+        {
+            OracleDataAccess.ExecuteNoneQuery(sql, new[] { ":v", ":k" }.Take(values.Length).Select((n, i) => new OracleParameter(n, values[i])).ToArray());
+        }
+
+        public static DataTable Query(string sql)
+        {
+            return OracleDataAccess.ExecuteDataSet(sql).Tables[0];
+        }
+
+        public static List<string> Column(string sql)
+        {
+            return Query(sql).Rows.Cast<DataRow>().Select(r => Convert.ToString(r[0])).ToList();
+        }
+
+        public T Get<T>(string name) where T : Control
+        {
+            return (T)Ctrl.Controls.Find(name, true).Single();
+        }
+
+        public TreeView Tree
+        {
+            get { return Get<TreeView>("tvCategory"); }
+        }
+
+        public DataGridView Grid(string name)
+        {
+            return Get<DataGridView>(name);
+        }
+
+        /// <summary>Clicks a toolbar button.</summary>
+        public void Click(string button)
+        {
+            ButtonItem item = Ctrl.Controls.OfType<Bar>().SelectMany(b => b.Items.Cast<BaseItem>()).OfType<ButtonItem>().Single(i => i.Name == button);
+            Assert.True(item.Enabled, button);
+            item.PerformClick();
+            Application.DoEvents();
+        }
+
+        public void Menu(string item)
+        {
+            Tree.ContextMenuStrip.Items[item].PerformClick();
+            Application.DoEvents();
+        }
+
+        public TreeNode Node(string path)
+        {
+            return Nodes(Tree.Nodes).Single(n => n.FullPath == path);
+        }
+
+        private static IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes)
+        {
+            foreach (TreeNode n in nodes)
+            {
+                yield return n;
+                foreach (TreeNode c in Nodes(n.Nodes))
+                {
+                    yield return c;
+                }
+            }
+        }
+
+        public void Select(string path)
+        {
+            Tree.SelectedNode = Node(path);
+            Application.DoEvents();
+        }
+
+        /// <summary>The texts of a grid column, the new-entry row left out.</summary>
+        public List<string> Cells(string grid, string column)
+        {
+            return Grid(grid).Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells[column].FormattedValue)).ToList();
+        }
+
+        /// <summary>Makes a row of dgvTemplate current, as a click on it does.</summary>
+        public void SelectTemplate(string name)
+        {
+            DataGridView grid = Grid("dgvTemplate");
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["dgvTemplate_Mbmc00"].Value) == name).Cells["dgvTemplate_Mbmc00"];
+            Application.DoEvents();
+        }
+
+        /// <summary>Raises a protected On... event method of a control (no public path exists).</summary>
+        public static void Raise(Control control, string method, EventArgs e)
+        {
+            control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
+            Application.DoEvents();
+        }
+
+        /// <summary>A left click on a control (records it as the last active one).</summary>
+        public static void MouseClick(Control control)
+        {
+            Raise(control, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+        }
+
+        /// <summary>Types a key into the focused control through the key pipeline.</summary>
+        public static bool Key(Control control, Keys key)
+        {
+            Message msg = Message.Create(control.Handle, 0x100, (IntPtr)(int)key, IntPtr.Zero);
+            bool done = control.PreProcessMessage(ref msg);
+            Application.DoEvents();
+            return done;
+        }
+
+        /// <summary>The TextBox of the label being edited in the tree.</summary>
+        public TextBox LabelEditor
+        {
+            get { return Tree.Controls.OfType<TextBox>().Single(t => t.Visible); }
+        }
+
+        public void EditLabel(TreeNode node, string text)
+        {
+            LabelEditor.Text = text;
+            node.EndEdit(false);
+            Application.DoEvents();
+        }
+    }
+
+    public class TemplateManagerTests
+    {
+        [Theory]
+        [InlineData("0", "我的模板\\感冒", "感冒西药")]
+        [InlineData("1", "内科模板\\呼吸道感染", "上呼吸道感染,银翘散,停用的感冒方")]
+        [InlineData("2", "全院模板\\常规检查", "血常规检查")]
+        public void J0J1_OpensAndBrowsesEachScope(string mbgs00, string first, string templates)
+        {
+            using (ManagerHost m = new ManagerHost(mbgs00))
+            {
+                Assert.Equal(first, m.Tree.SelectedNode.FullPath);
+                Assert.Equal(templates, string.Join(",", m.Cells("dgvTemplate", "dgvTemplate_Mbmc00")));
+                Assert.Empty(m.Dialogs.Texts);
+                SuperTabControl tabs = m.Get<SuperTabControl>("superTabControl1");
+                if (mbgs00 == "1")
+                {
+                    Assert.Equal(0, tabs.SelectedTabIndex);
+                    Assert.Equal(new[] { "阿莫西林胶囊", "感冒清热颗粒", "复方甘草片", "头孢克肟胶囊" }, m.Cells("dgvXcy", "dgvXcy_Ypmc00"));
+                    Assert.Equal(new[] { "2", "1", "2", "1" }, m.Cells("dgvXcy", "dgvXcy_Jl0000"));
+                    Assert.Equal("血常规", m.Cells("dgvZl", "dgvZl_Zlxmjc").Single());
+                    m.SelectTemplate("银翘散");
+                    Assert.Equal(2, tabs.SelectedTabIndex);
+                    Assert.Equal(new[] { "金银花", "连翘", "甘草" }, new[] { "dgvZy_Ypmc00_1", "dgvZy_Ypmc00_2", "dgvZy_Ypmc00_3" }.Select(c => m.Cells("dgvZy", c).Single()));
+                    Assert.Equal("7", m.Get<TextBox>("txtTs").Text);
+                    Assert.Empty(m.Cells("dgvXcy", "dgvXcy_Ypmc00"));
+                    m.Select("内科模板");
+                    Assert.Equal("内科模板\\呼吸道感染", m.Tree.SelectedNode.FullPath);
+                }
+                else if (mbgs00 == "2")
+                {
+                    Assert.Equal(1, tabs.SelectedTabIndex);
+                    Assert.Equal(new[] { "血常规", "胸部正位片", "尿常规" }, m.Cells("dgvZl", "dgvZl_Zlxmjc"));
+                    m.Select("全院模板\\入职体检");
+                    Assert.True(m.Get<Control>("panelEx1").Visible);
+                    Assert.Equal("入职体检套餐", m.Get<Control>("selTcxm").Text);
+                    Assert.Equal("入职体检项目", m.Cells("dgvTemplate", "dgvTemplate_Mbmc00").Single());
+                }
+                else
+                {
+                    Assert.Equal(new[] { "阿莫西林胶囊", "布洛芬缓释胶囊" }, m.Cells("dgvXcy", "dgvXcy_Ypmc00"));
+                        Assert.Equal(new[] { "False", "True" }, m.Cells("dgvXcy", "dgvXcy_Zb0000"));
+                }
+            }
+        }
+
+        [Fact]
+        public void J2_NewRenameDeleteAndNameFromDiseases()
+        {
+            using (ManagerHost m = new ManagerHost("1"))
+            {
+                m.Select("内科模板\\呼吸道感染");
+                m.Menu("新建分类ToolStripMenuItem");
+                TreeNode added = m.Tree.SelectedNode;
+                Assert.Empty(m.Dialogs.Texts);
+                Assert.True(added.IsEditing);
+                m.EditLabel(added, "支气管炎");
+                Assert.Equal("内科模板\\呼吸道感染\\支气管炎", added.FullPath);
+                Assert.Equal("支气管炎", ManagerHost.Column("select MBLBMC from XT_YZMBLB where MBLBID = " + added.Name).Single());
+                Assert.Equal("010201", ManagerHost.Column("select MBLBBH from XT_YZMBLB where MBLBID = " + added.Name).Single());
+
+                // F2 renames
+                m.Tree.SelectedNode = added;
+                ManagerHost.Raise(m.Tree, "OnKeyDown", new KeyEventArgs(Keys.F2));
+                Assert.True(added.IsEditing);
+                m.EditLabel(added, "慢性支气管炎");
+                Assert.Equal("慢性支气管炎", ManagerHost.Column("select MBLBMC from XT_YZMBLB where MBLBID = " + added.Name).Single());
+
+                // a new category named from the disease dictionary with Space (the root is a group:
+                // selecting it selects its first child)
+                m.Select("内科模板");
+                Assert.Equal("内科模板\\呼吸道感染", m.Tree.SelectedNode.FullPath);
+                m.Menu("新建分类ToolStripMenuItem");
+                TreeNode named = m.Tree.SelectedNode;
+                Assert.True(ManagerHost.Key(m.LabelEditor, Keys.Space));
+                Assert.NotEqual("", named.Name);
+                Form picker = Application.OpenForms.Cast<Form>().Single(f => f.Text == "字典选择" && f.Visible);
+                DataGridView list = picker.Controls.OfType<DataGridView>().Single();
+                list.CurrentCell = list.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["JBMC00"].Value) == "高血压").Cells["JBMC00"];
+                Assert.True(ManagerHost.Key(list, Keys.Enter));
+                named.EndEdit(true);
+                Application.DoEvents();
+                Assert.Equal("高血压", named.Text);
+                DataRow row = ManagerHost.Query("select MBLBMC, MBLBBH, CJSJ00 from XT_YZMBLB where MBLBID = " + named.Name).Rows[0];
+                Assert.Equal("高血压", row["MBLBMC"]);
+                Assert.Equal("010202", row["MBLBBH"]);
+                Assert.Matches("^([01][0-9]|2[0-3]):[0-5][0-9]:[0-5][0-9]$", (string)row["CJSJ00"]);
+                Assert.Empty(m.Dialogs.Texts);
+                m.Select("内科模板\\呼吸道感染\\高血压");
+                Assert.Equal(0, m.Grid("dgvTemplate").Rows.Count);
+
+                // delete
+                m.Tree.SelectedNode = named;
+                m.Menu("删除分类ToolStripMenuItem");
+                Assert.Equal("您确定要删除该类别吗？", m.Dialogs.Texts.Single());
+                Assert.Empty(ManagerHost.Column("select MBLBMC from XT_YZMBLB where MBLBID = " + named.Name));
+                Assert.Null(named.TreeView);
+            }
+        }
+
+        [Fact]
+        public void J3_MovesCategoriesByDragAndDropAndUpDown()
+        {
+            using (ManagerHost m = new ManagerHost("2"))
+            {
+                TreeNode moved = m.Node("全院模板\\老年体检");
+                TreeNode target = m.Node("全院模板\\常规检查");
+                Point at = m.Tree.PointToScreen(new Point(target.Bounds.X + 5, target.Bounds.Y + 5));
+                ManagerHost.Raise(m.Tree, "OnDragDrop", new DragEventArgs(new DataObject(moved), 0, at.X, at.Y, DragDropEffects.Move, DragDropEffects.Move));
+                Assert.Equal("全院模板\\常规检查\\老年体检", m.Node("全院模板\\常规检查\\老年体检").FullPath);
+                Assert.Equal("010301", ManagerHost.Column("select MBLBBH from XT_YZMBLB where MBLBID = 10").Single());
+
+                m.Select("全院模板\\入职体检");
+                ManagerHost.MouseClick(m.Tree);
+                m.Click("btn_UP");
+                Assert.Equal(new[] { "入职体检", "常规检查" }, m.Node("全院模板").Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.Equal("入职体检", m.Tree.SelectedNode.Text);
+                Assert.Equal(new[] { "入职体检", "常规检查" }, ManagerHost.Column("select MBLBMC from XT_YZMBLB where MBLBID in (6, 9) order by PLXH00"));
+                m.Click("btn_Down");
+                Assert.Equal(new[] { "常规检查", "入职体检" }, ManagerHost.Column("select MBLBMC from XT_YZMBLB where MBLBID in (6, 9) order by PLXH00"));
+                m.Click("btnRefesh");
+                Assert.Equal(new[] { "常规检查", "入职体检" }, m.Node("全院模板").Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.Empty(m.Dialogs.Texts);
+            }
+        }
+
+        [Fact]
+        public void J4_AddModifyCancelAndSaveTemplateHeader()
+        {
+            using (ManagerHost m = new ManagerHost("1"))
+            {
+                m.Click("btnAdd");
+                Assert.True(m.Get<Control>("panTemplate").Visible);
+                Assert.False(m.Tree.Enabled);
+                m.Get<TextBox>("txtMbmc00").Text = "咳嗽西药";
+                Assert.Equal("KSXY", m.Get<TextBox>("txtPysm00").Text);
+                Assert.Equal("KKSA", m.Get<TextBox>("txtWbsm00").Text);
+                m.Get<TextBox>("txtBz0000").Text = "干咳";
+                m.Click("btnSave");
+                Assert.Equal("保存成功！", m.Dialogs.Texts.Last());
+                DataRow row = ManagerHost.Query("select * from XT_YZMB00 where MBMC00 = '咳嗽西药'").Rows[0];
+                Assert.Equal(new object[] { "KSXY", "KKSA", "干咳", "1", 4m }, new[] { row["PYSM00"], row["WBSM00"], row["BZ0000"], row["YXBZ00"], row["MBLBID"] });
+                Assert.Equal("上呼吸道感染,银翘散,停用的感冒方,咳嗽西药", string.Join(",", m.Cells("dgvTemplate", "dgvTemplate_Mbmc00")));
+                Assert.False(m.Get<Control>("panTemplate").Visible);
+
+                m.SelectTemplate("停用的感冒方");
+                m.Click("btnModify");
+                m.Get<TextBox>("txtMbmc00").Text = "感冒方";
+                m.Get<ComboBox>("cbYxbz00").SelectedValue = "1";
+                m.Click("btnSave");
+                Assert.Equal(new[] { "感冒方", "GMF", "1" }, ManagerHost.Query("select MBMC00, PYSM00, YXBZ00 from XT_YZMB00 where MBID00 = 4").Rows[0].ItemArray.Select(Convert.ToString));
+                Assert.Equal("有效", m.Cells("dgvTemplate", "dgvTemplate_Yxbz00")[2]);
+
+                m.SelectTemplate("银翘散");
+                m.Click("btnModify");
+                m.Get<TextBox>("txtMbmc00").Text = "不要的名字";
+                m.Click("btnCanal");
+                Assert.Equal("银翘散", m.Get<TextBox>("txtMbmc00").Text);
+                Assert.Equal("银翘散", ManagerHost.Column("select MBMC00 from XT_YZMB00 where MBID00 = 3").Single());
+                Assert.True(m.Tree.Enabled);
+                Assert.Equal(2, m.Dialogs.Texts.Count);
+            }
+        }
+    }
+}
