@@ -55,9 +55,9 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                     dgvXcy.CurrentCell.RowIndex, true);
                 selPc.Location = new Point(rectangle.Location.X, rectangle.Location.Y);
                 string fYpPcid = "";
-                if (dgvXcy.CurrentRow.Cells[dgvXcy_Pcmc00.Name].Value != null)
+                if (dgvXcy.CurrentRow.Cells[dgvXcy_Pcid00.Name].Value != null)
                 {
-                    fYpPcid = dgvXcy.CurrentRow.Cells[dgvXcy_Pcmc00.Name].Value.ToString().Trim();
+                    fYpPcid = dgvXcy.CurrentRow.Cells[dgvXcy_Pcid00.Name].Value.ToString().Trim();
                 }
                 selPc.Text = "";
                 selPc.txtSelectBox_DoubleClick(null, null);

@@ -139,5 +139,21 @@ namespace DevComponents.DotNetBar.Controls
     public class DataGridViewX : DataGridView
     {
         public bool HighlightSelectedColumnHeaders { get; set; }
+
+        /// <summary>
+        /// .NET ignores a column's ReadOnly set while the grid is read-only (as designer code for a
+        /// read-only grid does); Mono keeps it. So a grid made editable makes its columns editable.
+        /// </summary>
+        protected override void OnReadOnlyChanged(System.EventArgs e)
+        {
+            if (!ReadOnly)
+            {
+                foreach (DataGridViewColumn column in Columns)
+                {
+                    column.ReadOnly = false;
+                }
+            }
+            base.OnReadOnlyChanged(e);
+        }
     }
 }

@@ -151,6 +151,42 @@ namespace PrescriptionTemplateManager.Tests
             return done;
         }
 
+        /// <summary>Makes a cell current and types a character into its editor.</summary>
+        public void Type(DataGridView grid, int row, string column, char key)
+        {
+            grid.Focus();
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            bool began = grid.BeginEdit(true);
+            Application.DoEvents();
+            Assert.True(grid.EditingControl != null, began + " " + grid.CurrentCell.ReadOnly + " " + grid.CurrentCell.OwningColumn.Name + " " + grid.Visible + " " + grid.ReadOnly + " " + grid.IsCurrentCellInEditMode);
+            Raise(grid.EditingControl, "OnKeyPress", new KeyPressEventArgs(key));
+        }
+
+        /// <summary>Types a value into a cell and leaves the cell.</summary>
+        public static void Enter(DataGridView grid, int row, string column, string text)
+        {
+            grid.Focus();
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            grid.CurrentCell.Value = text;
+            Application.DoEvents();
+        }
+
+        /// <summary>Picks the row of the open picker whose column holds the value (Enter).</summary>
+        public static void Pick(string column, string value)
+        {
+            Form picker = Application.OpenForms.Cast<Form>().Single(f => f.Text == "字典选择" && f.Visible);
+            DataGridView list = picker.Controls.OfType<DataGridView>().Single();
+            list.CurrentCell = list.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(((DataRowView)r.DataBoundItem)[column]) == value).Cells[0];
+            Assert.True(Key(list, Keys.Enter));
+        }
+
+        /// <summary>The value the open picker has selected in a column.</summary>
+        public static string Located(string column)
+        {
+            Form picker = Application.OpenForms.Cast<Form>().Single(f => f.Text == "字典选择" && f.Visible);
+            return Convert.ToString(((DataRowView)picker.Controls.OfType<DataGridView>().Single().CurrentRow.DataBoundItem)[column]);
+        }
+
         /// <summary>The TextBox of the label being edited in the tree.</summary>
         public TextBox LabelEditor
         {
@@ -325,6 +361,99 @@ namespace PrescriptionTemplateManager.Tests
                 Assert.Equal("银翘散", ManagerHost.Column("select MBMC00 from XT_YZMB00 where MBID00 = 3").Single());
                 Assert.True(m.Tree.Enabled);
                 Assert.Equal(2, m.Dialogs.Texts.Count);
+            }
+        }
+
+        [Fact]
+        public void J5_WesternLinesWithPickersGroupsAndTotals()
+        {
+            using (ManagerHost m = new ManagerHost("1"))
+            {
+                DataGridView g = m.Grid("dgvXcy");
+                m.Click("btnModify");
+                m.Type(g, 4, "dgvXcy_Ypmc00", 't');
+                ManagerHost.Pick("YPMC00", "头孢克肟分散片");
+                Assert.Equal("头孢克肟分散片", g.Rows[4].Cells["dgvXcy_Ypmc00"].Value);
+                Assert.Equal("dgvXcy_Jl0000", g.CurrentCell.OwningColumn.Name);
+                ManagerHost.Enter(g, 4, "dgvXcy_Jl0000", "2");
+                g.CurrentCell = g.Rows[4].Cells["dgvXcy_Ypyfmc"];
+                Application.DoEvents();
+                ManagerHost.Pick("YPYFMC", "口服");
+                Assert.Equal("dgvXcy_Pcmc00", g.CurrentCell.OwningColumn.Name);
+                ManagerHost.Pick("PCMC00", "每日两次");
+                Assert.Equal("dgvXcy_Yysj00", g.CurrentCell.OwningColumn.Name);
+                ManagerHost.Enter(g, 4, "dgvXcy_Yysj00", "3");
+                g.CurrentCell = g.Rows[4].Cells["dgvXcy_Yyzf00"];
+                g.Rows[4].Cells["dgvXcy_Zsl000"].Value = "2";
+
+                // the frequency picker is located at the row's frequency
+                g.CurrentCell = g.Rows[1].Cells["dgvXcy_Jl0000"];
+                g.CurrentCell = g.Rows[1].Cells["dgvXcy_Pcmc00"];
+                Application.DoEvents();
+                Assert.Equal("每日两次", ManagerHost.Located("PCMC00"));
+                ManagerHost.Pick("PCMC00", "每日三次");
+
+                // group with the row above: usage, frequency and days follow
+                ManagerHost.Enter(g, 4, "dgvXcy_Zb0000", "True");
+                g.Rows[4].Cells["dgvXcy_Zb0000"].Value = true;
+                g.CurrentCell = g.Rows[4].Cells["dgvXcy_Zb0000"];
+                g.CurrentCell = g.Rows[4].Cells["dgvXcy_Ypmc00"];
+                Application.DoEvents();
+                Assert.Equal(new[] { "口服", "每日两次", "3" }, new[] { "dgvXcy_Ypyfmc", "dgvXcy_Pcmc00", "dgvXcy_Yysj00" }.Select(c => Convert.ToString(g.Rows[4].Cells[c].Value)));
+
+                m.Click("btnSave");
+                Assert.Equal("保存成功！", m.Dialogs.Texts.Last());
+                m.SelectTemplate("银翘散");
+                m.SelectTemplate("上呼吸道感染");
+                Assert.Equal(new[] { "阿莫西林胶囊", "感冒清热颗粒", "复方甘草片", "头孢克肟胶囊", "头孢克肟分散片" }, m.Cells("dgvXcy", "dgvXcy_Ypmc00"));
+                Assert.Equal(new[] { "2", "1", "2", "1", "2" }, m.Cells("dgvXcy", "dgvXcy_Jl0000"));
+                Assert.Equal("每日三次", m.Cells("dgvXcy", "dgvXcy_Pcmc00")[1]);
+                DataRow line = ManagerHost.Query("select * from XT_YPMBMX where MBID00 = 2 and YPNM00 = 10006").Rows[0];
+                Assert.Equal(new[] { "200", "1", "2", "3", "1200", "1" }, new[] { "JL0000", "YFID00", "PCID00", "YYSJ00", "YPZSL0", "ZB0000" }.Select(c => Convert.ToDouble(line[c]).ToString()));
+                Assert.Equal(1, m.Dialogs.Texts.Count);
+            }
+        }
+
+        [Fact]
+        public void J9J10J12_DeleteReorderRefreshAndExit()
+        {
+            using (ManagerHost m = new ManagerHost("1"))
+            {
+                m.SelectTemplate("银翘散");
+                ManagerHost.MouseClick(m.Grid("dgvTemplate"));
+                m.Click("btn_UP");
+                Assert.Equal(new[] { "银翘散", "上呼吸道感染", "停用的感冒方" }, ManagerHost.Column("select MBMC00 from XT_YZMB00 where MBLBID = 4 order by PLXH00"));
+                m.Click("btnRefesh");
+                m.Select("内科模板\\呼吸道感染");
+                Assert.Equal(new[] { "银翘散", "上呼吸道感染", "停用的感冒方" }, m.Cells("dgvTemplate", "dgvTemplate_Mbmc00"));
+
+                m.SelectTemplate("停用的感冒方");
+                ManagerHost.Raise(m.Grid("dgvTemplate"), "OnCellClick", new DataGridViewCellEventArgs(2, 2));
+                m.Click("btnDelete");
+                Assert.Empty(ManagerHost.Column("select MBMC00 from XT_YZMB00 where MBID00 = 4"));
+                Assert.Equal(new[] { "银翘散", "上呼吸道感染" }, m.Cells("dgvTemplate", "dgvTemplate_Mbmc00"));
+
+                m.Click("btnExit");
+                Assert.True(m.Form.IsDisposed || !m.Form.Visible);
+            }
+        }
+
+        [Fact]
+        public void J11_PackageDiscountRate()
+        {
+            using (ManagerHost m = new ManagerHost("2"))
+            {
+                m.Select("全院模板\\入职体检");
+                Assert.Contains("套餐金额", m.Get<Control>("lblTcxx").Text);
+                m.Get<TextBox>("txtZkl").Text = "150";
+                m.Get<Button>("btnZktz").PerformClick();
+                Application.DoEvents();
+                Assert.Equal(90m, ManagerHost.Query("select ZKL000 from XT_YZMBLB where MBLBID = 9").Rows[0][0]);
+                m.Get<TextBox>("txtZkl").Text = "80";
+                m.Get<Button>("btnZktz").PerformClick();
+                Application.DoEvents();
+                Assert.Equal("调整成功！", m.Dialogs.Texts.Last());
+                Assert.Equal(80m, Convert.ToDecimal(ManagerHost.Query("select ZKL000 from XT_YZMBLB where MBLBID = 9").Rows[0][0]));
             }
         }
     }
