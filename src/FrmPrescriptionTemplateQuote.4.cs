@@ -2,17 +2,12 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Common.Data;
 using Com.Obvivio.PubSystem.Common.Handler;
-using Com.Obvivio.PubSystem.Common.UI;
 using Com.Obvivio.PubSystem.Common.Exceptions;
 using Com.Obvivio.PubSystem.Common.Util;
-using com.obvivio.his.framework.util;
 using Com.Obvivio.OutpatientEMR.Entity.Common;
 using com.obvivio.his.model.emr.ext;
 using com.obvivio.his.model.emr.dto;
-using Com.Obvivio.PubSystem.Common.Controls.ScrollableTabControl;
-using Com.Obvivio.OutpatientEMR.PatientOrderSearch;
 using DevComponents.DotNetBar;
 using Com.Obvivio.PubSystem.Common.Controls.DataGridView;
 

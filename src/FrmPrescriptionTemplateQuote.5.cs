@@ -1,6 +1,4 @@
-using Com.Obvivio.OutpatientEMR.Common.Util;
 using Com.Obvivio.OutpatientEMR.Entity.Common;
-using Com.Obvivio.OutpatientEMR.TemplateCommon.Handler;
 using Com.Obvivio.PubSystem.Common.Handler;
 using DevComponents.DotNetBar;
 using System;

@@ -3,14 +3,10 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Com.Obvivio.OutpatientEMR.Common.Constants;
 using Com.Obvivio.OutpatientEMR.Common.Handler;
 using Com.Obvivio.OutpatientEMR.Entity.Common;
-using Com.Obvivio.PubSystem.Common.Entity;
 using Com.Obvivio.PubSystem.Common.Exceptions;
 using Com.Obvivio.PubSystem.Common.Handler;
-using Com.Obvivio.PubSystem.Common.Params;
-using com.obvivio.his.frame.constcode;
 using com.obvivio.his.model.emr.dto;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
@@ -29,7 +25,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
         /// 4:写方=>模板内容
         /// </summary>
         /// <param name="listSelect"></param>
-        public delegate void QuoteTemplateHandler(ArrayList listSelect, string who, string mbid00);
+        public delegate void QuoteTemplateHandler(ArrayList listSelect, string bz0000, string mbid00);
 
         /// <summary>
         /// 1:询问是否引用；
