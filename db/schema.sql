@@ -302,3 +302,53 @@ create table BM_JCMLBW (
     JCMLID number(10),
     BWBH00 varchar2(10)
 );
+
+-- Outpatient prescriptions (FrmPrescriptionTemplateQuote: the current prescription CFLSH0 shown in
+-- red and saved as a template): header, lines (ZB0000 equal in neighbouring lines = one group;
+-- CSL000 per dose in JLDW00, YPZSL0 total in CFDW00, ZHL000 its factor) and dispensing lines
+create table YS_CFXXB0 (
+    CFLSH0 varchar2(20) primary key,
+    GHXH00 number(12),
+    BRID00 number(12),
+    YPDLBH varchar2(2),
+    YFBMBH number(10),
+    ZYTS00 number(4)
+);
+
+create table YS_CFMX00 (
+    CFID00 number(12) primary key,
+    CFLSH0 varchar2(20),
+    YPNM00 number(12),
+    YPMC00 varchar2(100),
+    YPGG00 varchar2(50),
+    ZB0000 varchar2(10),
+    CSL000 number(12,4),
+    JLDW00 varchar2(10),
+    F2J000 number(12,4),
+    XMYFMC varchar2(50),
+    XMYFID varchar2(10),
+    YFID00 varchar2(10),
+    PCID00 number(6),
+    YYSJ00 number(6),
+    YYSJDW varchar2(10),
+    YPZSL0 number(12,4),
+    ZHL000 number(12,4),
+    CFDW00 varchar2(10),
+    YYZF00 varchar2(200)
+);
+
+create table YF_MZCFMX (
+    CFID00 number(12) primary key,
+    YPYFMC varchar2(50),
+    PCMC00 varchar2(30)
+);
+
+-- Drug groups (BMMC00) whose valid members (SFYX00 1) may replace one another
+create table BM_YPBM00 (
+    YPNM00 number(12),
+    BMMC00 varchar2(50),
+    SFYX00 number(1)
+);
+
+-- General dictionary: entries BH0000/MC0000 of the group ZDMC00 (e.g. '草药方配送方式')
+create table BM_TYZD00 (ZDMC00 varchar2(50), BH0000 varchar2(20), MC0000 varchar2(50), PYSM00 varchar2(20), YXBZ00 number(1));

@@ -134,3 +134,49 @@ insert into XT_YZMB00 (MBID00, MBLBID, MBMC00, PYSM00, WBSM00, YXBZ00, BZ0000, C
 insert into XT_ZLMBMX (MXID00, MBID00, PLXH00, XSXH00, ZLXMID, ZLXMJC, CLBZ00, MCSL00, DW0000, BBID00, BB0000, ZLSFBZ, YZLB00, XMZK00, XMJM00, XMJE00, BWMC00) values (6, 8, 1, 1, 301, '血常规', '1', 2, '次', '01', '血液', '0', 2, 1, 5, 35, null);
 insert into XT_ZLMBMX (MXID00, MBID00, PLXH00, XSXH00, ZLXMID, ZLXMJC, CLBZ00, MCSL00, DW0000, BBID00, BB0000, ZLSFBZ, YZLB00, XMZK00, XMJM00, XMJE00, BWMC00) values (7, 8, 2, 2, 302, '胸部正位片', '1', 1, '次', null, null, '0', 1, 1, 0, 60, '胸部');
 insert into XT_ZLMBMX (MXID00, MBID00, PLXH00, XSXH00, ZLXMID, ZLXMJC, SFXMID, SFXMMC, CLBZ00, MCSL00, DW0000, ZLSFBZ, YZLB00, XMZK00, XMJM00, XMJE00) values (8, 8, 3, 3, 0, ' ', 401, '一次性换药包', '1', 1, '个', '1', 2, 1, 0, 8);
+
+-- The quote / save-as dialog (FrmPrescriptionTemplateQuote): its system parameters
+insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_CFMBYYSFQFMBFL', 'Y', '处方模板引用是否区分模板分类（N：显示分类树）');
+insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_CFMBYYJMMRGSYJD', 'N', '处方模板引用默认归属与节点（如 科室,内科模板-呼吸道感染）');
+insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_CFMBYYSFQX', 'Y', '处方模板引用明细是否默认全选');
+insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_MBYPTH', 'Y', '模板停用药品是否提示替换为有效药品');
+insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_CFYYKYYTYHWKCYP', 'N', '处方引用是否可引用停用和无库存药品');
+insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_SFQYXDFGN', 'N', '是否启用协定方功能');
+insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_JCJYSFPBQY', 'N', '检查检验模板另存是否屏蔽全院');
+insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_JYJCSFTJMLR', 'N', '检查模板是否录入标本');
+insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_SFXMKQYY', 'N', '收费项目可否存入模板');
+insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_MBYYSFPDSFXM', 'N', '模板引用是否判断停用的收费材料');
+insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_XMMBLCWSFBCBW', 'N', '项目模板另存是否保存部位');
+
+-- A second 复方甘草片 (another maker) in stock in 201: the same-name substitute that the quote offers
+-- for the discontinued 10004; drug groups for the group-based substitute search
+insert into BM_YD0000 (YPNM00, YPMC00, YPGG00, LBBH00, YPPZBH, LSJ000, PSLX00, F2J000, ZJJL2J, K2J000, M2J000, MZDJ00, DPDJ00, SJDJ00, JLDW00, MZKFDW, ZJJLDW, MZFYDW, KCDW00, ZJMZCF, CYL000, CFJB00, TZRQ00, PYSM00, WBSM00)
+    values (10007, '复方甘草片', '50片', '0', 'H007', 4, null, 1, 1, 50, 50, '1', '1', '1', '片', '片', '片', '瓶', '瓶', '0', 2, 1, null, 'FFGCP', 'TYAAT');
+insert into YF_YPKCXX (YPNM00, YFBMBH, YKKCSL, FYDJ00) values (10007, 201, 60, null);
+insert into BM_YPBM00 (YPNM00, BMMC00, SFYX00) values (10004, '复方甘草', 1);
+insert into BM_YPBM00 (YPNM00, BMMC00, SFYX00) values (10007, '复方甘草', 1);
+insert into BM_YPBM00 (YPNM00, BMMC00, SFYX00) values (10005, '头孢克肟', 1);
+insert into BM_YPBM00 (YPNM00, BMMC00, SFYX00) values (10006, '头孢克肟', 1);
+
+-- Herbal delivery methods (cmbFs)
+insert into BM_TYZD00 (ZDMC00, BH0000, MC0000, PYSM00, YXBZ00) values ('草药方配送方式', '1', '患者自取', 'HZZQ', 1);
+insert into BM_TYZD00 (ZDMC00, BH0000, MC0000, PYSM00, YXBZ00) values ('草药方配送方式', '2', '快递到家', 'KDDJ', 1);
+
+-- Prescriptions of registration 90001: CF0001 Western (201; lines 1 and 2 one group), CF0002 herbal (202, 5 days)
+insert into YS_CFXXB0 (CFLSH0, GHXH00, BRID00, YPDLBH, YFBMBH, ZYTS00) values ('CF0001', 90001, 50001, '0', 201, null);
+insert into YS_CFXXB0 (CFLSH0, GHXH00, BRID00, YPDLBH, YFBMBH, ZYTS00) values ('CF0002', 90001, 50001, '2', 202, 5);
+insert into YS_CFMX00 (CFID00, CFLSH0, YPNM00, YPMC00, YPGG00, ZB0000, CSL000, JLDW00, F2J000, XMYFMC, XMYFID, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZHL000, CFDW00, YYZF00)
+    values (1, 'CF0001', 10001, '阿莫西林胶囊', '0.25g*24粒', '1', 2, '粒', 250, null, null, '01', 3, 3, '日', 1, 1, '盒', '饭后');
+insert into YS_CFMX00 (CFID00, CFLSH0, YPNM00, YPMC00, YPGG00, ZB0000, CSL000, JLDW00, F2J000, XMYFMC, XMYFID, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZHL000, CFDW00, YYZF00)
+    values (2, 'CF0001', 10002, '布洛芬缓释胶囊', '0.3g*20粒', '1', 1, '粒', 300, null, null, '01', 3, 3, '日', 1, 1, '盒', null);
+insert into YS_CFMX00 (CFID00, CFLSH0, YPNM00, YPMC00, YPGG00, ZB0000, CSL000, JLDW00, F2J000, XMYFMC, XMYFID, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZHL000, CFDW00, YYZF00)
+    values (3, 'CF0001', 10003, '感冒清热颗粒', '12g*10袋', '2', 1, '袋', 12, null, null, '01', 2, 3, '日', 1, 1, '盒', '开水冲服');
+insert into YS_CFMX00 (CFID00, CFLSH0, YPNM00, YPMC00, YPGG00, ZB0000, CSL000, JLDW00, F2J000, XMYFMC, XMYFID, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZHL000, CFDW00, YYZF00)
+    values (4, 'CF0002', 20001, '金银花', '饮片', null, 10, 'g', 1, '后下', '12', null, null, null, null, 50, 1, 'g', null);
+insert into YS_CFMX00 (CFID00, CFLSH0, YPNM00, YPMC00, YPGG00, ZB0000, CSL000, JLDW00, F2J000, XMYFMC, XMYFID, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZHL000, CFDW00, YYZF00)
+    values (5, 'CF0002', 20003, '甘草', '饮片', null, 6, 'g', 1, null, null, null, null, null, null, 30, 1, 'g', '少放');
+insert into YF_MZCFMX (CFID00, YPYFMC, PCMC00) values (1, '口服', '每日三次');
+insert into YF_MZCFMX (CFID00, YPYFMC, PCMC00) values (2, '口服', '每日三次');
+insert into YF_MZCFMX (CFID00, YPYFMC, PCMC00) values (3, '口服', '每日两次');
+insert into YF_MZCFMX (CFID00, YPYFMC, PCMC00) values (4, '后下', null);
+insert into YF_MZCFMX (CFID00, YPYFMC, PCMC00) values (5, null, null);
