@@ -14,8 +14,9 @@ namespace Com.Obvivio.OutpatientEMR.Common.Handler
 {
     /// <summary>
     /// Template categories (XT_YZMBLB). A category's number MBLBBH takes two characters a level
-    /// ("01", "0101") and is unique over the table; its scope is MBGS00 "0" personal (SYMBYS),
-    /// "1" department (SYMBKS) or "2" hospital-wide.
+    /// ("01", "0101"); each scope's top level starts at "01" and the numbers below it are unique
+    /// over the table. The scope is MBGS00 "0" personal (SYMBYS), "1" department (SYMBKS) or "2"
+    /// hospital-wide.
     /// </summary>
     public static class Xt_yzmblbHandler
     {
@@ -89,7 +90,7 @@ namespace Com.Obvivio.OutpatientEMR.Common.Handler
         /// </summary>
         public static Xt_yzmblbDTO AddCategory(Xt_yzmblbDTO dto)
         {
-            dto.Mblbbh = NextCode(dto.Mblbbh ?? "");
+            dto.Mblbbh = NextCode(dto.Mblbbh ?? "", dto);
             if (dto.Plxh00 == null)
             {
                 object max = OracleDataAccess.ExecuteScalar("select max(PLXH00) from XT_YZMBLB where MBLBBH like :prefix and length(MBLBBH) = :len",
@@ -188,7 +189,7 @@ namespace Com.Obvivio.OutpatientEMR.Common.Handler
             }
             List<OracleParameter> parms = new List<OracleParameter>();
             string condition = SubtreeCondition(source, parms);
-            parms.Add(new OracleParameter(":newcode", NextCode(target)));
+            parms.Add(new OracleParameter(":newcode", NextCode(target, null)));
             parms.Add(new OracleParameter(":start", source.Length + 1));
             OracleDataAccess.ExecuteNoneQuery("update XT_YZMBLB set MBLBBH = :newcode || substr(MBLBBH, :start) where " + condition, parms.ToArray());
         }
@@ -222,12 +223,20 @@ namespace Com.Obvivio.OutpatientEMR.Common.Handler
 
         /// <summary>
         /// The number of a new child of the parent: the parent's number followed by two digits, one
-        /// more than the highest child number in use, or the lowest free one after "99".
+        /// more than the highest child number in use, or the lowest free one after "99". A top-level
+        /// number ("" parent) counts only the top level of the given scope, whose first root is "01".
         /// </summary>
-        private static string NextCode(string parent)
+        private static string NextCode(string parent, Xt_yzmblbDTO scope)
         {
-            DataSet ds = OracleDataAccess.ExecuteDataSet("select MBLBBH from XT_YZMBLB where MBLBBH like :prefix and length(MBLBBH) = :len",
-                new OracleParameter(":prefix", parent + "%"), new OracleParameter(":len", parent.Length + 2));
+            List<OracleParameter> parms = new List<OracleParameter>();
+            string sql = "select MBLBBH from XT_YZMBLB where MBLBBH like :prefix and length(MBLBBH) = :len";
+            parms.Add(new OracleParameter(":prefix", parent + "%"));
+            parms.Add(new OracleParameter(":len", parent.Length + 2));
+            if (parent == "" && scope != null)
+            {
+                sql += " and " + ScopeCondition(scope.Mbgs00, scope.Symbys ?? 0, scope.Symbks ?? 0, scope.Czy000, parms);
+            }
+            DataSet ds = OracleDataAccess.ExecuteDataSet(sql, parms.ToArray());
             HashSet<int> used = new HashSet<int>();
             int max = 0;
             foreach (DataRow row in ds.Tables[0].Rows)
