@@ -29,6 +29,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                     // The template id is kept in the Tag as a nullable int; an empty cell converts
                     // to 0.
                     this.txtMbmc00.Tag = (int?)Convert.ToInt32(dgvTemplate_tree.CurrentRow.Cells["tree_Mbid00"].Value);
+                    mbid00 = Convert.ToString(dgvTemplate_tree.CurrentRow.Cells["tree_Mbid00"].Value);
                     if (dgvTemplate_tree.CurrentRow.Cells["tree_Mbmc00"].Value != null)
                     {
                         this.txtMbmc00.Text = dgvTemplate_tree.CurrentRow.Cells["tree_Mbmc00"].Value.ToString();
@@ -93,9 +94,11 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
 
         /// <summary>
         /// Fills the detail fields and lists drugs for the templates selected in dgvTemplate_grid.
+        /// Nothing happens while that grid is not shown (its tab is hidden in this layout).
         /// </summary>
         private void dgvTemplate_grid_SelectionChanged(object sender, EventArgs e)
         {
+            if (!dgvTemplate_grid.Visible) return;
             try
             {
                 if (dgvTemplate_tree.CurrentRow != null)

@@ -99,7 +99,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager {
                         // passed.
                         if (dgvXcy.Rows[i].Cells[ dgvXcy_Cfjb00.Name ].Value != null && Convert.ToInt32(dgvXcy.Rows[i].Cells[ dgvXcy_Cfjb00.Name ].Value) > SystemUtil.giSjyscfjb) {
                             r += "\r\n" + dgvXcy.Rows[i].Cells[ dgvXcy_Ypmc00.Name ].Value;
-                        } else belist.Add((( Xt_ypmbmxExtDTO )list[ i ]).Mxid00);
+                        } else if (i < list.Count) belist.Add((( Xt_ypmbmxExtDTO )list[ i ]).Mxid00);
                     }
                 }
                 if (r != "") {
@@ -157,7 +157,6 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager {
                                     for (int i = 0; i < newList.Count; i++) {
                                         listSelect.Add(( Vw_xt_ypmbmxExtDTO )newList[ i ]);
                                     }
-                                    return false;
                                 }
                             } else {
                                 if (s != "") {
@@ -218,7 +217,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager {
                     if (dgvZy.Rows[i].Cells[ "dgvZy_select" ].Value != null && (bool)dgvZy.Rows[i].Cells[ "dgvZy_select" ].Value) {
                         if (dgvZy.Rows[i].Cells[ dgvZy_Cfjb00.Name ].Value != null && Convert.ToInt32(dgvZy.Rows[i].Cells[ dgvZy_Cfjb00.Name ].Value) > SystemUtil.giSjyscfjb) {
                             r += "\r\n" + dgvZy.Rows[i].Cells[ dgvZy_Ypmc00.Name ].Value;
-                        } else belist.Add((( Xt_ypmbmxExtDTO )list[ i ]).Mxid00);
+                        } else if (i < list.Count) belist.Add((( Xt_ypmbmxExtDTO )list[ i ]).Mxid00);
                     }
                 }
                 if (r != "") {
@@ -265,7 +264,6 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager {
                                     for (int i = 0; i < newList.Count; i++) {
                                         listSelect.Add(( Vw_xt_ypmbmxExtDTO )newList[ i ]);
                                     }
-                                    return false;
                                 }
                             } else {
                                 // Without substitutes, discontinued items inside an agreed

@@ -290,9 +290,9 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                 // showing lines of an earlier template.
                 if (dgvTemplate_tree.Rows.Count == 0)
                 {
-                    dgvXcy.DataSource = null;
-                    dgvZy.DataSource = null;
-                    dgvZl.DataSource = null;
+                    dgvXcy.Rows.Clear();
+                    dgvZy.Rows.Clear();
+                    dgvZl.Rows.Clear();
                     return;
                 }
             }
@@ -402,17 +402,16 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
             {
                 // Each subscribed callback is run in turn, so one click can fill both the
                 // prescription and the skin-test sheet. Quote() is called again before each
-                // callback so that each gets a freshly built listSelect.
+                // callback so that each gets a freshly built listSelect, and a callback runs only
+                // when Quote() accepts.
                 if (QuoteTemplate != null)
                 {
-                    Quote();
-                    QuoteTemplate(listSelect, bz0000, mbid00);
+                    if (Quote()) QuoteTemplate(listSelect, bz0000, mbid00);
                 }
 
                 if (QuoteTemplate2 != null)
                 {
-                    Quote();
-                    QuoteTemplate2(listSelect);
+                    if (Quote()) QuoteTemplate2(listSelect);
                 }
 
                 if (QuoteTemplateZjyf != null)
