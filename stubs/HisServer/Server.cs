@@ -130,7 +130,8 @@ namespace HisServer
                 sql += " and nvl(m.YPLB00, '0') = :yplb00";
                 parms.Add(new OracleParameter(":yplb00", dto.Type.Value == 1 ? "1" : "0"));
             }
-            sql += " order by m.MBID00, m.PLXH00, m.MXID00";
+            // Lines saved without PLXH00 come last, as Oracle sorts NULLs last (here and below).
+            sql += " order by m.MBID00, nvl(m.PLXH00, 999999999), m.MXID00";
             return DataSetUtil.DataSetToList<Xt_ypmbmxExtDTO>(OracleDataAccess.ExecuteDataSet(sql, parms.ToArray()));
         }
 
@@ -141,7 +142,7 @@ namespace HisServer
         {
             List<OracleParameter> parms = new List<OracleParameter>();
             string sql = "select * from VW_XT_ZLMBMX where " + IdCondition("MBID00", dto.Mbid00, dto.Mbid00s, parms)
-                + " order by MBID00, PLXH00, MXID00";
+                + " order by MBID00, nvl(PLXH00, 999999999), MXID00";
             return DataSetUtil.DataSetToList<Vw_xt_zlmbmxDTO>(OracleDataAccess.ExecuteDataSet(sql, parms.ToArray()));
         }
 
@@ -168,7 +169,7 @@ namespace HisServer
                 + " left join BM_FBBH00 f on f.FBBH00 = :fbbh00"
                 + " left join BM_YBYPDZ b on b.YPNM00 = m.YPNM00 and b.YBZXLB = :ybzxlb and :ybbrlb is not null"
                 + " where " + IdCondition("m.MXID00", null, ids, parms)
-                + " order by m.MBID00, m.PLXH00, m.MXID00";
+                + " order by m.MBID00, nvl(m.PLXH00, 999999999), m.MXID00";
             parms.Add(new OracleParameter(":yfbmbh", dto.Yfbmbh));
             parms.Add(new OracleParameter(":fbbh00", dto.Fbbh00));
             parms.Add(new OracleParameter(":ybzxlb", dto.Ybzxlb));
