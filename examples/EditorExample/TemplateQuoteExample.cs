@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Data.OracleClient;
 using System.Windows.Forms;
 using Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager;
@@ -53,29 +54,21 @@ namespace EditorExample
                 }
                 return 0;
             }
-            using (Form editor = new Form())
-            {
-                DataGridView grid = cflsh0 == null ? EditorGrid(kind) : null;
-                if (grid != null)
-                {
-                    editor.Controls.Add(grid);
-                    editor.CreateControl();
-                }
-                FrmPrescriptionTemplateQuote save = new FrmPrescriptionTemplateQuote(kind, yfbmbh, grid, "");
-                save.cflsh0 = cflsh0;
-                Console.WriteLine("result " + save.ShowDialog());
-            }
+            FrmPrescriptionTemplateQuote save = new FrmPrescriptionTemplateQuote(kind, yfbmbh, cflsh0 == null ? EditorGrid(kind) : null, "");
+            save.cflsh0 = cflsh0;
+            Console.WriteLine("result " + save.ShowDialog());
             return 0;
         }
 
         /// <summary>
-        /// The editor's prescription grid of the kind, with the columns the dialog reads: for "6"
+        /// The editor's prescription grid of the kind (on a form of its own, as the combo cells need), with the columns the dialog reads: for "6"
         /// three Western lines (the second continues the first one's group) with unit combo cells whose
         /// values are the unit column codes; for "2" two herbal lines; otherwise two treatment items.
         /// </summary>
         public static DataGridView EditorGrid(string kind)
         {
             DataGridView grid = new DataGridView { AllowUserToAddRows = false };
+            new Form().Controls.Add(grid);
             if (kind == "6")
             {
                 Columns(grid, "Ypnm00,Ypmc00,Zb0000,Ypgg00,Csl000,Jldw00*,Ypyfmc,Pcmc00,Yysj00,Yysjdw,Ypzsl0,Cfdw00*,Yyzf00,Yfid00,Pcid00,ZJJL2J,M2J000,F2J000,K2J000,Zhl000");
@@ -98,6 +91,12 @@ namespace EditorExample
             return grid;
         }
 
+        private static readonly List<KeyValuePair<string, string>> Units = new List<KeyValuePair<string, string>>
+        {
+            new KeyValuePair<string, string>("JLDW00", "mg"), new KeyValuePair<string, string>("ZJJLDW", "g"),
+            new KeyValuePair<string, string>("MZKFDW", "粒"), new KeyValuePair<string, string>("MZFYDW", "盒")
+        };
+
         /// <summary>
         /// Adds text columns; a name ending in * is a unit combo column (value = unit column code).
         /// </summary>
@@ -107,18 +106,27 @@ namespace EditorExample
             {
                 if (name.EndsWith("*"))
                 {
-                    DataGridViewComboBoxColumn unit = new DataGridViewComboBoxColumn { Name = name.TrimEnd('*'), DisplayMember = "Value", ValueMember = "Key" };
-                    unit.DataSource = new List<KeyValuePair<string, string>>
+                    grid.Columns.Add(new DataGridViewComboBoxColumn
                     {
-                        new KeyValuePair<string, string>("JLDW00", "mg"), new KeyValuePair<string, string>("ZJJLDW", "g"),
-                        new KeyValuePair<string, string>("MZKFDW", "粒"), new KeyValuePair<string, string>("MZFYDW", "盒")
-                    };
-                    grid.Columns.Add(unit);
+                        Name = name.TrimEnd('*'), CellTemplate = new UnitCell(), DataSource = Units, DisplayMember = "Value", ValueMember = "Key"
+                    });
                 }
                 else
                 {
                     grid.Columns.Add(name, name);
                 }
+            }
+        }
+
+        /// <summary>
+        /// A unit cell whose formatted value is the unit's name, as on .NET (Mono's combo cell gives the value).
+        /// </summary>
+        private class UnitCell : DataGridViewComboBoxCell
+        {
+            protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle,
+                TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+            {
+                return Units.Find(u => u.Key == (string)value).Value;
             }
         }
 
