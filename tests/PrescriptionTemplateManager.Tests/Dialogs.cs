@@ -46,7 +46,8 @@ namespace PrescriptionTemplateManager.Tests
                     .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(form))
                     .FirstOrDefault(s => !string.IsNullOrEmpty(s) && s != form.Text);
                 Texts.Add(text ?? form.Text);
-                bool yesNo = form.Controls.OfType<Button>().Any(b => b.DialogResult == DialogResult.Yes);
+                // Mono's message box leaves its Yes button without a DialogResult.
+                bool yesNo = form.Controls.OfType<Button>().Any(b => b.DialogResult == DialogResult.Yes || b.Text == "Yes");
                 form.DialogResult = yesNo ? Answer : DialogResult.OK;
             }
         }
