@@ -191,6 +191,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
             // 
             // toolStripLabel2
             // 
+            this.toolStripLabel2.AutoSize = false;
             this.toolStripLabel2.Name = "toolStripLabel2";
             this.toolStripLabel2.Size = new System.Drawing.Size(148, 22);
             this.toolStripLabel2.Text = "                                   ";
