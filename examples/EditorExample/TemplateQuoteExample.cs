@@ -34,29 +34,33 @@ namespace EditorExample
                 string[] kv = args[i].Split(new[] { '=' }, 2);
                 if (kv[0] == "cflsh0") cflsh0 = kv[1];
                 else if (kv[0] == "xdfbz0") xdfbz0 = kv[1];
-                else if (kv[0] == "level") SystemUtil.giSjyscfjb = int.Parse(kv[1]);
+                else if (kv[0] == "level") Console.WriteLine("level " + (SystemUtil.giSjyscfjb = int.Parse(kv[1])));
                 else SetParameter(kv[0], kv[1]);
             }
             if (args[1] == "quote")
             {
-                FrmPrescriptionTemplateQuote frm = new FrmPrescriptionTemplateQuote(kind, yfbmbh, "", "");
-                frm.xdfbz0 = xdfbz0;
-                frm.cflsh0 = cflsh0;
-                frm.QuoteTemplate = (list, bz0000, mbid00) => Print("QuoteTemplate", list, bz0000, mbid00);
-                frm.QuoteTemplate2 = list => Print("QuoteTemplate2", list, null, null);
-                frm.QuoteTemplateZjyf = zyzjyf => Console.WriteLine("QuoteTemplateZjyf: " + zyzjyf);
-                DialogResult result = frm.ShowDialog();
-                Console.WriteLine("result " + result);
-                if (result == DialogResult.OK)
+                using (FrmPrescriptionTemplateQuote frm = new FrmPrescriptionTemplateQuote(kind, yfbmbh, "", ""))
                 {
-                    Print("listSelect", frm.listSelect, frm.bz0000, frm.mbid00);
-                    Console.WriteLine("GetZyzjyf: " + frm.GetZyzjyf());
+                    frm.xdfbz0 = xdfbz0;
+                    frm.cflsh0 = cflsh0;
+                    frm.QuoteTemplate = (list, bz0000, mbid00) => Print("QuoteTemplate", list, bz0000, mbid00);
+                    frm.QuoteTemplate2 = list => Print("QuoteTemplate2", list, null, null);
+                    frm.QuoteTemplateZjyf = zyzjyf => Console.WriteLine("QuoteTemplateZjyf: " + zyzjyf);
+                    DialogResult result = frm.ShowDialog();
+                    Console.WriteLine("result " + result);
+                    if (result == DialogResult.OK)
+                    {
+                        Print("listSelect", frm.listSelect, frm.bz0000, frm.mbid00);
+                        Console.WriteLine("GetZyzjyf: " + frm.GetZyzjyf());
+                    }
                 }
                 return 0;
             }
-            FrmPrescriptionTemplateQuote save = new FrmPrescriptionTemplateQuote(kind, yfbmbh, cflsh0 == null ? EditorGrid(kind) : null, "");
-            save.cflsh0 = cflsh0;
-            Console.WriteLine("result " + save.ShowDialog());
+            using (FrmPrescriptionTemplateQuote save = new FrmPrescriptionTemplateQuote(kind, yfbmbh, cflsh0 == null ? EditorGrid(kind) : null, ""))
+            {
+                save.cflsh0 = cflsh0;
+                Console.WriteLine("result " + save.ShowDialog());
+            }
             return 0;
         }
 
