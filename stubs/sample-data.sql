@@ -38,13 +38,13 @@ insert into BM_PS0000 (PSID00, PSMC00) values ('1', '青霉素皮试');
 insert into BM_YD0000 (YPNM00, YPMC00, YPGG00, LBBH00, YPPZBH, LSJ000, PSLX00, F2J000, ZJJL2J, K2J000, M2J000, MZDJ00, DPDJ00, SJDJ00, JLDW00, MZKFDW, ZJJLDW, MZFYDW, KCDW00, ZJMZCF, CYL000, CFJB00, TZRQ00, PYSM00, WBSM00)
     values (10001, '阿莫西林胶囊', '0.25g*24粒', '0', 'H001', 12.5, '1', 250, 1000, 6000, 6000, '1', '1', '1', 'mg', '粒', 'g', '盒', '盒', '0', 500, 1, null, 'AMXLJN', 'BASSEG');
 insert into BM_YD0000 (YPNM00, YPMC00, YPGG00, LBBH00, YPPZBH, LSJ000, PSLX00, F2J000, ZJJL2J, K2J000, M2J000, MZDJ00, DPDJ00, SJDJ00, JLDW00, MZKFDW, ZJJLDW, MZFYDW, KCDW00, ZJMZCF, CYL000, CFJB00, TZRQ00, PYSM00, WBSM00)
-    values (10002, '布洛芬缓释胶囊', '0.3g*20粒', '0', 'H002', 18, null, 300, 1000, 6000, 6000, '1', '1', '1', 'mg', '粒', 'g', '盒', '盒', '0', 300, 1, null, 'BLFHSJN', 'DIAXTEY');
+    values (10002, '布洛芬缓释胶囊', '0.3g*20粒', '0', 'H002', 18, null, 300, 1000, 6000, 6000, '1', '1', '1', 'mg', '粒', 'g', '盒', '盒', '0', 300, 1, null, 'BLFHSJN', 'DIAXTEG');
 insert into BM_YD0000 (YPNM00, YPMC00, YPGG00, LBBH00, YPPZBH, LSJ000, PSLX00, F2J000, ZJJL2J, K2J000, M2J000, MZDJ00, DPDJ00, SJDJ00, JLDW00, MZKFDW, ZJJLDW, MZFYDW, KCDW00, ZJMZCF, CYL000, CFJB00, TZRQ00, PYSM00, WBSM00)
     values (10003, '感冒清热颗粒', '12g*10袋', '1', 'Z001', 15, null, 12, 1, 120, 120, '1', '1', '1', 'g', '袋', 'g', '盒', '盒', '0', 12, 1, null, 'GMQRKL', 'DJIRJO');
 insert into BM_YD0000 (YPNM00, YPMC00, YPGG00, LBBH00, YPPZBH, LSJ000, PSLX00, F2J000, ZJJL2J, K2J000, M2J000, MZDJ00, DPDJ00, SJDJ00, JLDW00, MZKFDW, ZJJLDW, MZFYDW, KCDW00, ZJMZCF, CYL000, CFJB00, TZRQ00, PYSM00, WBSM00)
     values (10004, '复方甘草片', '100片', '0', 'H004', 6, null, 1, 1, 100, 100, '1', '1', '1', '片', '片', '片', '瓶', '瓶', '0', 2, 1, '20250101', 'FFGCP', 'TYAAT');
 insert into BM_YD0000 (YPNM00, YPMC00, YPGG00, LBBH00, YPPZBH, LSJ000, PSLX00, F2J000, ZJJL2J, K2J000, M2J000, MZDJ00, DPDJ00, SJDJ00, JLDW00, MZKFDW, ZJJLDW, MZFYDW, KCDW00, ZJMZCF, CYL000, CFJB00, TZRQ00, PYSM00, WBSM00)
-    values (10005, '头孢克肟胶囊', '0.1g*6粒', '0', 'H005', 28, null, 100, 1000, 600, 600, '1', '1', '1', 'mg', '粒', 'g', '盒', '盒', '0', 100, 2, null, 'TBKWJN', 'UBDEEY');
+    values (10005, '头孢克肟胶囊', '0.1g*6粒', '0', 'H005', 28, null, 100, 1000, 600, 600, '1', '1', '1', 'mg', '粒', 'g', '盒', '盒', '0', 100, 2, null, 'TBKWJN', 'UBDEEG');
 insert into BM_YD0000 (YPNM00, YPMC00, YPGG00, LBBH00, YPPZBH, LSJ000, PSLX00, F2J000, ZJJL2J, K2J000, M2J000, MZDJ00, DPDJ00, SJDJ00, JLDW00, MZKFDW, ZJJLDW, MZFYDW, KCDW00, ZJMZCF, CYL000, CFJB00, TZRQ00, PYSM00, WBSM00)
     values (10006, '头孢克肟分散片', '0.1g*6片', '0', 'H005', 30, null, 100, 1000, 600, 600, '1', '1', '1', 'mg', '片', 'g', '盒', '盒', '0', 100, 2, null, 'TBKWFSP', 'UBDEWAT');
 insert into BM_YD0000 (YPNM00, YPMC00, YPGG00, LBBH00, YPPZBH, LSJ000, PSLX00, F2J000, ZJJL2J, K2J000, M2J000, MZDJ00, DPDJ00, SJDJ00, JLDW00, MZKFDW, ZJJLDW, MZFYDW, KCDW00, ZJMZCF, CYL000, CFJB00, TZRQ00, PYSM00, WBSM00)
@@ -73,7 +73,7 @@ insert into BM_ZLZD00 (ZLXMID, ZLXMBH, ZLXMJC, DW0000, DJ0000, LBBH00, JCMLID, S
 insert into BM_ZLZD00 (ZLXMID, ZLXMBH, ZLXMJC, DW0000, DJ0000, LBBH00, JCMLID, SFTCXM, TZRQ00, PYSM00, WBSM00) values (302, 'JC001', '胸部正位片', '次', 60, 1, 1, '0', null, 'XBZWP', 'EUGWT');
 insert into BM_ZLZD00 (ZLXMID, ZLXMBH, ZLXMJC, DW0000, DJ0000, LBBH00, JCMLID, SFTCXM, TZRQ00, PYSM00, WBSM00) values (303, 'ZL001', '换药', '次', 15, 3, null, '0', null, 'HY', 'RA');
 insert into BM_ZLZD00 (ZLXMID, ZLXMBH, ZLXMJC, DW0000, DJ0000, LBBH00, JCMLID, SFTCXM, TZRQ00, PYSM00, WBSM00) values (304, 'JY002', '尿常规', '次', 10, 2, null, '0', '20250601', 'NCG', 'NIF');
-insert into BM_YYSFXM (SFXMID, XMMC00, DW0000, SFJE00, JSXM00, PYSM00) values (401, '一次性换药包', '个', 8, '2', 'YCXHYB');
+insert into BM_YYSFXM (SFXMID, XMMC00, DW0000, SFJE00, JSXM00, PYSM00, WBSM00, XMGG00, XMLB00) values (401, '一次性换药包', '个', 8, '2', 'YCXHYB', 'GUQRQQ', '10cm*10cm', '材料');
 
 -- Template categories: each scope (MBGS00 0 personal by SYMBYS, 1 department by SYMBKS, 2 hospital)
 -- has one root coded '01'; below it codes add two characters a level and are unique.
@@ -88,25 +88,25 @@ insert into XT_YZMBLB (MBLBID, MBLBBH, MBLBMC, MBGS00, SYMBYS, SYMBKS, MBFL00, M
 
 -- Templates (MBNRBZ: Western, treatment, herbal flags)
 insert into XT_YZMB00 (MBID00, MBLBID, MBMC00, PYSM00, WBSM00, YXBZ00, BZ0000, CZY000, ZYZJYF, MBNRBZ, CJRQ00, CJSJ00, MZZYBZ, PLXH00) values (1, 2, '感冒西药', 'GMXY', 'DJSA', '1', '普通感冒', 1001, null, '100', '20261201', '08:10:00', '0', 1);
-insert into XT_YZMB00 (MBID00, MBLBID, MBMC00, PYSM00, WBSM00, YXBZ00, BZ0000, CZY000, ZYZJYF, MBNRBZ, CJRQ00, CJSJ00, MZZYBZ, PLXH00) values (2, 4, '上呼吸道感染', 'SHXDGR', 'HKEUDW', '1', '上感', 1001, null, '110', '20261201', '08:20:00', '0', 1);
+insert into XT_YZMB00 (MBID00, MBLBID, MBMC00, PYSM00, WBSM00, YXBZ00, BZ0000, CZY000, ZYZJYF, MBNRBZ, CJRQ00, CJSJ00, MZZYBZ, PLXH00) values (2, 4, '上呼吸道感染', 'SHXDGR', 'HKKUDI', '1', '上感', 1001, null, '110', '20261201', '08:20:00', '0', 1);
 insert into XT_YZMB00 (MBID00, MBLBID, MBMC00, PYSM00, WBSM00, YXBZ00, BZ0000, CZY000, ZYZJYF, MBNRBZ, CJRQ00, CJSJ00, MZZYBZ, PLXH00) values (3, 4, '银翘散', 'YQS', 'QAA', '1', '风热感冒', 1001, '21', '001', '20261201', '08:30:00', '0', 2);
-insert into XT_YZMB00 (MBID00, MBLBID, MBMC00, PYSM00, WBSM00, YXBZ00, BZ0000, CZY000, ZYZJYF, MBNRBZ, CJRQ00, CJSJ00, MZZYBZ, PLXH00) values (4, 4, '停用的感冒方', 'TYDGMF', 'WEFDJY', '0', null, 1001, null, '100', '20261201', '08:40:00', '0', 3);
+insert into XT_YZMB00 (MBID00, MBLBID, MBMC00, PYSM00, WBSM00, YXBZ00, BZ0000, CZY000, ZYZJYF, MBNRBZ, CJRQ00, CJSJ00, MZZYBZ, PLXH00) values (4, 4, '停用的感冒方', 'TYDGMF', 'WERDJY', '0', null, 1001, null, '100', '20261201', '08:40:00', '0', 3);
 insert into XT_YZMB00 (MBID00, MBLBID, MBMC00, PYSM00, WBSM00, YXBZ00, BZ0000, CZY000, ZYZJYF, MBNRBZ, CJRQ00, CJSJ00, MZZYBZ, PLXH00) values (5, 6, '血常规检查', 'XCGJC', 'TIFSS', '1', '常规', 1001, null, '010', '20261201', '08:50:00', '0', 1);
 insert into XT_YZMB00 (MBID00, MBLBID, MBMC00, PYSM00, WBSM00, YXBZ00, BZ0000, CZY000, ZYZJYF, MBNRBZ, CJRQ00, CJSJ00, MZZYBZ, PLXH00) values (6, 5, '住院感冒处理', 'ZYGMCL', 'WBDJTG', '1', '住院用', 1001, null, '100', '20261201', '09:00:00', '1', 1);
 insert into XT_YZMB00 (MBID00, MBLBID, MBMC00, PYSM00, WBSM00, YXBZ00, BZ0000, CZY000, ZYZJYF, MBNRBZ, CJRQ00, CJSJ00, MZZYBZ, PLXH00) values (7, 8, '外科换药', 'WKHY', 'QTRA', '1', '伤口换药', 1002, null, '110', '20261201', '09:10:00', '0', 1);
 
-insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (1, 1, 1, 10001, '阿莫西林胶囊', '0', '1', 1, 0, 500, '01', 3, 3, '日', 1, '盒', '饭后', null, null, '0');
-insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (2, 1, 2, 10002, '布洛芬缓释胶囊', '0', '1', 1, 1, 300, '01', 3, 3, '日', 1, '盒', null, null, null, '0');
-insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (3, 2, 1, 10001, '阿莫西林胶囊', null, '0', null, 0, 500, '01', 3, 5, '日', 2, '盒', null, null, null, '1');
-insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (4, 2, 2, 10003, '感冒清热颗粒', '0', '0', null, 0, 12, '01', 2, 3, '日', 1, '盒', '开水冲服', null, null, '1');
-insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (5, 2, 3, 10004, '复方甘草片', '0', '0', null, 0, 2, '01', 3, 3, '日', 1, '瓶', null, null, null, '0');
-insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (6, 2, 4, 10005, '头孢克肟胶囊', '0', '0', null, 0, 100, '01', 2, 3, '日', 1, '盒', null, null, null, '0');
+insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (1, 1, 1, 10001, '阿莫西林胶囊', '0', '1', 1, 0, 500, '01', 3, 3, '日', 6000, '盒', '饭后', null, null, '0');
+insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (2, 1, 2, 10002, '布洛芬缓释胶囊', '0', '1', 1, 1, 300, '01', 3, 3, '日', 6000, '盒', null, null, null, '0');
+insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (3, 2, 1, 10001, '阿莫西林胶囊', null, '0', null, 0, 500, '01', 3, 5, '日', 12000, '盒', null, null, null, '1');
+insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (4, 2, 2, 10003, '感冒清热颗粒', '0', '0', null, 0, 12, '01', 2, 3, '日', 120, '盒', '开水冲服', null, null, '1');
+insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (5, 2, 3, 10004, '复方甘草片', '0', '0', null, 0, 2, '01', 3, 3, '日', 100, '瓶', null, null, null, '0');
+insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (6, 2, 4, 10005, '头孢克肟胶囊', '0', '0', null, 0, 100, '01', 2, 3, '日', 600, '盒', null, null, null, '0');
 insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (7, 3, 1, 20001, '金银花', '1', null, null, 0, 15, null, null, null, null, 15, 'g', null, '后下', 7, '0');
 insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (8, 3, 2, 20002, '连翘', '1', null, null, 0, 15, '11', null, null, null, 15, 'g', null, '先煎', 7, '0');
 insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (9, 3, 3, 20003, '甘草', '1', null, null, 0, 6, null, null, null, null, 6, 'g', '少放', null, 7, '0');
-insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (10, 6, 1, 10001, '阿莫西林胶囊', '0', '0', null, 0, 500, '01', 3, 3, '日', 1, '盒', null, null, null, '0');
-insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (11, 7, 1, 10002, '布洛芬缓释胶囊', '0', '0', null, 0, 300, '01', 2, 3, '日', 1, '盒', '痛时服', null, null, '0');
-insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (12, 4, 1, 10002, '布洛芬缓释胶囊', '0', '0', null, 0, 300, '01', 2, 3, '日', 1, '盒', null, null, null, '0');
+insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (10, 6, 1, 10001, '阿莫西林胶囊', '0', '0', null, 0, 500, '01', 3, 3, '日', 6000, '盒', null, null, null, '0');
+insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (11, 7, 1, 10002, '布洛芬缓释胶囊', '0', '0', null, 0, 300, '01', 2, 3, '日', 6000, '盒', '痛时服', null, null, '0');
+insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (12, 4, 1, 10002, '布洛芬缓释胶囊', '0', '0', null, 0, 300, '01', 2, 3, '日', 6000, '盒', null, null, null, '0');
 update XT_YPMBMX set YFID00 = '12' where MXID00 = 7;
 
 insert into XT_ZLMBMX (MXID00, MBID00, PLXH00, XSXH00, ZLXMID, ZLXMJC, CLBZ00, PCID00, PCMC00, MCSL00, DW0000, TS0000, TSDW00, BZ0000, BBID00, BB0000, ZLSFBZ, XMZK00, XMJM00, XMJE00) values (1, 2, 1, 0, 301, '血常规', '1', null, null, 1, '次', null, null, null, null, null, '0', 1, 0, 20);
@@ -117,11 +117,11 @@ insert into XT_ZLMBMX (MXID00, MBID00, PLXH00, XSXH00, ZLXMID, ZLXMJC, CLBZ00, P
 
 -- Package items (SFTCXM '1') and a hospital-wide package category (SFTCMB '1', rate ZKL000 in
 -- percent) whose template lines carry rate XMZK00 (a fraction), reduction XMJM00 and amount XMJE00
-insert into BM_ZLZD00 (ZLXMID, ZLXMBH, ZLXMJC, DW0000, DJ0000, LBBH00, JCMLID, SFTCXM, TZRQ00, PYSM00, WBSM00) values (305, 'TC001', '入职体检套餐', '次', 100, 9, null, '1', null, 'RZTJTC', 'TBWSWH');
-insert into BM_ZLZD00 (ZLXMID, ZLXMBH, ZLXMJC, DW0000, DJ0000, LBBH00, JCMLID, SFTCXM, TZRQ00, PYSM00, WBSM00) values (306, 'TC002', '老年体检套餐', '次', 200, 9, null, '1', null, 'LNTJTC', 'FRWSWH');
+insert into BM_ZLZD00 (ZLXMID, ZLXMBH, ZLXMJC, DW0000, DJ0000, LBBH00, JCMLID, SFTCXM, TZRQ00, PYSM00, WBSM00) values (305, 'TC001', '入职体检套餐', '次', 100, 9, null, '1', null, 'RZTJTC', 'TBWSDH');
+insert into BM_ZLZD00 (ZLXMID, ZLXMBH, ZLXMJC, DW0000, DJ0000, LBBH00, JCMLID, SFTCXM, TZRQ00, PYSM00, WBSM00) values (306, 'TC002', '老年体检套餐', '次', 200, 9, null, '1', null, 'LNTJTC', 'FRWSDH');
 insert into XT_YZMBLB (MBLBID, MBLBBH, MBLBMC, MBGS00, SYMBYS, SYMBKS, MBFL00, MZZYBZ, SFTCMB, TCXMID, ZKL000, TCJE00, PLXH00, CJRQ00, CJSJ00, CZY000) values (9, '0105', '入职体检', '2', 0, 0, null, '0', '1', 305, 90, 103, 2, '20261201', '08:00:00', 1001);
 insert into XT_YZMBLB (MBLBID, MBLBBH, MBLBMC, MBGS00, SYMBYS, SYMBKS, MBFL00, MZZYBZ, SFTCMB, TCXMID, ZKL000, TCJE00, PLXH00, CJRQ00, CJSJ00, CZY000) values (10, '0106', '老年体检', '2', 0, 0, null, '0', '1', 306, 100, null, 3, '20261201', '08:00:00', 1001);
-insert into XT_YZMB00 (MBID00, MBLBID, MBMC00, PYSM00, WBSM00, YXBZ00, BZ0000, CZY000, ZYZJYF, MBNRBZ, CJRQ00, CJSJ00, MZZYBZ, PLXH00) values (8, 9, '入职体检项目', 'RZTJXM', 'TBWSAW', '1', '入职', 1001, null, '010', '20261201', '09:20:00', '0', 1);
+insert into XT_YZMB00 (MBID00, MBLBID, MBMC00, PYSM00, WBSM00, YXBZ00, BZ0000, CZY000, ZYZJYF, MBNRBZ, CJRQ00, CJSJ00, MZZYBZ, PLXH00) values (8, 9, '入职体检项目', 'RZTJXM', 'TBWSAH', '1', '入职', 1001, null, '010', '20261201', '09:20:00', '0', 1);
 insert into XT_ZLMBMX (MXID00, MBID00, PLXH00, XSXH00, ZLXMID, ZLXMJC, CLBZ00, MCSL00, DW0000, BBID00, BB0000, ZLSFBZ, YZLB00, XMZK00, XMJM00, XMJE00, BWMC00) values (6, 8, 1, 1, 301, '血常规', '1', 2, '次', '01', '血液', '0', 2, 1, 5, 35, null);
 insert into XT_ZLMBMX (MXID00, MBID00, PLXH00, XSXH00, ZLXMID, ZLXMJC, CLBZ00, MCSL00, DW0000, BBID00, BB0000, ZLSFBZ, YZLB00, XMZK00, XMJM00, XMJE00, BWMC00) values (7, 8, 2, 2, 302, '胸部正位片', '1', 1, '次', null, null, '0', 1, 1, 0, 60, '胸部');
 insert into XT_ZLMBMX (MXID00, MBID00, PLXH00, XSXH00, ZLXMID, ZLXMJC, SFXMID, SFXMMC, CLBZ00, MCSL00, DW0000, ZLSFBZ, YZLB00, XMZK00, XMJM00, XMJE00) values (8, 8, 3, 3, 0, ' ', 401, '一次性换药包', '1', 1, '个', '1', 2, 1, 0, 8);
@@ -136,7 +136,7 @@ insert into BM_TSBZB0 (BH0000, MC0000, PYSM00, WBSM00, TSBZFL, SFYX00, MZZYBZ, Y
 insert into BM_TSBZB0 (BH0000, MC0000, PYSM00, WBSM00, TSBZFL, SFYX00, MZZYBZ, YBZXLB) values ('M002', '糖尿病', 'TNB', 'ONU', '0', '1', '2', '01');
 insert into BM_TSBZB0 (BH0000, MC0000, PYSM00, WBSM00, TSBZFL, SFYX00, MZZYBZ, YBZXLB) values ('M003', '恶性肿瘤放化疗', 'EXZLFHL', 'GNEQYWU', '0', '0', '0', '01');
 
-insert into BM_ZLZD00 (ZLXMID, ZLXMBH, ZLXMJC, DW0000, DJ0000, LBBH00, JCMLID, SFTCXM, TZRQ00, PYSM00, WBSM00) values (307, 'TC003', '感冒套餐', '次', 50, 3, null, '1', null, 'GMTC', 'DJWW');
+insert into BM_ZLZD00 (ZLXMID, ZLXMBH, ZLXMJC, DW0000, DJ0000, LBBH00, JCMLID, SFTCXM, TZRQ00, PYSM00, WBSM00) values (307, 'TC003', '感冒套餐', '次', 50, 3, null, '1', null, 'GMTC', 'DJDH');
 
 insert into BM_BBZD00 (BBID00, BBMC00, SFYX00) values ('01', '静脉血', '1');
 insert into BM_BBZD00 (BBID00, BBMC00, SFYX00) values ('02', '尿液', '1');
@@ -169,16 +169,23 @@ insert into BM_JCMLBW (JCMLID, BWBH00) values (5, '04');
 insert into BM_TYZD00 (ZDMC00, BH0000, MC0000, YXBZ00) values ('草药方配送方式', '1', '患者自取', '1');
 insert into BM_TYZD00 (ZDMC00, BH0000, MC0000, YXBZ00) values ('草药方配送方式', '2', '快递到家', '1');
 
+-- System parameters of the template manager (CtrlPrescriptionTemplateManager)
+insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('XT_HISXTDBB', '9.0', 'HIS系统版本');
+insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_SFXMKQYY', 'N', '处方模板是否可维护收费项目和材料');
+insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_SFQYXDFGN', 'Y', '是否启用协定方功能');
+insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_SFKQMBSYCSPXGLBZ', 'Y', '是否开启模板关联病种');
+insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_CFMBWHSFZCSDSRMSXYZ', 'Y', '处方模板维护是否支持手动输入描述性医嘱');
+insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_CFMBYYSFQFMBFL', 'Y', '处方模板一级分类是否只作分组');
+insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_JYJCSFTJMLR', 'N', '检验检查是否同界面录入');
+insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_CFMBWHZCYXMYFSFBT', 'Y', '处方模板维护草药项目用法是否必填');
+insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_BWSFZDYSR', 'N', '部位是否自定义输入');
+
 -- The quote / save-as dialog (FrmPrescriptionTemplateQuote): its system parameters
-insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_CFMBYYSFQFMBFL', 'Y', '处方模板引用是否区分模板分类（N：显示分类树）');
 insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_CFMBYYJMMRGSYJD', 'N', '处方模板引用默认归属与节点（如 科室,内科模板-呼吸道感染）');
 insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_CFMBYYSFQX', 'Y', '处方模板引用明细是否默认全选');
 insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_MBYPTH', 'Y', '模板停用药品是否提示替换为有效药品');
 insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_CFYYKYYTYHWKCYP', 'N', '处方引用是否可引用停用和无库存药品');
-insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_SFQYXDFGN', 'N', '是否启用协定方功能');
 insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_JCJYSFPBQY', 'N', '检查检验模板另存是否屏蔽全院');
-insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_JYJCSFTJMLR', 'N', '检查模板是否录入标本');
-insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_SFXMKQYY', 'N', '收费项目可否存入模板');
 insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_MBYYSFPDSFXM', 'N', '模板引用是否判断停用的收费材料');
 insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_XMMBLCWSFBCBW', 'N', '项目模板另存是否保存部位');
 
@@ -191,18 +198,19 @@ insert into BM_YPBM00 (YPNM00, BMMC00, SFYX00) values (10005, '头孢克肟', 1)
 insert into BM_YPBM00 (YPNM00, BMMC00, SFYX00) values (10006, '头孢克肟', 1);
 insert into BM_YPBM00 (YPNM00, BMMC00, SFYX00) values (10007, '头孢克肟', 1);
 insert into XT_YZMB00 (MBID00, MBLBID, MBMC00, PYSM00, WBSM00, YXBZ00, BZ0000, CZY000, ZYZJYF, MBNRBZ, CJRQ00, CJSJ00, MZZYBZ, PLXH00) values (21, 2, '抗感染', 'KGR', 'RDI', '1', '细菌感染', 1001, null, '100', '20261201', '09:30:00', '0', 2);
-insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (21, 21, 1, 10007, '头孢克肟颗粒', '0', '0', null, 0, 100, '01', 2, 3, '日', 1, '盒', null, null, null, '0');
-insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (22, 21, 2, 10002, '布洛芬缓释胶囊', '0', '0', null, 1, 300, '01', 2, 3, '日', 1, '盒', '发热时服', null, null, '0');
+insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (21, 21, 1, 10007, '头孢克肟颗粒', '0', '0', null, 0, 100, '01', 2, 3, '日', 300, '盒', null, null, null, '0');
+insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (22, 21, 2, 10002, '布洛芬缓释胶囊', '0', '0', null, 1, 300, '01', 2, 3, '日', 6000, '盒', '发热时服', null, null, '0');
 
--- Prescriptions of registration 90001: CF0001 Western (201; lines 1 and 2 one group), CF0002 herbal (202, 5 days)
+-- Prescriptions of registration 90001: CF0001 Western (201; lines 1 and 2 one group; ZHL000 the dose
+-- units per CFDW00), CF0002 herbal (202, 5 days)
 insert into YS_CFXXB0 (CFLSH0, GHXH00, BRID00, YPDLBH, YFBMBH, ZYTS00) values ('CF0001', 90001, 50001, '0', 201, null);
 insert into YS_CFXXB0 (CFLSH0, GHXH00, BRID00, YPDLBH, YFBMBH, ZYTS00) values ('CF0002', 90001, 50001, '2', 202, 5);
 insert into YS_CFMX00 (CFID00, CFLSH0, YPNM00, YPMC00, YPGG00, ZB0000, CSL000, JLDW00, F2J000, XMYFMC, XMYFID, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZHL000, CFDW00, YYZF00)
-    values (1, 'CF0001', 10001, '阿莫西林胶囊', '0.25g*24粒', '1', 2, '粒', 250, null, null, '01', 3, 3, '日', 1, 1, '盒', '饭后');
+    values (1, 'CF0001', 10001, '阿莫西林胶囊', '0.25g*24粒', '1', 2, '粒', 250, null, null, '01', 3, 3, '日', 1, 6000, '盒', '饭后');
 insert into YS_CFMX00 (CFID00, CFLSH0, YPNM00, YPMC00, YPGG00, ZB0000, CSL000, JLDW00, F2J000, XMYFMC, XMYFID, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZHL000, CFDW00, YYZF00)
-    values (2, 'CF0001', 10002, '布洛芬缓释胶囊', '0.3g*20粒', '1', 1, '粒', 300, null, null, '01', 3, 3, '日', 1, 1, '盒', null);
+    values (2, 'CF0001', 10002, '布洛芬缓释胶囊', '0.3g*20粒', '1', 1, '粒', 300, null, null, '01', 3, 3, '日', 1, 6000, '盒', null);
 insert into YS_CFMX00 (CFID00, CFLSH0, YPNM00, YPMC00, YPGG00, ZB0000, CSL000, JLDW00, F2J000, XMYFMC, XMYFID, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZHL000, CFDW00, YYZF00)
-    values (3, 'CF0001', 10003, '感冒清热颗粒', '12g*10袋', '2', 1, '袋', 12, null, null, '01', 2, 3, '日', 1, 1, '盒', '开水冲服');
+    values (3, 'CF0001', 10003, '感冒清热颗粒', '12g*10袋', '2', 1, '袋', 12, null, null, '01', 2, 3, '日', 1, 120, '盒', '开水冲服');
 insert into YS_CFMX00 (CFID00, CFLSH0, YPNM00, YPMC00, YPGG00, ZB0000, CSL000, JLDW00, F2J000, XMYFMC, XMYFID, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZHL000, CFDW00, YYZF00)
     values (4, 'CF0002', 20001, '金银花', '饮片', null, 10, 'g', 1, '后下', '12', null, null, null, null, 50, 1, 'g', null);
 insert into YS_CFMX00 (CFID00, CFLSH0, YPNM00, YPMC00, YPGG00, ZB0000, CSL000, JLDW00, F2J000, XMYFMC, XMYFID, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZHL000, CFDW00, YYZF00)
