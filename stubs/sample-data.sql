@@ -189,15 +189,15 @@ insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_JCJYSFPBQY', 'N', '�
 insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_MBYYSFPDSFXM', 'N', '模板引用是否判断停用的收费材料');
 insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_XMMBLCWSFBCBW', 'N', '项目模板另存是否保存部位');
 
--- A second personal Western template in 感冒: 头孢克肟颗粒 10007 is discontinued, and 头孢克肟分散片
--- 10006 of its group (BM_YPBM00) and its YPPZBH 'H005' is in stock in 201: the substitute the quote offers
+-- A personal template 抗感染 (in the root 我的模板) holding 头孢克肟颗粒 10007, discontinued: 头孢克肟分散片
+-- 10006 of its group (BM_YPBM00) and its YPPZBH 'H005' is in stock in 201, the substitute the quote offers
 insert into BM_YD0000 (YPNM00, YPMC00, YPGG00, LBBH00, YPPZBH, LSJ000, PSLX00, F2J000, ZJJL2J, K2J000, M2J000, MZDJ00, DPDJ00, SJDJ00, JLDW00, MZKFDW, ZJJLDW, MZFYDW, KCDW00, ZJMZCF, CYL000, CFJB00, TZRQ00, PYSM00, WBSM00)
     values (10007, '头孢克肟颗粒', '50mg*6袋', '0', 'H005', 20, null, 50, 1000, 300, 300, '1', '1', '1', 'mg', '袋', 'g', '盒', '盒', '0', 100, 2, '20250101', 'TBKWKL', 'UBDEJO');
 insert into YF_YPKCXX (YPNM00, YFBMBH, YKKCSL, FYDJ00) values (10007, 201, 0, null);
 insert into BM_YPBM00 (YPNM00, BMMC00, SFYX00) values (10005, '头孢克肟', 1);
 insert into BM_YPBM00 (YPNM00, BMMC00, SFYX00) values (10006, '头孢克肟', 1);
 insert into BM_YPBM00 (YPNM00, BMMC00, SFYX00) values (10007, '头孢克肟', 1);
-insert into XT_YZMB00 (MBID00, MBLBID, MBMC00, PYSM00, WBSM00, YXBZ00, BZ0000, CZY000, ZYZJYF, MBNRBZ, CJRQ00, CJSJ00, MZZYBZ, PLXH00) values (21, 2, '抗感染', 'KGR', 'RDI', '1', '细菌感染', 1001, null, '100', '20261201', '09:30:00', '0', 2);
+insert into XT_YZMB00 (MBID00, MBLBID, MBMC00, PYSM00, WBSM00, YXBZ00, BZ0000, CZY000, ZYZJYF, MBNRBZ, CJRQ00, CJSJ00, MZZYBZ, PLXH00) values (21, 1, '抗感染', 'KGR', 'RDI', '1', '细菌感染', 1001, null, '100', '20261201', '09:30:00', '0', 1);
 insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (21, 21, 1, 10007, '头孢克肟颗粒', '0', '0', null, 0, 100, '01', 2, 3, '日', 300, '盒', null, null, null, '0');
 insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (22, 21, 2, 10002, '布洛芬缓释胶囊', '0', '0', null, 1, 300, '01', 2, 3, '日', 6000, '盒', '发热时服', null, null, '0');
 

@@ -177,8 +177,9 @@ namespace PrescriptionTemplateManager.Tests
             Assert.True(tree.Enabled);
             Assert.Equal(new[] { "我的模板", "感冒" }, Nodes(tree.Nodes).Where(n => n.Name != "").Select(n => n.Text));
             Assert.Same(tree.Nodes[0], tree.SelectedNode);
+            Assert.Equal(new[] { "抗感染" }, Column(list, "tree_Mbmc00"));
             tree.SelectedNode = Node(form, "感冒");
-            Assert.Equal(new[] { "感冒西药", "抗感染" }, Column(list, "tree_Mbmc00"));
+            Assert.Equal(new[] { "感冒西药" }, Column(list, "tree_Mbmc00"));
 
             F<RadioButton>(form, "rbDept").PerformClick();
             Assert.Equal(new[] { "内科模板", "呼吸道感染" }, Nodes(tree.Nodes).Where(n => n.Name != "").Select(n => n.Text));
@@ -209,7 +210,7 @@ namespace PrescriptionTemplateManager.Tests
 
             F<RadioButton>(form, "rbDept").PerformClick();
             F<ToolStripComboBox>(form, "tscb_SearchType").SelectedIndex = 1;
-            search.Text = "HKE";
+            search.Text = "HKK";
             Assert.Equal(new[] { "上呼吸道感染" }, Column(list, "tree_Mbmc00"));
             Assert.Equal("2", form.mbid00);
             search.Text = "QAA";
@@ -248,9 +249,10 @@ namespace PrescriptionTemplateManager.Tests
             Assert.Equal(new[] { "阿莫西林胶囊", "感冒清热颗粒" }, Names(form.listSelect));
 
             F<RadioButton>(form, "rbUser").PerformClick();
-            F<TreeView>(form, "tvCategory").SelectedNode = Node(form, "感冒");
-            Assert.Equal(new[] { "", "True" }, Column(xcy, "dgvXcy_Zb0000").Take(2));
+            F<ToolStripTextBox>(form, "txtSearch").TextBox.Text = "G";
             DataGridView list = F<DataGridView>(form, "dgvTemplate_tree");
+            Assert.Equal(new[] { "感冒西药", "抗感染" }, Column(list, "tree_Mbmc00"));
+            Assert.Equal(new[] { "", "True" }, Column(xcy, "dgvXcy_Zb0000").Take(2));
             list.Rows[1].Selected = true;
             Assert.Equal(new[] { "阿莫西林胶囊", "布洛芬缓释胶囊", "头孢克肟颗粒", "布洛芬缓释胶囊", "阿莫西林胶囊" }, Column(xcy, "dgvXcy_Ypmc00").Take(5));
             Assert.Equal("1", form.mbid00);
