@@ -2,17 +2,12 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Common.Data;
 using Com.Obvivio.PubSystem.Common.Handler;
-using Com.Obvivio.PubSystem.Common.UI;
 using Com.Obvivio.PubSystem.Common.Exceptions;
 using Com.Obvivio.PubSystem.Common.Util;
-using com.obvivio.his.framework.util;
 using Com.Obvivio.OutpatientEMR.Entity.Common;
 using com.obvivio.his.model.emr.ext;
 using com.obvivio.his.model.emr.dto;
-using Com.Obvivio.PubSystem.Common.Controls.ScrollableTabControl;
-using Com.Obvivio.OutpatientEMR.PatientOrderSearch;
 using DevComponents.DotNetBar;
 using Com.Obvivio.PubSystem.Common.Controls.DataGridView;
 
@@ -104,7 +99,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager {
                         // passed.
                         if (dgvXcy.Rows[i].Cells[ dgvXcy_Cfjb00.Name ].Value != null && Convert.ToInt32(dgvXcy.Rows[i].Cells[ dgvXcy_Cfjb00.Name ].Value) > SystemUtil.giSjyscfjb) {
                             r += "\r\n" + dgvXcy.Rows[i].Cells[ dgvXcy_Ypmc00.Name ].Value;
-                        } else belist.Add((( Xt_ypmbmxExtDTO )list[ i ]).Mxid00);
+                        } else if (i < list.Count) belist.Add((( Xt_ypmbmxExtDTO )list[ i ]).Mxid00);
                     }
                 }
                 if (r != "") {
@@ -162,7 +157,6 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager {
                                     for (int i = 0; i < newList.Count; i++) {
                                         listSelect.Add(( Vw_xt_ypmbmxExtDTO )newList[ i ]);
                                     }
-                                    return false;
                                 }
                             } else {
                                 if (s != "") {
@@ -223,7 +217,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager {
                     if (dgvZy.Rows[i].Cells[ "dgvZy_select" ].Value != null && (bool)dgvZy.Rows[i].Cells[ "dgvZy_select" ].Value) {
                         if (dgvZy.Rows[i].Cells[ dgvZy_Cfjb00.Name ].Value != null && Convert.ToInt32(dgvZy.Rows[i].Cells[ dgvZy_Cfjb00.Name ].Value) > SystemUtil.giSjyscfjb) {
                             r += "\r\n" + dgvZy.Rows[i].Cells[ dgvZy_Ypmc00.Name ].Value;
-                        } else belist.Add((( Xt_ypmbmxExtDTO )list[ i ]).Mxid00);
+                        } else if (i < list.Count) belist.Add((( Xt_ypmbmxExtDTO )list[ i ]).Mxid00);
                     }
                 }
                 if (r != "") {
@@ -270,7 +264,6 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager {
                                     for (int i = 0; i < newList.Count; i++) {
                                         listSelect.Add(( Vw_xt_ypmbmxExtDTO )newList[ i ]);
                                     }
-                                    return false;
                                 }
                             } else {
                                 // Without substitutes, discontinued items inside an agreed

@@ -179,3 +179,44 @@ insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_CFMBYYSFQFMBFL', 'Y',
 insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_JYJCSFTJMLR', 'N', '检验检查是否同界面录入');
 insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_CFMBWHZCYXMYFSFBT', 'Y', '处方模板维护草药项目用法是否必填');
 insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_BWSFZDYSR', 'N', '部位是否自定义输入');
+
+-- The quote / save-as dialog (FrmPrescriptionTemplateQuote): its system parameters
+insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_CFMBYYJMMRGSYJD', 'N', '处方模板引用默认归属与节点（如 科室,内科模板-呼吸道感染）');
+insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_CFMBYYSFQX', 'Y', '处方模板引用明细是否默认全选');
+insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_MBYPTH', 'Y', '模板停用药品是否提示替换为有效药品');
+insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_CFYYKYYTYHWKCYP', 'N', '处方引用是否可引用停用和无库存药品');
+insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_JCJYSFPBQY', 'N', '检查检验模板另存是否屏蔽全院');
+insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_MBYYSFPDSFXM', 'N', '模板引用是否判断停用的收费材料');
+insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_XMMBLCWSFBCBW', 'N', '项目模板另存是否保存部位');
+
+-- A personal template 抗感染 (in the root 我的模板) holding 头孢克肟颗粒 10007, discontinued: 头孢克肟分散片
+-- 10006 of its group (BM_YPBM00) and its YPPZBH 'H005' is in stock in 201, the substitute the quote offers
+insert into BM_YD0000 (YPNM00, YPMC00, YPGG00, LBBH00, YPPZBH, LSJ000, PSLX00, F2J000, ZJJL2J, K2J000, M2J000, MZDJ00, DPDJ00, SJDJ00, JLDW00, MZKFDW, ZJJLDW, MZFYDW, KCDW00, ZJMZCF, CYL000, CFJB00, TZRQ00, PYSM00, WBSM00)
+    values (10007, '头孢克肟颗粒', '50mg*6袋', '0', 'H005', 20, null, 50, 1000, 300, 300, '1', '1', '1', 'mg', '袋', 'g', '盒', '盒', '0', 100, 2, '20250101', 'TBKWKL', 'UBDEJO');
+insert into YF_YPKCXX (YPNM00, YFBMBH, YKKCSL, FYDJ00) values (10007, 201, 0, null);
+insert into BM_YPBM00 (YPNM00, BMMC00, SFYX00) values (10005, '头孢克肟', 1);
+insert into BM_YPBM00 (YPNM00, BMMC00, SFYX00) values (10006, '头孢克肟', 1);
+insert into BM_YPBM00 (YPNM00, BMMC00, SFYX00) values (10007, '头孢克肟', 1);
+insert into XT_YZMB00 (MBID00, MBLBID, MBMC00, PYSM00, WBSM00, YXBZ00, BZ0000, CZY000, ZYZJYF, MBNRBZ, CJRQ00, CJSJ00, MZZYBZ, PLXH00) values (21, 1, '抗感染', 'KGR', 'RDI', '1', '细菌感染', 1001, null, '100', '20261201', '09:30:00', '0', 1);
+insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (21, 21, 1, 10007, '头孢克肟颗粒', '0', '0', null, 0, 100, '01', 2, 3, '日', 300, '盒', null, null, null, '0');
+insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (22, 21, 2, 10002, '布洛芬缓释胶囊', '0', '0', null, 1, 300, '01', 2, 3, '日', 6000, '盒', '发热时服', null, null, '0');
+
+-- Prescriptions of registration 90001: CF0001 Western (201; lines 1 and 2 one group; ZHL000 the dose
+-- units per CFDW00), CF0002 herbal (202, 5 days)
+insert into YS_CFXXB0 (CFLSH0, GHXH00, BRID00, YPDLBH, YFBMBH, ZYTS00) values ('CF0001', 90001, 50001, '0', 201, null);
+insert into YS_CFXXB0 (CFLSH0, GHXH00, BRID00, YPDLBH, YFBMBH, ZYTS00) values ('CF0002', 90001, 50001, '2', 202, 5);
+insert into YS_CFMX00 (CFID00, CFLSH0, YPNM00, YPMC00, YPGG00, ZB0000, CSL000, JLDW00, F2J000, XMYFMC, XMYFID, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZHL000, CFDW00, YYZF00)
+    values (1, 'CF0001', 10001, '阿莫西林胶囊', '0.25g*24粒', '1', 2, '粒', 250, null, null, '01', 3, 3, '日', 1, 6000, '盒', '饭后');
+insert into YS_CFMX00 (CFID00, CFLSH0, YPNM00, YPMC00, YPGG00, ZB0000, CSL000, JLDW00, F2J000, XMYFMC, XMYFID, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZHL000, CFDW00, YYZF00)
+    values (2, 'CF0001', 10002, '布洛芬缓释胶囊', '0.3g*20粒', '1', 1, '粒', 300, null, null, '01', 3, 3, '日', 1, 6000, '盒', null);
+insert into YS_CFMX00 (CFID00, CFLSH0, YPNM00, YPMC00, YPGG00, ZB0000, CSL000, JLDW00, F2J000, XMYFMC, XMYFID, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZHL000, CFDW00, YYZF00)
+    values (3, 'CF0001', 10003, '感冒清热颗粒', '12g*10袋', '2', 1, '袋', 12, null, null, '01', 2, 3, '日', 1, 120, '盒', '开水冲服');
+insert into YS_CFMX00 (CFID00, CFLSH0, YPNM00, YPMC00, YPGG00, ZB0000, CSL000, JLDW00, F2J000, XMYFMC, XMYFID, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZHL000, CFDW00, YYZF00)
+    values (4, 'CF0002', 20001, '金银花', '饮片', null, 10, 'g', 1, '后下', '12', null, null, null, null, 50, 1, 'g', null);
+insert into YS_CFMX00 (CFID00, CFLSH0, YPNM00, YPMC00, YPGG00, ZB0000, CSL000, JLDW00, F2J000, XMYFMC, XMYFID, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZHL000, CFDW00, YYZF00)
+    values (5, 'CF0002', 20003, '甘草', '饮片', null, 6, 'g', 1, null, null, null, null, null, null, 30, 1, 'g', '少放');
+insert into YF_MZCFMX (CFID00, YPYFMC, PCMC00) values (1, '口服', '每日三次');
+insert into YF_MZCFMX (CFID00, YPYFMC, PCMC00) values (2, '口服', '每日三次');
+insert into YF_MZCFMX (CFID00, YPYFMC, PCMC00) values (3, '口服', '每日两次');
+insert into YF_MZCFMX (CFID00, YPYFMC, PCMC00) values (4, '后下', null);
+insert into YF_MZCFMX (CFID00, YPYFMC, PCMC00) values (5, null, null);
