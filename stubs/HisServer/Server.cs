@@ -115,12 +115,15 @@ namespace HisServer
 
         /// <summary>
         /// The drug lines (Type 0 Western, 1 herbal) of one template or of a comma list of
-        /// templates, with the drug master, usage and frequency fields, in template and line order.
+        /// templates, with the drug master, usage and frequency fields and the total Zsl000 in the
+        /// line's unit ZLDW00 (YPZSL0 is kept in the dose unit), in template and line order.
         /// </summary>
         private static ArrayList GetDrugLines(Xt_ypmbmxExtDTO dto)
         {
             List<OracleParameter> parms = new List<OracleParameter>();
-            string sql = "select m.*, m.YPZSL0 ZSL000, d.YPGG00, d.JLDW00, d.MZKFDW, d.MZFYDW, d.F2J000, d.M2J000, d.CFJB00,"
+            string sql = "select m.*, m.YPZSL0 / nvl(case when m.ZLDW00 = d.JLDW00 then 1 when m.ZLDW00 = d.MZKFDW then d.F2J000"
+                + " when m.ZLDW00 = d.MZFYDW then d.M2J000 when m.ZLDW00 = d.KCDW00 then d.K2J000 when m.ZLDW00 = d.ZJJLDW then d.ZJJL2J end, 1) ZSL000,"
+                + " d.YPGG00, d.JLDW00, d.MZKFDW, d.MZFYDW, d.F2J000, d.M2J000, d.CFJB00,"
                 + " y.YPYFMC, p.PCMC00, p.ZQCS00"
                 + " from XT_YPMBMX m left join BM_YD0000 d on d.YPNM00 = m.YPNM00"
                 + " left join BM_YPYF00 y on y.YFID00 = m.YFID00 left join BM_PC0000 p on p.PCID00 = m.PCID00"
