@@ -155,5 +155,19 @@ namespace DevComponents.DotNetBar.Controls
             }
             base.OnReadOnlyChanged(e);
         }
+
+        /// <summary>
+        /// .NET raises CellValidated once the edited value is in the cell; Mono's CommitEdit raises
+        /// it before storing the value. So an edited value is stored first, as in .NET.
+        /// </summary>
+        protected override void OnCellValidated(DataGridViewCellEventArgs e)
+        {
+            DataGridViewCell cell = CurrentCell;
+            if (IsCurrentCellInEditMode && cell != null && cell.ColumnIndex == e.ColumnIndex && cell.RowIndex == e.RowIndex)
+            {
+                cell.Value = cell.ParseFormattedValue(cell.EditedFormattedValue, cell.InheritedStyle, null, null);
+            }
+            base.OnCellValidated(e);
+        }
     }
 }

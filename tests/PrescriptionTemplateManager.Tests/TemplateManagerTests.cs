@@ -171,6 +171,17 @@ namespace PrescriptionTemplateManager.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Types a value into a cell's editor and presses Enter, as a user does.</summary>
+        public void Edit(DataGridView grid, int row, string column, string text)
+        {
+            grid.Focus();
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            Key(grid.EditingControl, Keys.Enter);
+            Raise(grid, "OnKeyUp", new KeyEventArgs(Keys.Enter));
+        }
+
         /// <summary>Picks the row of the open picker whose column holds the value (Enter).</summary>
         public static void Pick(string column, string value)
         {
@@ -375,16 +386,14 @@ namespace PrescriptionTemplateManager.Tests
                 ManagerHost.Pick("YPMC00", "头孢克肟分散片");
                 Assert.Equal("头孢克肟分散片", g.Rows[4].Cells["dgvXcy_Ypmc00"].Value);
                 Assert.Equal("dgvXcy_Jl0000", g.CurrentCell.OwningColumn.Name);
-                ManagerHost.Enter(g, 4, "dgvXcy_Jl0000", "2");
-                g.CurrentCell = g.Rows[4].Cells["dgvXcy_Ypyfmc"];
-                Application.DoEvents();
+                m.Edit(g, 4, "dgvXcy_Jl0000", "2");
                 ManagerHost.Pick("YPYFMC", "口服");
                 Assert.Equal("dgvXcy_Pcmc00", g.CurrentCell.OwningColumn.Name);
                 ManagerHost.Pick("PCMC00", "每日两次");
                 Assert.Equal("dgvXcy_Yysj00", g.CurrentCell.OwningColumn.Name);
-                ManagerHost.Enter(g, 4, "dgvXcy_Yysj00", "3");
-                g.CurrentCell = g.Rows[4].Cells["dgvXcy_Yyzf00"];
-                g.Rows[4].Cells["dgvXcy_Zsl000"].Value = "2";
+                m.Edit(g, 4, "dgvXcy_Yysj00", "3");
+                Assert.Equal("dgvXcy_Zsl000", g.CurrentCell.OwningColumn.Name);
+                Assert.Equal("2", Convert.ToString(g.Rows[4].Cells["dgvXcy_Zsl000"].Value));
 
                 // the frequency picker is located at the row's frequency
                 g.CurrentCell = g.Rows[1].Cells["dgvXcy_Jl0000"];
@@ -393,13 +402,14 @@ namespace PrescriptionTemplateManager.Tests
                 Assert.Equal("每日两次", ManagerHost.Located("PCMC00"));
                 ManagerHost.Pick("PCMC00", "每日三次");
 
-                // group with the row above: usage, frequency and days follow
-                ManagerHost.Enter(g, 4, "dgvXcy_Zb0000", "True");
-                g.Rows[4].Cells["dgvXcy_Zb0000"].Value = true;
+                // group with the row above (Mono raises no CellValidated on leaving an unedited
+                // cell, .NET does: raised here); days changed on the head follow, totals recomputed
                 g.CurrentCell = g.Rows[4].Cells["dgvXcy_Zb0000"];
-                g.CurrentCell = g.Rows[4].Cells["dgvXcy_Ypmc00"];
-                Application.DoEvents();
-                Assert.Equal(new[] { "口服", "每日两次", "3" }, new[] { "dgvXcy_Ypyfmc", "dgvXcy_Pcmc00", "dgvXcy_Yysj00" }.Select(c => Convert.ToString(g.Rows[4].Cells[c].Value)));
+                g.CurrentCell.Value = true;
+                ManagerHost.Raise(g, "OnCellValidated", new DataGridViewCellEventArgs(g.CurrentCell.ColumnIndex, 4));
+                m.Edit(g, 3, "dgvXcy_Yysj00", "6");
+                Assert.Equal(new[] { "口服", "每日两次", "6", "4" }, new[] { "dgvXcy_Ypyfmc", "dgvXcy_Pcmc00", "dgvXcy_Yysj00", "dgvXcy_Zsl000" }.Select(c => Convert.ToString(g.Rows[4].Cells[c].Value)));
+                Assert.Equal("2", Convert.ToString(g.Rows[3].Cells["dgvXcy_Zsl000"].Value));
 
                 m.Click("btnSave");
                 Assert.Equal("保存成功！", m.Dialogs.Texts.Last());
@@ -409,7 +419,7 @@ namespace PrescriptionTemplateManager.Tests
                 Assert.Equal(new[] { "2", "1", "2", "1", "2" }, m.Cells("dgvXcy", "dgvXcy_Jl0000"));
                 Assert.Equal("每日三次", m.Cells("dgvXcy", "dgvXcy_Pcmc00")[1]);
                 DataRow line = ManagerHost.Query("select * from XT_YPMBMX where MBID00 = 2 and YPNM00 = 10006").Rows[0];
-                Assert.Equal(new[] { "200", "1", "2", "3", "1200", "1" }, new[] { "JL0000", "YFID00", "PCID00", "YYSJ00", "YPZSL0", "ZB0000" }.Select(c => Convert.ToDouble(line[c]).ToString()));
+                Assert.Equal(new[] { "200", "1", "2", "6", "2400", "1" }, new[] { "JL0000", "YFID00", "PCID00", "YYSJ00", "YPZSL0", "ZB0000" }.Select(c => Convert.ToDouble(line[c]).ToString()));
                 Assert.Equal(1, m.Dialogs.Texts.Count);
             }
         }
