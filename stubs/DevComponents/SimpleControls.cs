@@ -163,11 +163,47 @@ namespace DevComponents.DotNetBar.Controls
         protected override void OnCellValidated(DataGridViewCellEventArgs e)
         {
             DataGridViewCell cell = CurrentCell;
-            if (IsCurrentCellInEditMode && cell != null && cell.ColumnIndex == e.ColumnIndex && cell.RowIndex == e.RowIndex)
+            if (!storing && IsCurrentCellInEditMode && cell != null && cell.ColumnIndex == e.ColumnIndex && cell.RowIndex == e.RowIndex)
             {
-                cell.Value = cell.ParseFormattedValue(cell.EditedFormattedValue, cell.InheritedStyle, null, null);
+                storing = true;
+                try
+                {
+                    cell.Value = cell.ParseFormattedValue(cell.EditedFormattedValue, cell.InheritedStyle, null, null);
+                }
+                finally
+                {
+                    storing = false;
+                }
             }
             base.OnCellValidated(e);
+        }
+
+        private bool storing;
+
+        private readonly System.Collections.Generic.Dictionary<Point, object> changing = new System.Collections.Generic.Dictionary<Point, object>();
+
+        /// <summary>
+        /// .NET raises no CellValueChanged when a cell is given the primitive value it holds; Mono
+        /// does. So a handler that sets its own cell again gets no second event.
+        /// </summary>
+        protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+        {
+            Point key = new Point(e.ColumnIndex, e.RowIndex);
+            object value = e.RowIndex >= 0 && e.ColumnIndex >= 0 ? this[e.ColumnIndex, e.RowIndex].Value : null;
+            object before;
+            if (value != null && value.GetType().IsPrimitive && changing.TryGetValue(key, out before) && value.Equals(before))
+            {
+                return;
+            }
+            changing[key] = value;
+            try
+            {
+                base.OnCellValueChanged(e);
+            }
+            finally
+            {
+                changing.Remove(key);
+            }
         }
     }
 }

@@ -30,11 +30,21 @@ namespace PrescriptionTemplateManager.Tests
 
         public List<string> Texts { get; } = new List<string>();
 
+        /// <summary>
+        /// Drives a modal form other than a message box (e.g. fills and closes a dialog); returns
+        /// true when it has dealt with the form.
+        /// </summary>
+        public Func<Form, bool> Handler { get; set; }
+
         private void Close()
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !seen.Contains(f)).ToList())
             {
                 seen.Add(form);
+                if (Handler != null && Handler(form))
+                {
+                    continue;
+                }
                 MessageBoxX box = form as MessageBoxX;
                 if (box != null)
                 {
