@@ -155,5 +155,55 @@ namespace DevComponents.DotNetBar.Controls
             }
             base.OnReadOnlyChanged(e);
         }
+
+        /// <summary>
+        /// .NET raises CellValidated once the edited value is in the cell; Mono's CommitEdit raises
+        /// it before storing the value. So an edited value is stored first, as in .NET.
+        /// </summary>
+        protected override void OnCellValidated(DataGridViewCellEventArgs e)
+        {
+            DataGridViewCell cell = CurrentCell;
+            if (!storing && IsCurrentCellInEditMode && cell != null && cell.ColumnIndex == e.ColumnIndex && cell.RowIndex == e.RowIndex)
+            {
+                storing = true;
+                try
+                {
+                    cell.Value = cell.ParseFormattedValue(cell.EditedFormattedValue, cell.InheritedStyle, null, null);
+                }
+                finally
+                {
+                    storing = false;
+                }
+            }
+            base.OnCellValidated(e);
+        }
+
+        private bool storing;
+
+        private readonly System.Collections.Generic.Dictionary<Point, object> changing = new System.Collections.Generic.Dictionary<Point, object>();
+
+        /// <summary>
+        /// .NET raises no CellValueChanged when a cell is given the primitive value it holds; Mono
+        /// does. So a handler that sets its own cell again gets no second event.
+        /// </summary>
+        protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+        {
+            Point key = new Point(e.ColumnIndex, e.RowIndex);
+            object value = e.RowIndex >= 0 && e.ColumnIndex >= 0 ? this[e.ColumnIndex, e.RowIndex].Value : null;
+            object before;
+            if (value != null && value.GetType().IsPrimitive && changing.TryGetValue(key, out before) && value.Equals(before))
+            {
+                return;
+            }
+            changing[key] = value;
+            try
+            {
+                base.OnCellValueChanged(e);
+            }
+            finally
+            {
+                changing.Remove(key);
+            }
+        }
     }
 }
