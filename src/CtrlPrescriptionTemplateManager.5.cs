@@ -129,10 +129,10 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
             //// 键盘事件
             if (e.Control is TextBox)
             {
-                // The grid reuses a single editing TextBox, so the handler is attached only the
-                // first time; attaching it on every edit would run the key handler once per
-                // attachment.
-                if (txtXcy == null)
+                // The handler is attached once per editing TextBox; attaching it on every edit
+                // would run the key handler once per attachment. A grid that makes a new editing
+                // TextBox for each edit (as Mono's does) gets the new one hooked.
+                if (txtXcy != e.Control)
                 {
                     txtXcy = e.Control as TextBox;
                     txtXcy.KeyPress += new KeyPressEventHandler(txtXcy_KeyPress);
@@ -268,7 +268,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
             //// 键盘事件
             if (e.Control is TextBox)
             {
-                if (txtZl == null)
+                if (txtZl != e.Control)
                 {
                     txtZl = e.Control as TextBox;
                     // Removing before adding keeps the handler attached at most once even if this
@@ -477,7 +477,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
             //// 键盘事件
             if (e.Control is TextBox)
             {
-                if (txtZy == null)
+                if (txtZy != e.Control)
                 {
                     txtZy = e.Control as TextBox;
                     txtZy.KeyPress += new KeyPressEventHandler(txtZy_KeyPress);

@@ -153,9 +153,10 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
         {
             if (e.Control is TextBox)
             {
-                // The editing TextBox is reused across cells, so the KeyUp handler is attached
-                // only once; clearing txtBz for other editors lets it be hooked again later.
-                if (txtBz == null)
+                // The KeyUp handler is attached once per editing TextBox (a new one for each edit
+                // where the grid does not reuse it); clearing txtBz for other editors lets it be
+                // hooked again later.
+                if (txtBz != e.Control)
                 {
                     txtBz = e.Control as TextBox;
                     txtBz.KeyUp += new KeyEventHandler(txtBz_KeyUp);

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager;
 using Xunit;
@@ -28,16 +27,6 @@ namespace PrescriptionTemplateManager.Tests
             return columns.Select(c => Convert.ToString(row[c])).ToArray();
         }
 
-        /// <summary>
-        /// Types a key into a cell. Mono disposes a cell's editing TextBox after each edit, where .NET
-        /// reuses one per grid; the control hooks it once (txtZl etc.), so it is let go first.
-        /// </summary>
-        private static void Type(ManagerHost m, DataGridView grid, string editor, int row, string column, char key)
-        {
-            typeof(CtrlPrescriptionTemplateManager).GetField(editor, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(m.Ctrl, null);
-            m.Type(grid, row, column, key);
-        }
-
         /// <summary>Makes a cell current and clicks it (sets the grid that Delete acts on).</summary>
         private static void ClickCell(DataGridView grid, int row, string column)
         {
@@ -52,18 +41,18 @@ namespace PrescriptionTemplateManager.Tests
             {
                 DataGridView g = m.Grid("dgvZl");
                 m.Click("btnModify");
-                Type(m, g, "txtZl", 1, "dgvZl_Zlxmjc", 'x');
+                m.Type(g, 1, "dgvZl_Zlxmjc", 'x');
                 ManagerHost.Pick("ZLXMJC", "胸部正位片");
                 Assert.Equal("dgvZl_Pcmc00", g.CurrentCell.OwningColumn.Name);
-                Type(m, g, "txtZl", 1, "dgvZl_Pcmc00", 'm');
+                m.Type(g, 1, "dgvZl_Pcmc00", 'm');
                 ManagerHost.Pick("PCMC00", "每日一次");
                 Assert.Equal("dgvZl_Mcsl00", g.CurrentCell.OwningColumn.Name);
                 m.Edit(g, 1, "dgvZl_Mcsl00", "2");
                 // body sites of the item's examination catalogue (放射: X线, CT, 头颅CT增强)
-                Type(m, g, "txtZl", 1, "BWMC00", ' ');
+                m.Type(g, 1, "BWMC00", ' ');
                 Assert.Equal(new[] { "胸部", "腹部", "头颅" }, Listed("ZDMSMC"));
                 ManagerHost.Pick("ZDMSMC", "胸部");
-                Type(m, g, "txtZl", 2, "dgvZl_Zlxmjc", 'x');
+                m.Type(g, 2, "dgvZl_Zlxmjc", 'x');
                 ManagerHost.Pick("ZLXMJC", "血常规");
                 Assert.Equal("01", g.Rows[2].Cells["dgvZl_Bbid00"].Value);
 
@@ -76,7 +65,7 @@ namespace PrescriptionTemplateManager.Tests
                     return true;
                 };
                 m.Get<CheckBox>("ckbSdsr").Checked = true;
-                Type(m, g, "txtZl", 3, "dgvZl_Zlxmjc", 'c');
+                m.Type(g, 3, "dgvZl_Zlxmjc", 'c');
                 Assert.Equal("测血压", g.Rows[3].Cells["dgvZl_Zlxmjc"].Value);
                 m.Click("btnSave");
                 Assert.Equal("保存成功！", m.Dialogs.Texts.Single());
