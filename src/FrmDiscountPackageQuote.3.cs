@@ -6,22 +6,12 @@ using Com.Obvivio.PubSystem.Common.Exceptions;
 using Com.Obvivio.PubSystem.Common.Util;
 
 using DevComponents.DotNetBar;
-using com.obvivio.entity.emr.dataset;
 using com.obvivio.his.model.emr.dto;
 using com.obvivio.his.model.emr.ext;
-using Com.Obvivio.PubSystem.Common.Tools;
 using Com.Obvivio.PubSystem.Common.Handler;
-using Com.Obvivio.OutpatientEMR.Entity.CommonService;
-using Com.Obvivio.OutpatientEMR.Common.Enums;
 using Com.Obvivio.PubSystem.Common.Controls;
-using com.obvivio.his.model.emr.para;
 using Com.Obvivio.OutpatientEMR.Entity.Common;
-using Com.Obvivio.OutpatientEMR.CommonForm;
-using Com.Obvivio.OutpatientEMR.Entity.Util;
-using Com.Obvivio.OutpatientEMR.Entity.YzxtDrugUsing;
 using Com.Obvivio.OutpatientEMR.Common.Handler;
-using Com.Obvivio.OutpatientEMR.Entity.Award.Handler;
-using com.obvivio.his.model.outpatient.ext;
 
 namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
 {

@@ -9,40 +9,13 @@ using Com.Obvivio.PubSystem.Common.Exceptions;
 
 using Com.Obvivio.PubSystem.Common.Controls.DataGridView;
 using Com.Obvivio.PubSystem.Common.Handler;
-using Com.Obvivio.PubSystem.Common.Entity;
-using Com.Obvivio.PubSystem.Common.Controls.TreeView;
-using Com.Obvivio.PubSystem.Common.Controls.CustomControl;
 
-using Com.Obvivio.OutpatientEMR.Common.Util;
 using Com.Obvivio.OutpatientEMR.Common.Handler;
-using Com.Obvivio.OutpatientEMR.Common.Controls.DataGrid;
-using Com.Obvivio.OutpatientEMR.Common.Controls.Grid;
-using Com.Obvivio.OutpatientEMR.MzysPres;
-using Com.Obvivio.OutpatientEMR.PublicInterface;
-using Com.Obvivio.OutpatientEMR.Common.Controls.Picture;
-using Com.Obvivio.OutpatientEMR.Common.Controls.Lis;
 
 
 using Com.Obvivio.OutpatientEMR.Entity.Common;
-using Com.Obvivio.OutpatientEMR.Entity.MzysPres;
 
-using Com.Obvivio.OutpatientEMR.Common.Exceptions;
-using Com.Obvivio.OutpatientEMR.Common.ViewModel;
-using Com.Obvivio.OutpatientEMR.MzysPres.Handler;
-using Com.Obvivio.OutpatientEMR.MzysPres.Entity;
-using Com.Obvivio.OutpatientEMR.MzysPres.Enumeration;
-using Com.Obvivio.OutpatientEMR.Common.Constant;
-using Com.Obvivio.OutpatientEMR.MzysPres.Report;
-using Com.Obvivio.OutpatientEMR.Entity.PacsLis;
-using Com.Obvivio.OutpatientEMR.Configuration.BL.Enumeration;
-using Com.Obvivio.OutpatientEMR.Entity.Configuration;
 using Com.Obvivio.OutpatientEMR.Common;
-using com.obvivio.his.client.driver;
-using com.obvivio.his.json.driver;
-using config;
-using com.obvivio.his.model.mzys.emr;
-using org.codehaus.jackson.type;
-using org.codehaus.jackson;
 namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
 {
     /// <summary>
