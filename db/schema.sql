@@ -302,3 +302,29 @@ create table BM_JCMLBW (
     JCMLID number(10),
     BWBH00 varchar2(10)
 );
+
+-- Patients' packages (ZT0000 '0' paid, '1' in use, '2' refunded) and the template lines a
+-- patient's package has used up (MBMXID = XT_ZLMBMX.MXID00)
+create table SF_BRTCXM (
+    TCID00 number(12) primary key,
+    BRID00 number(12),
+    TCXMID number(12),
+    ZT0000 varchar2(1),
+    GMRQ00 varchar2(8)
+);
+
+create table SF_TCXFMX (
+    XFID00 number(12) primary key,
+    BRID00 number(12),
+    TCID00 number(12),
+    MBMXID number(10),
+    XFRQ00 varchar2(8)
+);
+
+-- Materials charged with a treatment item (TYBZ00 '1' = stopped)
+create table XT_ZLSFGX (
+    ZLXMID number(12),
+    SFXMID number(12),
+    SL0000 number(12,2),
+    TYBZ00 varchar2(1)
+);

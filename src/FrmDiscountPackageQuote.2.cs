@@ -35,6 +35,8 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager {
                     dgvZy.Rows[dgvZy.Rows.Count - 1].Cells[dgvZy_Jldw00.Name].Value = item.Jldw00;
                     dgvZy.Rows[dgvZy.Rows.Count - 1].Cells[dgvZy_Xmyfmc.Name].Value = item.Xmyfmc;
                     dgvZy.Rows[dgvZy.Rows.Count - 1].Cells[dgvZy_Xmyfmc.Name].Tag = item.Yfid00;
+                    dgvZy.Rows[dgvZy.Rows.Count - 1].Cells[dgvZy_Yfid00.Name].Value = item.Yfid00;
+                    dgvZy.Rows[dgvZy.Rows.Count - 1].Cells[dgvZy_Ts0000.Name].Value = item.Ts0000;
 
                     // The herbal usage field is overwritten by each item that has one, so the last
                     // non-empty Yyzf00 in the list wins.
@@ -46,8 +48,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager {
                 }
                 if (dgvZy.Rows.Count > 0)
                 {
-                    // Days and usage come only from the first row. Nothing above fills the Ts0000
-                    // or Yfid00 cells, so they keep whatever the grid gives them.
+                    // Days and usage come only from the first row.
                     if (dgvZy.Rows[0].Cells[dgvZy_Ts0000.Name].Value != null)
                     {
                         this.txtTs.Text = dgvZy.Rows[0].Cells[dgvZy_Ts0000.Name].Value.ToString();
@@ -202,9 +203,9 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager {
                     str1 = !(str1 == "") ? str1 + "," + ((NameValueEntity)arrayList[i]).Name : ((NameValueEntity)arrayList[i]).Name;
                 }
             }
-            // TCID00 values from the first query are joined into the IN list as they stand; when
-            // the patient has no matching package, str1 stays "" and the clause reads "in()".
-            ArrayList arrayList1 = CommonHandler.getComboxList("to_char(MBMXID)", "to_char(MBMXID)", "sf_tcxfmx", " where  brid00=" + SystemUtil.dqghxx00.Brid00 + " and TCID00 in(" + str1 + ")", (string)null, (string)null, -1);
+            // TCID00 values from the first query are joined into the IN list; when the patient
+            // has no matching package, str1 stays "" and OnlyIdList makes the clause "in(-1)".
+            ArrayList arrayList1 = CommonHandler.getComboxList("to_char(MBMXID)", "to_char(MBMXID)", "sf_tcxfmx", " where  brid00=" + SystemUtil.dqghxx00.Brid00 + " and TCID00 in(" + OnlyIdList(str1) + ")", (string)null, (string)null, -1);
             string str2 = "";
             if (arrayList1 != null && arrayList1.Count > 0)
             {
@@ -321,7 +322,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager {
         }
 
         /// <summary>
-        /// 只保留数字和逗号的内码列表
+        /// 只保留数字和逗号的内码列表；为空时给 "-1"（不匹配任何内码）
         /// </summary>
         private static string OnlyIdList(string ids)
         {
@@ -331,7 +332,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager {
             {
                 if (char.IsDigit(c) || c == ',') sb.Append(c);
             }
-            return sb.ToString();
+            return sb.Length == 0 ? "-1" : sb.ToString();
         }
 		#endregion
 		#region 事件

@@ -128,9 +128,40 @@ insert into BM_JCMLBW (JCMLID, BWBH00) values (1, 'B01');
 -- percent) whose template lines carry rate XMZK00 (a fraction), reduction XMJM00 and amount XMJE00
 insert into BM_ZLZD00 (ZLXMID, ZLXMBH, ZLXMJC, DW0000, DJ0000, LBBH00, JCMLID, SFTCXM, TZRQ00, PYSM00, WBSM00) values (305, 'TC001', '入职体检套餐', '次', 100, 9, null, '1', null, 'RZTJTC', 'TBWSWH');
 insert into BM_ZLZD00 (ZLXMID, ZLXMBH, ZLXMJC, DW0000, DJ0000, LBBH00, JCMLID, SFTCXM, TZRQ00, PYSM00, WBSM00) values (306, 'TC002', '老年体检套餐', '次', 200, 9, null, '1', null, 'LNTJTC', 'FRWSWH');
-insert into XT_YZMBLB (MBLBID, MBLBBH, MBLBMC, MBGS00, SYMBYS, SYMBKS, MBFL00, MZZYBZ, SFTCMB, TCXMID, ZKL000, TCJE00, PLXH00, CJRQ00, CJSJ00, CZY000) values (8, '0302', '入职体检', '2', 0, 0, null, '0', '1', 305, 90, 103, 2, '20261201', '08:00:00', 1001);
-insert into XT_YZMBLB (MBLBID, MBLBBH, MBLBMC, MBGS00, SYMBYS, SYMBKS, MBFL00, MZZYBZ, SFTCMB, TCXMID, ZKL000, TCJE00, PLXH00, CJRQ00, CJSJ00, CZY000) values (9, '0303', '老年体检', '2', 0, 0, null, '0', '1', 306, 100, null, 3, '20261201', '08:00:00', 1001);
-insert into XT_YZMB00 (MBID00, MBLBID, MBMC00, PYSM00, WBSM00, YXBZ00, BZ0000, CZY000, ZYZJYF, MBNRBZ, CJRQ00, CJSJ00, MZZYBZ, PLXH00) values (8, 8, '入职体检项目', 'RZTJXM', 'TBWSAW', '1', '入职', 1001, null, '010', '20261201', '09:20:00', '0', 1);
+insert into XT_YZMBLB (MBLBID, MBLBBH, MBLBMC, MBGS00, SYMBYS, SYMBKS, MBFL00, MZZYBZ, SFTCMB, TCXMID, ZKL000, TCJE00, PLXH00, CJRQ00, CJSJ00, CZY000) values (9, '0105', '入职体检', '2', 0, 0, null, '0', '1', 305, 90, 103, 2, '20261201', '08:00:00', 1001);
+insert into XT_YZMBLB (MBLBID, MBLBBH, MBLBMC, MBGS00, SYMBYS, SYMBKS, MBFL00, MZZYBZ, SFTCMB, TCXMID, ZKL000, TCJE00, PLXH00, CJRQ00, CJSJ00, CZY000) values (10, '0106', '老年体检', '2', 0, 0, null, '0', '1', 306, 100, null, 3, '20261201', '08:00:00', 1001);
+insert into XT_YZMB00 (MBID00, MBLBID, MBMC00, PYSM00, WBSM00, YXBZ00, BZ0000, CZY000, ZYZJYF, MBNRBZ, CJRQ00, CJSJ00, MZZYBZ, PLXH00) values (8, 9, '入职体检项目', 'RZTJXM', 'TBWSAW', '1', '入职', 1001, null, '010', '20261201', '09:20:00', '0', 1);
 insert into XT_ZLMBMX (MXID00, MBID00, PLXH00, XSXH00, ZLXMID, ZLXMJC, CLBZ00, MCSL00, DW0000, BBID00, BB0000, ZLSFBZ, YZLB00, XMZK00, XMJM00, XMJE00, BWMC00) values (6, 8, 1, 1, 301, '血常规', '1', 2, '次', '01', '血液', '0', 2, 1, 5, 35, null);
 insert into XT_ZLMBMX (MXID00, MBID00, PLXH00, XSXH00, ZLXMID, ZLXMJC, CLBZ00, MCSL00, DW0000, BBID00, BB0000, ZLSFBZ, YZLB00, XMZK00, XMJM00, XMJE00, BWMC00) values (7, 8, 2, 2, 302, '胸部正位片', '1', 1, '次', null, null, '0', 1, 1, 0, 60, '胸部');
 insert into XT_ZLMBMX (MXID00, MBID00, PLXH00, XSXH00, ZLXMID, ZLXMJC, SFXMID, SFXMMC, CLBZ00, MCSL00, DW0000, ZLSFBZ, YZLB00, XMZK00, XMJM00, XMJE00) values (8, 8, 3, 3, 0, ' ', 401, '一次性换药包', '1', 1, '个', '1', 2, 1, 0, 8);
+
+-- The package dialog (FrmDiscountPackageQuote): package items 311 and 312 with a hospital-wide
+-- package category each (TCXMID; the dialog shows them as 名称【311】), their templates, the
+-- current patient's packages of both items and one template line his 体检套餐 has used up
+insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_MBYYSFPDSFXM', 'Y', '模板引用是否判断收费项目（材料）停用');
+insert into BM_ZLZD00 (ZLXMID, ZLXMBH, ZLXMJC, DW0000, DJ0000, LBBH00, JCMLID, SFTCXM, TZRQ00, PYSM00, WBSM00) values (311, 'TC011', '感冒套餐', '次', 50, 9, null, '1', null, 'GMTC', 'DJAW');
+insert into BM_ZLZD00 (ZLXMID, ZLXMBH, ZLXMJC, DW0000, DJ0000, LBBH00, JCMLID, SFTCXM, TZRQ00, PYSM00, WBSM00) values (312, 'TC012', '体检套餐', '次', 90, 9, null, '1', null, 'TJTC', 'WSAW');
+insert into BM_YYSFXM (SFXMID, XMMC00, DW0000, SFJE00, JSXM00, PYSM00) values (402, '一次性采血针', '个', 1, '2', 'YCXCXZ');
+insert into XT_ZLSFGX (ZLXMID, SFXMID, SL0000, TYBZ00) values (301, 402, 1, '1');
+insert into XT_ZLSFGX (ZLXMID, SFXMID, SL0000, TYBZ00) values (302, 401, 1, '0');
+insert into XT_YZMBLB (MBLBID, MBLBBH, MBLBMC, MBGS00, SYMBYS, SYMBKS, MBFL00, MZZYBZ, SFTCMB, TCXMID, ZKL000, TCJE00, PLXH00, CJRQ00, CJSJ00, CZY000) values (11, '0107', '感冒套餐', '2', 0, 0, null, '0', '1', 311, 100, null, 4, '20261201', '08:00:00', 1001);
+insert into XT_YZMBLB (MBLBID, MBLBBH, MBLBMC, MBGS00, SYMBYS, SYMBKS, MBFL00, MZZYBZ, SFTCMB, TCXMID, ZKL000, TCJE00, PLXH00, CJRQ00, CJSJ00, CZY000) values (12, '0108', '体检套餐', '2', 0, 0, null, '0', '1', 312, 90, 81, 5, '20261201', '08:00:00', 1001);
+insert into XT_YZMB00 (MBID00, MBLBID, MBMC00, PYSM00, WBSM00, YXBZ00, BZ0000, CZY000, ZYZJYF, MBNRBZ, CJRQ00, CJSJ00, MZZYBZ, PLXH00) values (21, 11, '感冒套餐西药', 'GMTCXY', 'DJAWSA', '1', '套餐西药', 1001, null, '100', '20261201', '10:00:00', '0', 1);
+insert into XT_YZMB00 (MBID00, MBLBID, MBMC00, PYSM00, WBSM00, YXBZ00, BZ0000, CZY000, ZYZJYF, MBNRBZ, CJRQ00, CJSJ00, MZZYBZ, PLXH00) values (22, 11, '感冒套餐中药', 'GMTCZY', 'DJAWKA', '1', '套餐草药', 1001, null, '001', '20261201', '10:10:00', '0', 2);
+insert into XT_YZMB00 (MBID00, MBLBID, MBMC00, PYSM00, WBSM00, YXBZ00, BZ0000, CZY000, ZYZJYF, MBNRBZ, CJRQ00, CJSJ00, MZZYBZ, PLXH00) values (23, 12, '体检套餐项目', 'TJTCXM', 'WSAWAW', '1', '空腹', 1001, null, '010', '20261201', '10:20:00', '0', 1);
+-- Western lines: a group of two, the discontinued 复方甘草片 and 头孢克肟胶囊 without stock in 201
+insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (21, 21, 1, 10001, '阿莫西林胶囊', '0', '1', 1, 0, 500, '01', 3, 3, '日', 1, '盒', '饭后', null, null, '0');
+insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (22, 21, 2, 10002, '布洛芬缓释胶囊', '0', '1', 1, 1, 300, '01', 3, 3, '日', 1, '盒', null, null, null, '0');
+insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (23, 21, 3, 10004, '复方甘草片', '0', '0', 2, 0, 2, '01', 3, 3, '日', 1, '瓶', null, null, null, '0');
+insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (24, 21, 4, 10005, '头孢克肟胶囊', '0', '0', 3, 0, 100, '01', 2, 3, '日', 1, '盒', null, null, null, '0');
+-- Herbal lines: YFID00 the whole-prescription usage 水煎服, XMYFMC the item's own, 7 doses
+insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (25, 22, 1, 20003, '甘草', '1', null, null, 0, 6, '21', null, null, null, 42, 'g', null, null, 7, '0');
+insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (26, 22, 2, 20001, '金银花', '1', null, null, 0, 15, '21', null, null, null, 105, 'g', null, '后下', 7, '0');
+insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (27, 22, 3, 20002, '连翘', '1', null, null, 0, 15, '21', null, null, null, 105, 'g', '饭后温服', '先煎', 7, '0');
+-- Lab lines: 血常规 (used up by the patient; its material 一次性采血针 is stopped), 胸部正位片, the stopped 尿常规
+insert into XT_ZLMBMX (MXID00, MBID00, PLXH00, XSXH00, ZLXMID, ZLXMJC, CLBZ00, MCSL00, DW0000, BBID00, BB0000, ZLSFBZ, YZLB00, XMZK00, XMJM00, XMJE00) values (21, 23, 1, 1, 301, '血常规', '1', 1, '次', '01', '血液', '0', 2, 0.9, 0, 18);
+insert into XT_ZLMBMX (MXID00, MBID00, PLXH00, XSXH00, ZLXMID, ZLXMJC, CLBZ00, MCSL00, DW0000, BBID00, BB0000, ZLSFBZ, YZLB00, XMZK00, XMJM00, XMJE00) values (22, 23, 2, 2, 302, '胸部正位片', '1', 1, '次', null, null, '0', 1, 0.9, 0, 54);
+insert into XT_ZLMBMX (MXID00, MBID00, PLXH00, XSXH00, ZLXMID, ZLXMJC, CLBZ00, MCSL00, DW0000, BBID00, BB0000, ZLSFBZ, YZLB00, XMZK00, XMJM00, XMJE00) values (23, 23, 3, 3, 304, '尿常规', '1', 1, '次', '02', '尿液', '0', 2, 0.9, 0, 9);
+insert into SF_BRTCXM (TCID00, BRID00, TCXMID, ZT0000, GMRQ00) values (7001, 50001, 312, '1', '20261210');
+insert into SF_BRTCXM (TCID00, BRID00, TCXMID, ZT0000, GMRQ00) values (7002, 50001, 311, '0', '20261214');
+insert into SF_TCXFMX (XFID00, BRID00, TCID00, MBMXID, XFRQ00) values (1, 50001, 7001, 21, '20261212');

@@ -23,6 +23,7 @@ namespace EditorExample
             SetPatient(90001);
             switch (args.Length > 0 ? args[0] : "")
             {
+                case "package": return PackageQuoteExample.Run(args);
                 default:
                     Console.Error.WriteLine("usage: EditorExample package|template <mode> ...");
                     return 2;
