@@ -479,16 +479,17 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
         }
 
         /// <summary>
-        /// Fills the template detail fields for the grid tab, but reads CurrentRow from
-        /// dgvTemplate_tree using grid_-prefixed column names, while the selected ids come from
-        /// dgvTemplate_grid. The grid defines only grid_Mbid00, grid_Mbmc00 and grid_Mbnrbz, so
-        /// lookups such as grid_Pysm00 rely on columns that this form does not declare. Any
-        /// resulting exception is caught below and shown as a warning.
+        /// Fills the template detail fields for the grid tab. The tab is hidden, so rebinding its
+        /// list (BindDgvTemplate) must not touch the template shown from the tree: nothing is
+        /// done unless the grid is visible. Were it shown, the lookups below read CurrentRow from
+        /// dgvTemplate_tree using grid_-prefixed column names, of which the grid defines only
+        /// grid_Mbid00, grid_Mbmc00 and grid_Mbnrbz.
         /// </summary>
         private void dgvTemplate_grid_SelectionChanged(object sender, EventArgs e)
         {
             try
             {
+                if (!dgvTemplate_grid.Visible) return;
                 //模板信息（模板信息和药品信息不在同一控件中，避免造成操作卡顿）
                 if (dgvTemplate_tree.CurrentRow != null)
                 {

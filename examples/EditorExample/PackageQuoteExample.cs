@@ -1,6 +1,8 @@
 using System;
-using System.Data;
+using System.Collections.Generic;
+using System.ComponentModel;
 using System.Windows.Forms;
+using Com.Obvivio.OutpatientEMR.Entity.Common;
 using Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager;
 using com.obvivio.his.model.emr.dto;
 using com.obvivio.his.model.emr.ext;
@@ -13,7 +15,7 @@ namespace EditorExample
     /// patient's package templates and prints what comes back on OK;
     /// package save &lt;kind&gt; &lt;pharmacy&gt; hands it two sample prescription lines to store as a template.
     /// </summary>
-    internal static class PackageQuoteExample
+    public static class PackageQuoteExample
     {
         public static int Run(string[] args)
         {
@@ -128,14 +130,27 @@ namespace EditorExample
 
         private static DataGridViewComboBoxColumn Combo(string name, params string[] codesAndTexts)
         {
-            DataTable units = new DataTable();
-            units.Columns.Add("code");
-            units.Columns.Add("text");
+            List<NameValueEntity> units = new List<NameValueEntity>();
             for (int i = 0; i < codesAndTexts.Length; i += 2)
             {
-                units.Rows.Add(codesAndTexts[i], codesAndTexts[i + 1]);
+                units.Add(new NameValueEntity(codesAndTexts[i + 1], codesAndTexts[i]));
             }
-            return new DataGridViewComboBoxColumn { Name = name, HeaderText = name, DataSource = units, ValueMember = "code", DisplayMember = "text" };
+            return new DataGridViewComboBoxColumn { CellTemplate = new TextCell(), Name = name, HeaderText = name, DataSource = units, ValueMember = "Value", DisplayMember = "Name" };
+        }
+
+        /// <summary>
+        /// A combo cell whose FormattedValue is the text of its Value, as on .NET Framework (Mono's
+        /// combo cell gives the Value itself).
+        /// </summary>
+        private class TextCell : DataGridViewComboBoxCell
+        {
+            protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle,
+                TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+            {
+                DataGridViewComboBoxColumn column = OwningColumn as DataGridViewComboBoxColumn;
+                NameValueEntity entry = column == null ? null : ((List<NameValueEntity>)column.DataSource).Find(u => u.Value == Convert.ToString(value));
+                return entry != null ? entry.Name : base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
+            }
         }
     }
 }

@@ -46,7 +46,10 @@ namespace PrescriptionTemplateManager.Tests
                     .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(form))
                     .FirstOrDefault(s => !string.IsNullOrEmpty(s) && s != form.Text);
                 Texts.Add(text ?? form.Text);
-                bool yesNo = form.Controls.OfType<Button>().Any(b => b.DialogResult == DialogResult.Yes);
+                // Mono's message box keeps its buttons' kind in msgbox_buttons.
+                FieldInfo kind = form.GetType().GetField("msgbox_buttons", BindingFlags.Instance | BindingFlags.NonPublic);
+                bool yesNo = form.Controls.OfType<Button>().Any(b => b.DialogResult == DialogResult.Yes)
+                    || (kind != null && kind.GetValue(form).ToString().StartsWith("YesNo", StringComparison.Ordinal));
                 form.DialogResult = yesNo ? Answer : DialogResult.OK;
             }
         }

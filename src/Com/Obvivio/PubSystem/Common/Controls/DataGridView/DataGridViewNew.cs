@@ -78,6 +78,24 @@ namespace Com.Obvivio.PubSystem.Common.Controls.DataGridView
             Invalidate();
         }
 
+        /// <summary>
+        /// A click on a column header also raises CellClick with RowIndex -1, as WinForms on .NET
+        /// Framework does; Mono raises only ColumnHeaderMouseClick there, and its OnCellClick
+        /// takes no header cell, so the handlers are called from its event list.
+        /// </summary>
+        protected override void OnColumnHeaderMouseClick(DataGridViewCellMouseEventArgs e)
+        {
+            base.OnColumnHeaderMouseClick(e);
+            System.Reflection.FieldInfo key = typeof(System.Windows.Forms.DataGridView).GetField("CellClickEvent",
+                System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+            DataGridViewCellEventHandler handler = key == null || System.Type.GetType("Mono.Runtime") == null
+                ? null : (DataGridViewCellEventHandler)Events[key.GetValue(null)];
+            if (handler != null)
+            {
+                handler(this, new DataGridViewCellEventArgs(e.ColumnIndex, -1));
+            }
+        }
+
         private SpanHeader Find(int column)
         {
             return spans.Find(s => column >= s.First && column < s.First + s.Count);
