@@ -3,14 +3,10 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Com.Obvivio.OutpatientEMR.Common.Constants;
 using Com.Obvivio.OutpatientEMR.Common.Handler;
 using Com.Obvivio.OutpatientEMR.Entity.Common;
-using Com.Obvivio.PubSystem.Common.Entity;
 using Com.Obvivio.PubSystem.Common.Exceptions;
 using Com.Obvivio.PubSystem.Common.Handler;
-using Com.Obvivio.PubSystem.Common.Params;
-using com.obvivio.his.frame.constcode;
 using com.obvivio.his.model.emr.dto;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
@@ -29,7 +25,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
         /// 4:写方=>模板内容
         /// </summary>
         /// <param name="listSelect"></param>
-        public delegate void QuoteTemplateHandler(ArrayList listSelect, string who, string mbid00);
+        public delegate void QuoteTemplateHandler(ArrayList listSelect, string bz0000, string mbid00);
 
         /// <summary>
         /// 1:询问是否引用；
@@ -294,9 +290,9 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                 // showing lines of an earlier template.
                 if (dgvTemplate_tree.Rows.Count == 0)
                 {
-                    dgvXcy.DataSource = null;
-                    dgvZy.DataSource = null;
-                    dgvZl.DataSource = null;
+                    dgvXcy.Rows.Clear();
+                    dgvZy.Rows.Clear();
+                    dgvZl.Rows.Clear();
                     return;
                 }
             }
@@ -406,17 +402,16 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
             {
                 // Each subscribed callback is run in turn, so one click can fill both the
                 // prescription and the skin-test sheet. Quote() is called again before each
-                // callback so that each gets a freshly built listSelect.
+                // callback so that each gets a freshly built listSelect, and a callback runs only
+                // when Quote() accepts.
                 if (QuoteTemplate != null)
                 {
-                    Quote();
-                    QuoteTemplate(listSelect, bz0000, mbid00);
+                    if (Quote()) QuoteTemplate(listSelect, bz0000, mbid00);
                 }
 
                 if (QuoteTemplate2 != null)
                 {
-                    Quote();
-                    QuoteTemplate2(listSelect);
+                    if (Quote()) QuoteTemplate2(listSelect);
                 }
 
                 if (QuoteTemplateZjyf != null)

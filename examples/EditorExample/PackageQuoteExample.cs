@@ -105,7 +105,7 @@ namespace EditorExample
             else
             {
                 Columns(grid, "Zlxmid", "Zlxmjc", "Sl0000", "Dw0000");
-                grid.Columns.Add(Combo("Bbid00", "01", "血液", "02", "尿液"));
+                grid.Columns.Add(Combo("Bbid00", "01", "静脉血", "02", "尿液"));
                 Columns(grid, "Fjdjbz", "Sfxmid");
                 rows = new[]
                 {

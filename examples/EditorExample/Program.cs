@@ -24,6 +24,7 @@ namespace EditorExample
             switch (args.Length > 0 ? args[0] : "")
             {
                 case "package": return PackageQuoteExample.Run(args);
+                case "template": return TemplateQuoteExample.Run(args);
                 default:
                     Console.Error.WriteLine("usage: EditorExample package|template <mode> ...");
                     return 2;

@@ -18,7 +18,7 @@ namespace PrescriptionTemplateManager.Tests
 {
     /// <summary>
     /// FrmDiscountPackageQuote opened as the prescription editor opens it, for patient 50001 whose
-    /// 体检套餐 (312) has used up 血常规, driven through its controls on the sample data.
+    /// 体检套餐 (312) has used up 肝功能, driven through its controls on the sample data.
     /// </summary>
     public class DiscountPackageQuoteTests : IDisposable
     {
@@ -149,7 +149,7 @@ namespace PrescriptionTemplateManager.Tests
             Button("btnOk").PerformClick();
             Assert.Empty(dialogs.Texts);
             Assert.Equal(DialogResult.OK, frm.DialogResult);
-            Assert.Equal(new[] { 25, 27 }, frm.listSelect.Cast<Vw_xt_ypmbmxExtDTO>().Select(l => l.Mxid00));
+            Assert.Equal(new[] { 35, 37 }, frm.listSelect.Cast<Vw_xt_ypmbmxExtDTO>().Select(l => l.Mxid00));
             Assert.Equal(new[] { "甘草", "连翘" }, frm.listSelect.Cast<Vw_xt_ypmbmxExtDTO>().Select(l => l.Ypmc00));
             Assert.Equal(new object[] { "套餐草药", "311", "水煎服|21" }, new object[] { frm.bz0000, frm.GetTcxmid(), frm.GetZyzjyf() });
         }
@@ -176,7 +176,7 @@ namespace PrescriptionTemplateManager.Tests
         {
             Open("4", 201, "312");
             DataGridView zl = Find<DataGridView>("dgvZl");
-            Assert.Equal(new[] { "血常规", "胸部正位片", "尿常规" }, Column(zl, "dgvZl_Zlxmjc"));
+            Assert.Equal(new[] { "肝功能", "胸部正位片", "尿常规" }, Column(zl, "dgvZl_Zlxmjc"));
             Assert.Equal(new[] { "是", "否", "否" }, Column(zl, "SFSY00"));
             Assert.Equal(new[] { true, false, false }, zl.Rows.Cast<DataGridViewRow>().Select(r => r.ReadOnly));
             Assert.Equal(Color.Red, zl.Rows[0].DefaultCellStyle.ForeColor);
@@ -184,7 +184,7 @@ namespace PrescriptionTemplateManager.Tests
             Assert.Equal(new[] { "True", "True", "" }, Column(zl, "dgvZl_select"));
             Assert.Equal("01", zl.Rows[0].Cells["dgvZl_Bbid00"].Value);
 
-            string prompt = "以下诊疗项目已停用：\r\n尿常规\r\n\r\n您选择的诊疗项目中有部分材料已停用：\r\n【血常规】中的：一次性采血针\r\n\r\n是否继续？";
+            string prompt = "以下诊疗项目已停用：\r\n尿常规\r\n\r\n您选择的诊疗项目中有部分材料已停用：\r\n【肝功能】中的：一次性采血针\r\n\r\n是否继续？";
             dialogs.Answer = DialogResult.No;
             Button("btnOk").PerformClick();
             Assert.Equal(new[] { prompt }, dialogs.Texts);
@@ -193,13 +193,13 @@ namespace PrescriptionTemplateManager.Tests
             Raise(zl, "OnCellDoubleClick", new DataGridViewCellEventArgs(3, 1));
             Assert.Equal(new[] { prompt, prompt }, dialogs.Texts);
             Assert.Equal(DialogResult.OK, frm.DialogResult);
-            Assert.Equal(new[] { "21:血常规:01", "22:胸部正位片:" }, frm.listSelect.Cast<Vw_xt_zlmbmxDTO>().Select(l => l.Mxid00 + ":" + l.Zlxmjc + ":" + l.Bbid00));
+            Assert.Equal(new[] { "31:肝功能:01", "32:胸部正位片:" }, frm.listSelect.Cast<Vw_xt_zlmbmxDTO>().Select(l => l.Mxid00 + ":" + l.Zlxmjc + ":" + l.Bbid00));
             Assert.Equal(new object[] { "空腹", "312" }, new object[] { frm.bz0000, frm.GetTcxmid() });
         }
 
         [Theory]
         [InlineData("6", "阿莫西林胶囊:500:1:1:盒,布洛芬缓释胶囊:300:1:1:盒", "XT_YPMBMX", "YPMC00, JL0000, ZB0000, ZBBH00, ZLDW00")]
-        [InlineData("4", "血常规:01:血液,胸部正位片::", "XT_ZLMBMX", "ZLXMJC, BBID00, BB0000")]
+        [InlineData("4", "血常规:01:静脉血,胸部正位片::", "XT_ZLMBMX", "ZLXMJC, BBID00, BB0000")]
         public void SavesTheEditorsLinesAsANewTemplateAndListsIt(string kind, string lines, string table, string line)
         {
             Open(kind, 201, null, EditorLines(kind));
@@ -254,8 +254,8 @@ namespace PrescriptionTemplateManager.Tests
             TreeNode added = Tree.SelectedNode;
             Assert.Equal("请输入", added.Text);
             Raise(Tree, "OnAfterLabelEdit", new NodeLabelEditEventArgs(added, "流感"));
-            Assert.Equal("010701", added.Tag);
-            Assert.Equal(1, Count("select count(*) from XT_YZMBLB where MBLBBH = '010701' and MBLBMC = '流感' and MBGS00 = '2' and MBLBID = " + added.Name));
+            Assert.Equal("01060101", added.Tag);
+            Assert.Equal(1, Count("select count(*) from XT_YZMBLB where MBLBBH = '01060101' and MBLBMC = '流感' and MBGS00 = '2' and MBLBID = " + added.Name));
 
             Tree.SelectedNode = Tree.Nodes[1];
             Menu("修改分类ToolStripMenuItem").PerformClick();
@@ -266,7 +266,7 @@ namespace PrescriptionTemplateManager.Tests
             Menu("删除分类ToolStripMenuItem").PerformClick();
             Assert.Equal(new[] { "您确定要删除该类别吗？" }, dialogs.Texts);
             Assert.Empty(Tree.Nodes[0].Nodes);
-            Assert.Equal(0, Count("select count(*) from XT_YZMBLB where MBLBBH = '010701'"));
+            Assert.Equal(0, Count("select count(*) from XT_YZMBLB where MBLBBH = '01060101'"));
 
             Button("btnExit").PerformClick();
             Assert.True(frm.IsDisposed);
