@@ -26,6 +26,8 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
         /// </summary>
         private void btnOk_Click(object sender, EventArgs e)
         {
+            // Enter and the double-clicks also come here: in save mode there is nothing to quote.
+            if (quoteOrSave != 0) return;
             try
             {
                 // Collects the Mxid00 of each checked row. Row i is read from this.list[i], so the
@@ -478,7 +480,9 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                     #endregion
                 }
                 // These steps run only after the save call returns without an exception. A failed
-                // save leaves saved false, so it can be retried.
+                // save leaves saved false, so it can be retried. The template's content flags
+                // (MBNRBZ) follow the lines just saved.
+                handler.SetMBNRBZ(mbbh);
                 saved = true;
                 this.btnAdd.Enabled = this.btnSave.Enabled = false;
                 BindDgv();

@@ -322,8 +322,8 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
         {
             if (e.KeyCode == Keys.Return)
             {
-                // Enter anywhere on the form acts as OK. Handled stops further processing of the
-                // key.
+                // Enter anywhere on the form acts as OK (nothing in save mode). Handled stops
+                // further processing of the key.
                 btnOk_Click(null, null);
                 e.Handled = true;
             }

@@ -206,11 +206,14 @@ namespace PrescriptionTemplateManager.Tests
             Assert.Equal(new[] { "全院模板【】" }, Tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
             Find<Control>("txtMbmc00").Text = "套餐另存";
             Assert.Equal("TCLC", Find<Control>("txtPysm00").Text);
+            Raise(frm, "OnKeyDown", new KeyEventArgs(Keys.Return));
             Button("btnSave").PerformClick();
             Assert.Empty(dialogs.Texts);
+            Assert.Equal(DialogResult.None, frm.DialogResult);
 
             DataGridView templates = Find<DataGridView>("dgvTemplate_tree");
             Assert.Equal(new[] { "住院感冒处理", "套餐另存" }, Column(templates, "tree_Mbmc00"));
+            Assert.Equal(kind == "6" ? "西" : "诊", Convert.ToString(templates.CurrentRow.Cells["tree_Mbnrbz"].Value));
             Assert.Equal("套餐另存", Convert.ToString(templates.CurrentRow.Cells["tree_Mbmc00"].Value));
             Assert.False(Button("btnSave").Enabled);
             int mbid00 = Convert.ToInt32(templates.CurrentRow.Cells["tree_Mbid00"].Value);
