@@ -6,22 +6,12 @@ using Com.Obvivio.PubSystem.Common.Exceptions;
 using Com.Obvivio.PubSystem.Common.Util;
 
 using DevComponents.DotNetBar;
-using com.obvivio.entity.emr.dataset;
 using com.obvivio.his.model.emr.dto;
 using com.obvivio.his.model.emr.ext;
-using Com.Obvivio.PubSystem.Common.Tools;
 using Com.Obvivio.PubSystem.Common.Handler;
-using Com.Obvivio.OutpatientEMR.Entity.CommonService;
-using Com.Obvivio.OutpatientEMR.Common.Enums;
 using Com.Obvivio.PubSystem.Common.Controls;
-using com.obvivio.his.model.emr.para;
 using Com.Obvivio.OutpatientEMR.Entity.Common;
-using Com.Obvivio.OutpatientEMR.CommonForm;
-using Com.Obvivio.OutpatientEMR.Entity.Util;
-using Com.Obvivio.OutpatientEMR.Entity.YzxtDrugUsing;
 using Com.Obvivio.OutpatientEMR.Common.Handler;
-using Com.Obvivio.OutpatientEMR.Entity.Award.Handler;
-using com.obvivio.his.model.outpatient.ext;
 
 namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
 {
@@ -36,6 +26,8 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
         /// </summary>
         private void btnOk_Click(object sender, EventArgs e)
         {
+            // Enter and the double-clicks also come here: in save mode there is nothing to quote.
+            if (quoteOrSave != 0) return;
             try
             {
                 // Collects the Mxid00 of each checked row. Row i is read from this.list[i], so the
@@ -58,8 +50,10 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                     if (list.Count > 0)
                     {
                         // The handler is given the pharmacy code yfbmbh. A checked line whose
-                        // Mxid00 does not come back is reported below as discontinued.
+                        // Mxid00 does not come back, or comes back with a stop date, is reported
+                        // below as discontinued and left out.
                         listSelect = handler.GetVw_xt_ypmbmxExtDTOList(list, yfbmbh);
+                        foreach (Vw_xt_ypmbmxExtDTO stopped in new ArrayList(listSelect)) if (!string.IsNullOrEmpty(stopped.Tzrq00)) listSelect.Remove(stopped);
                         string strMsg = "";
                         for (int i = 0; i < this.dgvXcy.Rows.Count; i++)
                         {
@@ -131,6 +125,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                     if (list.Count > 0)
                     {
                         listSelect = handler.GetVw_xt_ypmbmxExtDTOList(list, yfbmbh);
+                        foreach (Vw_xt_ypmbmxExtDTO stopped in new ArrayList(listSelect)) if (!string.IsNullOrEmpty(stopped.Tzrq00)) listSelect.Remove(stopped);
                         string strMsg = "";
                         for (int i = 0; i < this.dgvZy.Rows.Count; i++)
                         {
@@ -485,7 +480,9 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                     #endregion
                 }
                 // These steps run only after the save call returns without an exception. A failed
-                // save leaves saved false, so it can be retried.
+                // save leaves saved false, so it can be retried. The template's content flags
+                // (MBNRBZ) follow the lines just saved.
+                handler.SetMBNRBZ(mbbh);
                 saved = true;
                 this.btnAdd.Enabled = this.btnSave.Enabled = false;
                 BindDgv();

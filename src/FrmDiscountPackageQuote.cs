@@ -9,40 +9,13 @@ using Com.Obvivio.PubSystem.Common.Exceptions;
 
 using Com.Obvivio.PubSystem.Common.Controls.DataGridView;
 using Com.Obvivio.PubSystem.Common.Handler;
-using Com.Obvivio.PubSystem.Common.Entity;
-using Com.Obvivio.PubSystem.Common.Controls.TreeView;
-using Com.Obvivio.PubSystem.Common.Controls.CustomControl;
 
-using Com.Obvivio.OutpatientEMR.Common.Util;
 using Com.Obvivio.OutpatientEMR.Common.Handler;
-using Com.Obvivio.OutpatientEMR.Common.Controls.DataGrid;
-using Com.Obvivio.OutpatientEMR.Common.Controls.Grid;
-using Com.Obvivio.OutpatientEMR.MzysPres;
-using Com.Obvivio.OutpatientEMR.PublicInterface;
-using Com.Obvivio.OutpatientEMR.Common.Controls.Picture;
-using Com.Obvivio.OutpatientEMR.Common.Controls.Lis;
 
 
 using Com.Obvivio.OutpatientEMR.Entity.Common;
-using Com.Obvivio.OutpatientEMR.Entity.MzysPres;
 
-using Com.Obvivio.OutpatientEMR.Common.Exceptions;
-using Com.Obvivio.OutpatientEMR.Common.ViewModel;
-using Com.Obvivio.OutpatientEMR.MzysPres.Handler;
-using Com.Obvivio.OutpatientEMR.MzysPres.Entity;
-using Com.Obvivio.OutpatientEMR.MzysPres.Enumeration;
-using Com.Obvivio.OutpatientEMR.Common.Constant;
-using Com.Obvivio.OutpatientEMR.MzysPres.Report;
-using Com.Obvivio.OutpatientEMR.Entity.PacsLis;
-using Com.Obvivio.OutpatientEMR.Configuration.BL.Enumeration;
-using Com.Obvivio.OutpatientEMR.Entity.Configuration;
 using Com.Obvivio.OutpatientEMR.Common;
-using com.obvivio.his.client.driver;
-using com.obvivio.his.json.driver;
-using config;
-using com.obvivio.his.model.mzys.emr;
-using org.codehaus.jackson.type;
-using org.codehaus.jackson;
 namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
 {
     /// <summary>
@@ -506,16 +479,17 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
         }
 
         /// <summary>
-        /// Fills the template detail fields for the grid tab, but reads CurrentRow from
-        /// dgvTemplate_tree using grid_-prefixed column names, while the selected ids come from
-        /// dgvTemplate_grid. The grid defines only grid_Mbid00, grid_Mbmc00 and grid_Mbnrbz, so
-        /// lookups such as grid_Pysm00 rely on columns that this form does not declare. Any
-        /// resulting exception is caught below and shown as a warning.
+        /// Fills the template detail fields for the grid tab. The tab is hidden, so rebinding its
+        /// list (BindDgvTemplate) must not touch the template shown from the tree: nothing is
+        /// done unless the grid is visible. Were it shown, the lookups below read CurrentRow from
+        /// dgvTemplate_tree using grid_-prefixed column names, of which the grid defines only
+        /// grid_Mbid00, grid_Mbmc00 and grid_Mbnrbz.
         /// </summary>
         private void dgvTemplate_grid_SelectionChanged(object sender, EventArgs e)
         {
             try
             {
+                if (!dgvTemplate_grid.Visible) return;
                 //模板信息（模板信息和药品信息不在同一控件中，避免造成操作卡顿）
                 if (dgvTemplate_tree.CurrentRow != null)
                 {

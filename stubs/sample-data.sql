@@ -126,6 +126,38 @@ insert into XT_ZLMBMX (MXID00, MBID00, PLXH00, XSXH00, ZLXMID, ZLXMJC, CLBZ00, M
 insert into XT_ZLMBMX (MXID00, MBID00, PLXH00, XSXH00, ZLXMID, ZLXMJC, CLBZ00, MCSL00, DW0000, BBID00, BB0000, ZLSFBZ, YZLB00, XMZK00, XMJM00, XMJE00, BWMC00) values (7, 8, 2, 2, 302, '胸部正位片', '1', 1, '次', null, null, '0', 1, 1, 0, 60, '胸部');
 insert into XT_ZLMBMX (MXID00, MBID00, PLXH00, XSXH00, ZLXMID, ZLXMJC, SFXMID, SFXMMC, CLBZ00, MCSL00, DW0000, ZLSFBZ, YZLB00, XMZK00, XMJM00, XMJE00) values (8, 8, 3, 3, 0, ' ', 401, '一次性换药包', '1', 1, '个', '1', 2, 1, 0, 8);
 
+-- The package dialog (FrmDiscountPackageQuote): package items 311 and 312 with a hospital-wide
+-- package category each (TCXMID; the dialog shows them as 名称【311】), below 老年体检 so that the
+-- first level under 全院模板 stays as other screens' tests know it; their templates, the current
+-- patient's packages of both items and one template line his 体检套餐 has used up
+insert into BM_ZLZD00 (ZLXMID, ZLXMBH, ZLXMJC, DW0000, DJ0000, LBBH00, JCMLID, SFTCXM, TZRQ00, PYSM00, WBSM00) values (311, 'TC011', '感冒套餐', '次', 50, 9, null, '1', null, 'GMTC', 'DJAW');
+insert into BM_ZLZD00 (ZLXMID, ZLXMBH, ZLXMJC, DW0000, DJ0000, LBBH00, JCMLID, SFTCXM, TZRQ00, PYSM00, WBSM00) values (312, 'TC012', '体检套餐', '次', 90, 9, null, '1', null, 'TJTC', 'WSAW');
+insert into BM_ZLZD00 (ZLXMID, ZLXMBH, ZLXMJC, DW0000, DJ0000, LBBH00, JCMLID, SFTCXM, TZRQ00, PYSM00, WBSM00) values (313, 'JY003', '肝功能', '次', 30, 2, null, '0', null, 'GGN', 'ECC');
+insert into BM_YYSFXM (SFXMID, XMMC00, DW0000, SFJE00, JSXM00, PYSM00) values (402, '一次性采血针', '个', 1, '2', 'YCXCXZ');
+insert into XT_ZLSFGX (ZLXMID, SFXMID, SL0000, TYBZ00) values (313, 402, 1, '1');
+insert into XT_ZLSFGX (ZLXMID, SFXMID, SL0000, TYBZ00) values (302, 401, 1, '0');
+insert into XT_YZMBLB (MBLBID, MBLBBH, MBLBMC, MBGS00, SYMBYS, SYMBKS, MBFL00, MZZYBZ, SFTCMB, TCXMID, ZKL000, TCJE00, PLXH00, CJRQ00, CJSJ00, CZY000) values (11, '010601', '感冒套餐', '2', 0, 0, null, '0', '1', 311, 100, null, 4, '20261201', '08:00:00', 1001);
+insert into XT_YZMBLB (MBLBID, MBLBBH, MBLBMC, MBGS00, SYMBYS, SYMBKS, MBFL00, MZZYBZ, SFTCMB, TCXMID, ZKL000, TCJE00, PLXH00, CJRQ00, CJSJ00, CZY000) values (12, '010602', '体检套餐', '2', 0, 0, null, '0', '1', 312, 90, 81, 5, '20261201', '08:00:00', 1001);
+insert into XT_YZMB00 (MBID00, MBLBID, MBMC00, PYSM00, WBSM00, YXBZ00, BZ0000, CZY000, ZYZJYF, MBNRBZ, CJRQ00, CJSJ00, MZZYBZ, PLXH00) values (31, 11, '感冒套餐西药', 'GMTCXY', 'DJAWSA', '1', '套餐西药', 1001, null, '100', '20261201', '10:00:00', '0', 1);
+insert into XT_YZMB00 (MBID00, MBLBID, MBMC00, PYSM00, WBSM00, YXBZ00, BZ0000, CZY000, ZYZJYF, MBNRBZ, CJRQ00, CJSJ00, MZZYBZ, PLXH00) values (32, 11, '感冒套餐中药', 'GMTCZY', 'DJAWKA', '1', '套餐草药', 1001, null, '001', '20261201', '10:10:00', '0', 2);
+insert into XT_YZMB00 (MBID00, MBLBID, MBMC00, PYSM00, WBSM00, YXBZ00, BZ0000, CZY000, ZYZJYF, MBNRBZ, CJRQ00, CJSJ00, MZZYBZ, PLXH00) values (33, 12, '体检套餐项目', 'TJTCXM', 'WSAWAW', '1', '空腹', 1001, null, '010', '20261201', '10:20:00', '0', 1);
+-- Western lines: a group of two, the discontinued 复方甘草片 and 头孢克肟胶囊 without stock in 201
+insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (31, 31, 1, 10001, '阿莫西林胶囊', '0', '1', 1, 0, 500, '01', 3, 3, '日', 1, '盒', '饭后', null, null, '0');
+insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (32, 31, 2, 10002, '布洛芬缓释胶囊', '0', '1', 1, 1, 300, '01', 3, 3, '日', 1, '盒', null, null, null, '0');
+insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (33, 31, 3, 10004, '复方甘草片', '0', '0', 2, 0, 2, '01', 3, 3, '日', 1, '瓶', null, null, null, '0');
+insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (34, 31, 4, 10005, '头孢克肟胶囊', '0', '0', 3, 0, 100, '01', 2, 3, '日', 1, '盒', null, null, null, '0');
+-- Herbal lines: YFID00 the whole-prescription usage 水煎服, XMYFMC the item's own, 7 doses
+insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (35, 32, 1, 20003, '甘草', '1', null, null, 0, 6, '21', null, null, null, 42, 'g', null, null, 7, '0');
+insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (36, 32, 2, 20001, '金银花', '1', null, null, 0, 15, '21', null, null, null, 105, 'g', null, '后下', 7, '0');
+insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (37, 32, 3, 20002, '连翘', '1', null, null, 0, 15, '21', null, null, null, 105, 'g', '饭后温服', '先煎', 7, '0');
+-- Lab lines: 肝功能 (used up by the patient; its material 一次性采血针 is stopped), 胸部正位片, the stopped 尿常规
+insert into XT_ZLMBMX (MXID00, MBID00, PLXH00, XSXH00, ZLXMID, ZLXMJC, CLBZ00, MCSL00, DW0000, BBID00, BB0000, ZLSFBZ, YZLB00, XMZK00, XMJM00, XMJE00) values (31, 33, 1, 1, 313, '肝功能', '1', 1, '次', '01', '静脉血', '0', 2, 0.9, 0, 27);
+insert into XT_ZLMBMX (MXID00, MBID00, PLXH00, XSXH00, ZLXMID, ZLXMJC, CLBZ00, MCSL00, DW0000, BBID00, BB0000, ZLSFBZ, YZLB00, XMZK00, XMJM00, XMJE00) values (32, 33, 2, 2, 302, '胸部正位片', '1', 1, '次', null, null, '0', 1, 0.9, 0, 54);
+insert into XT_ZLMBMX (MXID00, MBID00, PLXH00, XSXH00, ZLXMID, ZLXMJC, CLBZ00, MCSL00, DW0000, BBID00, BB0000, ZLSFBZ, YZLB00, XMZK00, XMJM00, XMJE00) values (33, 33, 3, 3, 304, '尿常规', '1', 1, '次', '02', '尿液', '0', 2, 0.9, 0, 9);
+insert into SF_BRTCXM (TCID00, BRID00, TCXMID, ZT0000, GMRQ00) values (7001, 50001, 312, '1', '20261210');
+insert into SF_BRTCXM (TCID00, BRID00, TCXMID, ZT0000, GMRQ00) values (7002, 50001, 311, '0', '20261214');
+insert into SF_TCXFMX (XFID00, BRID00, TCID00, MBMXID, XFRQ00) values (1, 50001, 7001, 31, '20261212');
+
 -- Dictionaries of the pickers
 insert into BM_JBZD00 (JBBH00, JBMC00, ICD000, PYSM00, WBSM00, PXH000, YXBZ00) values ('J00', '感冒', 'J00.x00', 'GM', 'DJ', 1, '1');
 insert into BM_JBZD00 (JBBH00, JBMC00, ICD000, PYSM00, WBSM00, PXH000, YXBZ00) values ('J20', '急性支气管炎', 'J20.900', 'JXZQGY', 'QNFAAO', 2, '1');
@@ -186,7 +218,7 @@ insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_CFMBYYSFQX', 'Y', '�
 insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_MBYPTH', 'Y', '模板停用药品是否提示替换为有效药品');
 insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_CFYYKYYTYHWKCYP', 'N', '处方引用是否可引用停用和无库存药品');
 insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_JCJYSFPBQY', 'N', '检查检验模板另存是否屏蔽全院');
-insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_MBYYSFPDSFXM', 'N', '模板引用是否判断停用的收费材料');
+insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_MBYYSFPDSFXM', 'Y', '模板引用是否判断停用的收费材料');
 insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_XMMBLCWSFBCBW', 'N', '项目模板另存是否保存部位');
 
 -- A personal template 抗感染 (in the root 我的模板) holding 头孢克肟颗粒 10007, discontinued: 头孢克肟分散片
