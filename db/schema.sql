@@ -221,7 +221,8 @@ create view VW_YS_YBFDMYPSR_MZDZBL as
     select YPNM00, YBZXLB, YBLB00, YBLBMC, ZFBL00 from BM_YBYPDZ;
 
 -- Template list with display values: YXBZ00 as text, MBNRBZ as the markers
--- 西 (Western lines), 诊 (treatment lines), 草 (herbal lines), 关 (linked diseases)
+-- 西 (Western lines), 诊 (treatment lines), 草 (herbal lines), 关 (linked diseases; an empty
+-- GLBZBH, which Oracle stores as null, links none)
 create view VW_XT_YZMB00_ALL as
     select a.MBID00, a.MBLBID, a.MBMC00, a.PYSM00, a.WBSM00,
            case when a.YXBZ00 = '1' then '有效' else '无效' end YXBZ00,
@@ -230,7 +231,7 @@ create view VW_XT_YZMB00_ALL as
            case when substr(a.MBNRBZ, 1, 1) = '1' then '西' else '' end
            || case when substr(a.MBNRBZ, 2, 1) = '1' then '诊' else '' end
            || case when substr(a.MBNRBZ, 3, 1) = '1' then '草' else '' end
-           || case when a.GLBZBH is not null then '关' else '' end MBNRBZ,
+           || case when length(a.GLBZBH) > 0 then '关' else '' end MBNRBZ,
            (select sum(z.XMJE00) from XT_ZLMBMX z where z.MBID00 = a.MBID00) MBJE00
     from XT_YZMB00 a;
 

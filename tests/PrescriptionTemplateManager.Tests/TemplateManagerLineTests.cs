@@ -4,6 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager;
+using DevComponents.DotNetBar;
 using Xunit;
 
 namespace PrescriptionTemplateManager.Tests
@@ -25,6 +26,12 @@ namespace PrescriptionTemplateManager.Tests
         {
             DataRow row = ManagerHost.Query(sql).Rows[0];
             return columns.Select(c => Convert.ToString(row[c])).ToArray();
+        }
+
+        /// <summary>The first row of a query with the value bound to :v, as texts.</summary>
+        private static string[] First(string sql, object v)
+        {
+            return ManagerHost.Query(sql, v).Rows[0].ItemArray.Select(Convert.ToString).ToArray();
         }
 
         /// <summary>Makes a cell current and clicks it (sets the grid that Delete acts on).</summary>
@@ -91,6 +98,64 @@ namespace PrescriptionTemplateManager.Tests
                 Assert.Equal("25", Convert.ToString(g.Rows[0].Cells["dgvZl_Xmje00"].Value));
                 m.Click("btnSave");
                 Assert.Equal(new[] { "0.5", "3", "25" }, Row("select * from XT_ZLMBMX where MXID00 = 6", "XMZK00", "MCSL00", "XMJE00").Select(v => Convert.ToDouble(v).ToString()));
+            }
+        }
+
+        [Fact]
+        public void J7_HerbalLinesDaysUsageInstructionsFixedFormulaAndDelivery()
+        {
+            using (ManagerHost m = new ManagerHost("2"))
+            {
+                m.Select("全院模板\\常规检查");
+                m.Click("btnAdd");
+                m.Get<TextBox>("txtMbmc00").Text = "清热协定方";
+                m.Get<SuperTabControl>("superTabControl1").SelectedTabIndex = 2;
+                DataGridView g = m.Grid("dgvZy");
+                // three herbs a row, the fourth on the next row
+                string[,] herbs = { { "金银花", "12", "先煎" }, { "连翘", "10", "后下" }, { "甘草", "6", "先煎" }, { "连翘", "8", "后下" } };
+                for (int i = 0; i < 4; i++)
+                {
+                    string b = "_" + (i % 3 + 1);
+                    m.Type(g, i / 3, "dgvZy_Ypmc00" + b, 'j');
+                    ManagerHost.Pick("YDYPMC", herbs[i, 0]);
+                    Assert.Equal("dgvZy_Jl0000" + b, g.CurrentCell.OwningColumn.Name);
+                    m.Edit(g, i / 3, "dgvZy_Jl0000" + b, herbs[i, 1]);
+                    m.Type(g, i / 3, "dgvZy_Xmyfmc" + b, 'x');
+                    ManagerHost.Pick("YPYFMC", herbs[i, 2]);
+                }
+                m.Get<TextBox>("txtTs").Text = "7";
+                m.Get<ComboBox>("cbCyzjyf").SelectedValue = "22";
+                m.Get<TextBox>("txtZf").Text = "温服";
+                m.Get<ComboBox>("cmbFs").SelectedValue = "2";
+                CheckBox xdf = m.Get<CheckBox>("ckbXDF");
+                Assert.True(xdf.Visible && xdf.Enabled);
+                xdf.Checked = true;
+                Assert.True(m.Get<TextBox>("txtXdfkc").Enabled);
+                m.Get<TextBox>("txtXdfkc").Text = "100000";
+                m.Click("btnSave");
+                Assert.Empty(ManagerHost.Column("select MBID00 from XT_YZMB00 where MBMC00 = '清热协定方'"));
+                m.Get<TextBox>("txtXdfkc").Text = "50";
+                m.Click("btnSave");
+                Assert.Equal(new[] { "协定方库存不能超过5位数！", "保存成功！" }, m.Dialogs.Texts);
+                string mbid = ManagerHost.Column("select MBID00 from XT_YZMB00 where MBMC00 = '清热协定方'").Single();
+
+                m.SelectTemplate("血常规检查");
+                m.SelectTemplate("清热协定方");
+                Assert.Equal("草", m.Cells("dgvTemplate", "dgvTemplate_Mbnrbz")[1]);
+                Assert.Equal(new[] { "金银花", "连翘" }, m.Cells("dgvZy", "dgvZy_Ypmc00_1"));
+                Assert.Equal(new[] { "10", "" }, m.Cells("dgvZy", "dgvZy_Jl0000_2"));
+                Assert.Equal(new[] { "先煎", "" }, m.Cells("dgvZy", "dgvZy_Xmyfmc_3"));
+                Assert.Equal(new[] { "7", "代煎", "温服", "快递到家", "True", "50" }, new[] { m.Get<TextBox>("txtTs").Text, m.Get<ComboBox>("cbCyzjyf").Text,
+                    m.Get<TextBox>("txtZf").Text, m.Get<ComboBox>("cmbFs").Text, xdf.Checked.ToString(), m.Get<TextBox>("txtXdfkc").Text });
+                Assert.Equal(new[] { "22", "50", "2", "快递到家" }, First("select ZYZJYF, XDFKC0, DJFS00, DJFSMC from XT_YZMB00 where MBID00 = :v", mbid));
+                Assert.Equal(new[] { "20001 12 11 7 温服 1", "20002 10 12 7 温服 1", "20003 6 11 7 温服 1", "20002 8 12 7 温服 1" }, ManagerHost.Column(
+                    "select concat_ws(' ', YPNM00, round(JL0000), YFID00, TS0000, YYZF00, XDFBZ0) from XT_YPMBMX where YPLB00 = '1' and MBID00 = :v order by ZNXH00", mbid));
+
+                // no longer a fixed formula: the stock is cleared
+                m.Click("btnModify");
+                xdf.Checked = false;
+                m.Click("btnSave");
+                Assert.Equal(new[] { "", "0" }, First("select a.XDFKC0, b.XDFBZ0 from XT_YZMB00 a, XT_YPMBMX b where a.MBID00 = b.MBID00 and a.MBID00 = :v", mbid));
             }
         }
     }

@@ -47,19 +47,25 @@ namespace PrescriptionTemplateManager.Tests
             Dialogs.Dispose();
         }
 
+        /// <summary>Runs SQL with the values bound to :v and :k in that order.</summary>
         public static void Sql(string sql, params object[] values)
         {
-            OracleDataAccess.ExecuteNoneQuery(sql, new[] { ":v", ":k" }.Take(values.Length).Select((n, i) => new OracleParameter(n, values[i])).ToArray());
+            OracleDataAccess.ExecuteNoneQuery(sql, Parameters(values));
         }
 
-        public static DataTable Query(string sql)
+        private static OracleParameter[] Parameters(object[] values)
         {
-            return OracleDataAccess.ExecuteDataSet(sql).Tables[0];
+            return new[] { ":v", ":k" }.Take(values.Length).Select((n, i) => new OracleParameter(n, values[i])).ToArray();
         }
 
-        public static List<string> Column(string sql)
+        public static DataTable Query(string sql, params object[] values)
         {
-            return Query(sql).Rows.Cast<DataRow>().Select(r => Convert.ToString(r[0])).ToList();
+            return OracleDataAccess.ExecuteDataSet(sql, Parameters(values)).Tables[0];
+        }
+
+        public static List<string> Column(string sql, params object[] values)
+        {
+            return Query(sql, values).Rows.Cast<DataRow>().Select(r => Convert.ToString(r[0])).ToList();
         }
 
         public T Get<T>(string name) where T : Control
