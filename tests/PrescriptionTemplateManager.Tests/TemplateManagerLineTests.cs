@@ -158,5 +158,52 @@ namespace PrescriptionTemplateManager.Tests
                 Assert.Equal(new[] { "", "0" }, First("select a.XDFKC0, b.XDFBZ0 from XT_YZMB00 a, XT_YPMBMX b where a.MBID00 = b.MBID00 and a.MBID00 = :v", mbid));
             }
         }
+
+        [Fact]
+        public void J8J9_LinkedDiseasesAddedWithSpaceDuplicateRefusedSavedAndRemoved()
+        {
+            using (ManagerHost m = new ManagerHost("1"))
+            {
+                m.Get<SuperTabControl>("superTabControl1").SelectedTabIndex = 3;
+                DataGridView bz = m.Grid("dgvBz");
+                m.Click("btnModify");
+                string[,] picks = { { "g", "高血压" }, { "g", "高血压" }, { "t", "糖尿病" } };
+                for (int i = 0; i < 3; i++)
+                {
+                    int row = Math.Min(i, 1);
+                    bz.CurrentCell = bz.Rows[row].Cells["BZMC00"];
+                    bz.BeginEdit(true);
+                    bz.EditingControl.Text = picks[i, 0];
+                    ManagerHost.Raise(bz.EditingControl, "OnKeyUp", new KeyEventArgs(Keys.Space));
+                    ManagerHost.Pick("MC0000", picks[i, 1]);
+                    Application.DoEvents();
+                    bz.CurrentCell = bz.Rows[row].Cells["PYSM00"];
+                }
+                Assert.Equal(new[] { "高血压", "糖尿病" }, m.Cells("dgvBz", "BZMC00"));
+                m.Click("btnSave");
+                Assert.Equal(new[] { "已存在当前病种!", "保存成功！" }, m.Dialogs.Texts);
+                Assert.Equal(new[] { "M001,M002", "高血压,糖尿病" }, Row("select * from XT_YZMB00 where MBID00 = 2", "GLBZBH", "GLBZMC"));
+
+                m.SelectTemplate("银翘散");
+                Assert.Empty(m.Cells("dgvBz", "BZMC00"));
+                m.SelectTemplate("上呼吸道感染");
+                Assert.Equal(new[] { "高血压", "糖尿病" }, m.Cells("dgvBz", "BZMC00"));
+                Assert.Equal(new[] { "GXY", "TNB" }, m.Cells("dgvBz", "PYSM00"));
+                Assert.Equal("西诊关", m.Cells("dgvTemplate", "dgvTemplate_Mbnrbz")[0]);
+
+                // remove one link, then the other
+                for (int left = 1; left >= 0; left--)
+                {
+                    ClickCell(bz, left, "BZMC00");
+                    m.Click("btnDelete");
+                    Assert.Equal(left, bz.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                }
+                Assert.Equal("您确定要删除该关联病种吗？", m.Dialogs.Texts.Last());
+                Assert.Equal(new[] { "", "" }, Row("select * from XT_YZMB00 where MBID00 = 2", "GLBZBH", "GLBZMC"));
+                m.Click("btnRefesh");
+                m.Select("内科模板\\呼吸道感染");
+                Assert.Equal("西诊", m.Cells("dgvTemplate", "dgvTemplate_Mbnrbz")[0]);
+            }
+        }
     }
 }
