@@ -205,5 +205,32 @@ namespace PrescriptionTemplateManager.Tests
                 Assert.Equal("西诊", m.Cells("dgvTemplate", "dgvTemplate_Mbnrbz")[0]);
             }
         }
+
+        [Fact]
+        public void J9_DeleteWesternTreatmentAndHerbalLines()
+        {
+            using (ManagerHost m = new ManagerHost("1"))
+            {
+                DataGridView xcy = m.Grid("dgvXcy");
+                ClickCell(xcy, 1, "dgvXcy_Ypmc00");
+                xcy.Rows[3].Cells["dgvXcy_Ypmc00"].Selected = true;
+                m.Click("btnDelete");
+                Assert.Equal(new[] { "阿莫西林胶囊", "复方甘草片" }, m.Cells("dgvXcy", "dgvXcy_Ypmc00"));
+                Assert.Equal(new[] { "3", "5" }, ManagerHost.Column("select MXID00 from XT_YPMBMX where MBID00 = 2 order by MXID00"));
+
+                m.Get<SuperTabControl>("superTabControl1").SelectedTabIndex = 1;
+                ClickCell(m.Grid("dgvZl"), 0, "dgvZl_Zlxmjc");
+                m.Click("btnDelete");
+                Assert.Empty(m.Cells("dgvZl", "dgvZl_Zlxmjc"));
+                Assert.Empty(ManagerHost.Column("select MXID00 from XT_ZLMBMX where MBID00 = 2"));
+
+                m.SelectTemplate("银翘散");
+                ClickCell(m.Grid("dgvZy"), 0, "dgvZy_Ypmc00_2");
+                m.Click("btnDelete");
+                Assert.Equal(new[] { "金银花", "甘草" }, new[] { "dgvZy_Ypmc00_1", "dgvZy_Ypmc00_2" }.Select(c => m.Cells("dgvZy", c).Single()));
+                Assert.Equal(new[] { "7", "9" }, ManagerHost.Column("select MXID00 from XT_YPMBMX where MBID00 = 3 order by MXID00"));
+                Assert.Equal(new[] { "您确定要删除该西成药吗？", "您确定要删除该诊疗项目吗？", "您确定要删除该中药吗？" }, m.Dialogs.Texts);
+            }
+        }
     }
 }
