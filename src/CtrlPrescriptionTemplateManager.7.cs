@@ -413,6 +413,16 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                 dgvZl.Rows[currentpt].Cells[dgvZl_Plxh00.Name].Value = dto1.Plxh00;
                 dgvZl.Rows[currentpt + orientation].Cells[dgvZl_Plxh00.Name].Value = dto2.Plxh00;
             }
+            else if (currentControlName == dgvZy.Name)
+            {
+                // Herbs load three a row in PLXH00 order, so each stored herb takes its place in
+                // the grid (rows, then the six-column blocks) as its number.
+                var list = new List<Xt_ypmbmxDTO>();
+                foreach (DataGridViewRow row in dgvZy.Rows)
+                    for (int i = 0; i < dgvZy.Columns.Count; i += 6)
+                        if (row.Cells[i].Value != null) list.Add(new Xt_ypmbmxDTO { Mxid00 = Convert.ToInt32(row.Cells[i].Value), Plxh00 = list.Count + 1 });
+                handler.UpdateDrupIndex(list);
+            }
         }
 
         /// <summary>

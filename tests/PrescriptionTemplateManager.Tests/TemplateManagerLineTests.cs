@@ -232,5 +232,54 @@ namespace PrescriptionTemplateManager.Tests
                 Assert.Equal(new[] { "您确定要删除该西成药吗？", "您确定要删除该诊疗项目吗？", "您确定要删除该中药吗？" }, m.Dialogs.Texts);
             }
         }
+
+        [Fact]
+        public void J10_WesternHerbalAndTreatmentLinesMoveUpAndDownKeptAfterRefresh()
+        {
+            // herbal usage not required: 银翘散's 甘草 has none
+            using (ManagerHost m = new ManagerHost("1", "YS_CFMBWHZCYXMYFSFBT", "N"))
+            {
+                DataGridView xcy = m.Grid("dgvXcy");
+                foreach (int row in new[] { 2, 0 })
+                {
+                    xcy.CurrentCell = xcy.Rows[row].Cells["dgvXcy_Ypmc00"];
+                    ManagerHost.MouseClick(xcy);
+                    m.Click(row == 2 ? "btn_UP" : "btn_Down");
+                }
+                Assert.Equal(new[] { "复方甘草片", "阿莫西林胶囊", "感冒清热颗粒", "头孢克肟胶囊" }, m.Cells("dgvXcy", "dgvXcy_Ypmc00"));
+
+                // a fourth herb on a second row of 银翘散, then that row moved up
+                m.SelectTemplate("银翘散");
+                DataGridView zy = m.Grid("dgvZy");
+                m.Click("btnModify");
+                m.Type(zy, 1, "dgvZy_Ypmc00_1", 'g');
+                ManagerHost.Pick("YDYPMC", "甘草");
+                m.Click("btnSave");
+                Assert.Equal(new[] { "金银花", "甘草" }, m.Cells("dgvZy", "dgvZy_Ypmc00_1"));
+                zy.CurrentCell = zy.Rows[1].Cells["dgvZy_Ypmc00_1"];
+                ManagerHost.MouseClick(zy);
+                m.Click("btn_UP");
+
+                m.Click("btnRefesh");
+                m.Select("内科模板\\呼吸道感染");
+                m.SelectTemplate("上呼吸道感染");
+                Assert.Equal(new[] { "复方甘草片", "阿莫西林胶囊", "感冒清热颗粒", "头孢克肟胶囊" }, m.Cells("dgvXcy", "dgvXcy_Ypmc00"));
+                m.SelectTemplate("银翘散");
+                Assert.Equal(new[] { "甘草", "金银花", "连翘", "甘草" }, new[] { 0, 1 }.SelectMany(r => new[] { 1, 2, 3 }.Select(b => Convert.ToString(zy.Rows[r].Cells["dgvZy_Ypmc00_" + b].Value))).Where(n => n != ""));
+                Assert.Equal(new[] { "保存成功！" }, m.Dialogs.Texts);
+            }
+
+            using (ManagerHost m = new ManagerHost("2"))
+            {
+                DataGridView zl = m.Grid("dgvZl");
+                zl.CurrentCell = zl.Rows[2].Cells["dgvZl_Zlxmjc"];
+                ManagerHost.MouseClick(zl);
+                m.Click("btn_UP");
+                m.Click("btnRefesh");
+                m.Select("全院模板\\常规检查");
+                Assert.Equal(new[] { "血常规", "尿常规", "胸部正位片" }, m.Cells("dgvZl", "dgvZl_Zlxmjc"));
+                Assert.Empty(m.Dialogs.Texts);
+            }
+        }
     }
 }

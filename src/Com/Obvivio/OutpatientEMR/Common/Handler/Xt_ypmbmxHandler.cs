@@ -33,10 +33,11 @@ namespace Com.Obvivio.OutpatientEMR.Common.Handler
 
         /// <summary>
         /// The lines of a template of one kind (yplb 0 Western and patent, including lines saved
-        /// without YPLB00; 1 herbal) in display order, with the drug's specification, units and
-        /// factors, the usage and frequency names and ZQCS00. Zhl000 is the dose units per unit
-        /// of ZLDW00 (M2J000 when ZLDW00 names none of the drug's units) and Zsl000 the total in
-        /// ZLDW00 units, so that Zsl000 × Zhl000 / M2j000 is the total in dispensing units.
+        /// without YPLB00; 1 herbal) in display order (lines without PLXH00 last, as Oracle sorts
+        /// NULLs), with the drug's specification, units and factors, the usage and frequency
+        /// names and ZQCS00. Zhl000 is the dose units per unit of ZLDW00 (M2J000 when ZLDW00 names
+        /// none of the drug's units) and Zsl000 the total in ZLDW00 units, so that
+        /// Zsl000 × Zhl000 / M2j000 is the total in dispensing units.
         /// </summary>
         public ArrayList GetDrugList(int mbid00, int yplb)
         {
@@ -45,7 +46,7 @@ namespace Com.Obvivio.OutpatientEMR.Common.Handler
                 + " y.YPYFMC, p.PCMC00, p.ZQCS00"
                 + " from XT_YPMBMX m left join BM_YD0000 d on d.YPNM00 = m.YPNM00"
                 + " left join BM_YPYF00 y on y.YFID00 = m.YFID00 left join BM_PC0000 p on p.PCID00 = m.PCID00"
-                + " where m.MBID00 = :mbid00 and nvl(m.YPLB00, '0') = :yplb00 order by m.PLXH00, m.MXID00";
+                + " where m.MBID00 = :mbid00 and nvl(m.YPLB00, '0') = :yplb00 order by nvl(m.PLXH00, 999999999), m.MXID00";
             ArrayList list = DataSetUtil.DataSetToList<Xt_ypmbmxExtDTO>(OracleDataAccess.ExecuteDataSet(sql,
                 new OracleParameter(":mbid00", mbid00), new OracleParameter(":yplb00", yplb.ToString(CultureInfo.InvariantCulture))));
             foreach (Xt_ypmbmxExtDTO line in list)
