@@ -455,12 +455,27 @@ namespace PrescriptionTemplateManager.Tests
         }
 
         [Fact]
-        public void J11_PackageDiscountRate()
+        public void J11_PackageItemLinkSummaryAndDiscountRate()
         {
             using (ManagerHost m = new ManagerHost("2"))
             {
+                // link another package item with the picker (a double click opens it)
+                m.Select("全院模板\\老年体检");
+                Control item = m.Get<Control>("selTcxm");
+                Assert.Equal("老年体检套餐", item.Text);
+                Assert.StartsWith("套餐金额：200.00元", m.Get<Control>("lblTcxx").Text);
+                item.Text = "gm";
+                ((Medical.Control.DictionarySelector.SelectBox)item).txtSelectBox_DoubleClick(null, null);
+                ManagerHost.Pick("ZLXMJC", "感冒套餐");
+                m.Get<Button>("btnTcxmSave").PerformClick();
+                Assert.Equal(307m, ManagerHost.Query("select TCXMID from XT_YZMBLB where MBLBID = 10").Rows[0][0]);
+                m.Select("全院模板\\老年体检");
+                Assert.Equal("感冒套餐", item.Text);
+                Assert.Equal("套餐金额：50.00元  套餐已维护金额：0元  项目原价格：0元  折扣减免价格：-50", m.Get<Control>("lblTcxx").Text);
+
+                // the summary of a category with lines: the original price less the package price
                 m.Select("全院模板\\入职体检");
-                Assert.Contains("套餐金额", m.Get<Control>("lblTcxx").Text);
+                Assert.Matches("^套餐金额：100.00元 .*项目原价格：108(.0+)?元  折扣减免价格：8$", m.Get<Control>("lblTcxx").Text);
                 m.Get<TextBox>("txtZkl").Text = "150";
                 m.Get<Button>("btnZktz").PerformClick();
                 Application.DoEvents();
