@@ -281,5 +281,37 @@ namespace PrescriptionTemplateManager.Tests
                 Assert.Empty(m.Dialogs.Texts);
             }
         }
+
+        [Fact]
+        public void J12_ImportInDepartmentScopeThenTheManagerShowsTheImportedTemplates()
+        {
+            using (ManagerHost m = new ManagerHost("1"))
+            {
+                // 外科门诊's category 换药 into 呼吸道感染, then the dialog closed
+                m.Dialogs.Handler = f =>
+                {
+                    if (!(f is FrmImportTemplete)) return false;
+                    f.BeginInvoke((Action)(() =>
+                    {
+                        foreach (string[] pick in new[] { new[] { "cmb_SourceDept", "外科门诊" }, new[] { "cmb_SourceNode", "换药" }, new[] { "cmb_Type", "选择节点" }, new[] { "cmb_DesNode", "呼吸道感染" } })
+                        {
+                            ComboBox combo = (ComboBox)f.Controls.Find(pick[0], true).Single();
+                            combo.SelectedIndex = combo.FindStringExact(pick[1]);
+                            ManagerHost.Raise(combo, "OnSelectionChangeCommitted", EventArgs.Empty);
+                        }
+                        ((Button)f.Controls.Find("btn_Import", true).Single()).PerformClick();
+                        f.Close();
+                    }));
+                    return true;
+                };
+                m.Click("btn_ImportTemplete");
+                Assert.Equal("导入成功", m.Dialogs.Texts.Single());
+                m.Select("内科模板\\呼吸道感染");
+                Assert.Equal(new[] { "上呼吸道感染", "银翘散", "停用的感冒方", "外科换药" }, m.Cells("dgvTemplate", "dgvTemplate_Mbmc00"));
+                m.SelectTemplate("外科换药");
+                Assert.Equal("布洛芬缓释胶囊", m.Cells("dgvXcy", "dgvXcy_Ypmc00").Single());
+                Assert.Equal("换药", m.Cells("dgvZl", "dgvZl_Zlxmjc").Single());
+            }
+        }
     }
 }
