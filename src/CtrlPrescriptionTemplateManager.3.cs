@@ -42,14 +42,17 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                     // shows as unchecked.
                     if (dto.Clbz00 == "0") { dgvZl.Rows[index].Cells["dgvZl_Clbz00"].Value = "True"; } else { dgvZl.Rows[index].Cells["dgvZl_Clbz00"].Value = "False"; }
                     dgvZl.Rows[index].Cells["dgvZl_Mxid00"].Value = dto.Mxid00;
-                    dgvZl.Rows[index].Cells["dgvZl_Zlxmjc"].Value = dto.Zlxmjc;
+                    // A charge line (stored with Zlxmid 0) shows its charge item, as selSfxm enters it
+                    // and SaveZl reads it back.
+                    bool charge = YS_SFXMKQYY == "Y" && dto.Zlsfbz == "1";
+                    dgvZl.Rows[index].Cells["dgvZl_Zlxmjc"].Value = charge ? dto.Sfxmmc : dto.Zlxmjc;
                     dgvZl.Rows[index].Cells["dgvZl_Pcmc00"].Value = dto.Pcmc00;
                     dgvZl.Rows[index].Cells["dgvZl_Mcsl00"].Value =dto.Mcsl00;
                     dgvZl.Rows[index].Cells["dgvZl_Dw0000"].Value = dto.Dw0000;
                     dgvZl.Rows[index].Cells["dgvZl_Ts0000"].Value = dto.Ts0000;
                     dgvZl.Rows[index].Cells["dgvZl_Tsdw00"].Value = dto.Tsdw00;
                     dgvZl.Rows[index].Cells["dgvZl_Bz0000"].Value = dto.Bz0000;
-                    dgvZl.Rows[index].Cells["dgvZl_Zlxmid"].Value = dto.Zlxmid;
+                    dgvZl.Rows[index].Cells["dgvZl_Zlxmid"].Value = charge ? (object)dto.Sfxmid : dto.Zlxmid;
                     dgvZl.Rows[index].Cells["dgvZl_Pcid00"].Value = dto.Pcid00;
                     dgvZl.Rows[index].Cells[dgvZl_Plxh00.Name].Value = dto.Plxh00;
                     // The discount cell is a combo column; a value that is not one of its items

@@ -397,7 +397,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                         clinic.Xmje00 = Convert.ToDouble(row.Cells[this.dgvZl_Xmje00.Index].Value);
                     }
 
-                    clinic.Yzlb00 = Convert.ToInt32(row.Cells[this.dgvZl_Yzlb00.Index].Value);
+                    clinic.Yzlb00 = clinic.Yzlb00 ?? Convert.ToInt32(row.Cells[this.dgvZl_Yzlb00.Index].Value);
                     if (row.Cells[this.dgvZl_Zffsbz.Name].Value != null)
                     {
                         if (Convert.ToBoolean(row.Cells[this.dgvZl_Zffsbz.Name].Value))

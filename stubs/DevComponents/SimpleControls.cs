@@ -180,6 +180,58 @@ namespace DevComponents.DotNetBar.Controls
 
         private bool storing;
 
+        /// <summary>
+        /// .NET shows a combo cell's value as the display member of its item and stores the value
+        /// member of the item picked; Mono's combo cell shows and stores the display text (on a
+        /// new-entry row too). So combo columns get cells that map both ways, as in .NET.
+        /// </summary>
+        protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
+        {
+            DataGridViewComboBoxColumn combo = e.Column as DataGridViewComboBoxColumn;
+            if (combo != null && !(combo.CellTemplate is MappedComboBoxCell))
+            {
+                combo.CellTemplate = new MappedComboBoxCell();
+            }
+            base.OnColumnAdded(e);
+        }
+
+        private class MappedComboBoxCell : DataGridViewComboBoxCell
+        {
+            protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle,
+                System.ComponentModel.TypeConverter valueTypeConverter, System.ComponentModel.TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+            {
+                object item = Item(ValueMember, value);
+                return base.GetFormattedValue(item == null ? value : Member(item, DisplayMember), rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
+            }
+
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle,
+                System.ComponentModel.TypeConverter formattedValueTypeConverter, System.ComponentModel.TypeConverter valueTypeConverter)
+            {
+                object value = base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+                object item = Item(ValueMember, value) == null ? Item(DisplayMember, value) : null;
+                return item == null ? value : Member(item, ValueMember);
+            }
+
+            /// <summary>The item whose member (the item itself if none) has the value's text.</summary>
+            private object Item(string member, object value)
+            {
+                foreach (object item in (DataSource as System.Collections.IList) ?? Items)
+                {
+                    if (value != null && System.Convert.ToString(Member(item, member)) == System.Convert.ToString(value))
+                    {
+                        return item;
+                    }
+                }
+                return null;
+            }
+
+            private static object Member(object item, string member)
+            {
+                System.ComponentModel.PropertyDescriptor property = string.IsNullOrEmpty(member) ? null : System.ComponentModel.TypeDescriptor.GetProperties(item).Find(member, true);
+                return property == null ? item : property.GetValue(item);
+            }
+        }
+
         private readonly System.Collections.Generic.Dictionary<Point, object> changing = new System.Collections.Generic.Dictionary<Point, object>();
 
         /// <summary>

@@ -82,7 +82,8 @@ namespace PrescriptionTemplateManager.Tests
                 Assert.Equal(new[] { "血常规", "胸部正位片", "血常规", "测血压" }, m.Cells("dgvZl", "dgvZl_Zlxmjc"));
                 Assert.Equal(new[] { "每日一次", "2", "胸部" }, new[] { "dgvZl_Pcmc00", "dgvZl_Mcsl00", "BWMC00" }.Select(c => Convert.ToString(g.Rows[1].Cells[c].FormattedValue)));
                 Assert.Equal(new[] { "302", "1", "2.00", "胸部" }, Row("select * from XT_ZLMBMX where MBID00 = 2 and ZLXMID = 302", "ZLXMID", "PCID00", "MCSL00", "BWMC00"));
-                Assert.Equal("01", Row("select * from XT_ZLMBMX where MBID00 = 2 and ZLXMID = 301 and MXID00 > 1", "BBID00").Single());
+                Assert.Equal(new[] { "01", "静脉血" }, Row("select * from XT_ZLMBMX where MBID00 = 2 and ZLXMID = 301 and MXID00 > 1", "BBID00", "BB0000"));
+                Assert.Equal("静脉血", m.Cells("dgvZl", "dgvZl_Bbid00")[2]);
                 Assert.Equal(new[] { "0", "1.00" }, Row("select * from XT_ZLMBMX where MBID00 = 2 and ZLXMJC = '测血压'", "ZLXMID", "MCSL00"));
             }
 
@@ -98,6 +99,28 @@ namespace PrescriptionTemplateManager.Tests
                 Assert.Equal("25", Convert.ToString(g.Rows[0].Cells["dgvZl_Xmje00"].Value));
                 m.Click("btnSave");
                 Assert.Equal(new[] { "0.5", "3", "25" }, Row("select * from XT_ZLMBMX where MXID00 = 6", "XMZK00", "MCSL00", "XMJE00").Select(v => Convert.ToDouble(v).ToString()));
+            }
+
+            // a charge item (YS_SFXMKQYY "Y"): the row's type 材料 opens the charge-item picker; it
+            // saves as a charge line of order type 2, reloads with its name and saves again unchanged
+            using (ManagerHost m = new ManagerHost("1", "YS_SFXMKQYY", "Y"))
+            {
+                DataGridView g = m.Grid("dgvZl");
+                m.Click("btnModify");
+                ManagerHost.Enter(g, 0, "dgvZl_Zlsfbz", "1");
+                Assert.Equal("材料", m.Cells("dgvZl", "dgvZl_Zlsfbz").Single());
+                m.Type(g, 0, "dgvZl_Zlxmjc", 'y');
+                ManagerHost.Pick("XMMC00", "一次性换药包");
+                m.Click("btnSave");
+                string[] line = { "0", " ", "401", "一次性换药包", "1", "2" };
+                Assert.Equal(line, Row("select * from XT_ZLMBMX where MXID00 = 1", "ZLXMID", "ZLXMJC", "SFXMID", "SFXMMC", "ZLSFBZ", "YZLB00"));
+                m.SelectTemplate("银翘散");
+                m.SelectTemplate("上呼吸道感染");
+                Assert.Equal("一次性换药包", m.Cells("dgvZl", "dgvZl_Zlxmjc").Single());
+                m.Click("btnModify");
+                m.Click("btnSave");
+                Assert.Equal(line, Row("select * from XT_ZLMBMX where MXID00 = 1", "ZLXMID", "ZLXMJC", "SFXMID", "SFXMMC", "ZLSFBZ", "YZLB00"));
+                Assert.Equal(2, m.Dialogs.Texts.Count(t => t == "保存成功！"));
             }
         }
 
