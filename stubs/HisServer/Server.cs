@@ -6,6 +6,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data.OracleClient;
 using System.Globalization;
+using Com.Obvivio.OutpatientEMR.Common.Handler;
 using Com.Obvivio.PubSystem.Common.Base;
 using Com.Obvivio.PubSystem.Common.Data;
 using Com.Obvivio.PubSystem.Common.Exceptions;
@@ -121,9 +122,8 @@ namespace HisServer
         private static ArrayList GetDrugLines(Xt_ypmbmxExtDTO dto)
         {
             List<OracleParameter> parms = new List<OracleParameter>();
-            string sql = "select m.*, m.YPZSL0 / nvl(case when m.ZLDW00 = d.JLDW00 then 1 when m.ZLDW00 = d.MZKFDW then d.F2J000"
-                + " when m.ZLDW00 = d.MZFYDW then d.M2J000 when m.ZLDW00 = d.KCDW00 then d.K2J000 when m.ZLDW00 = d.ZJJLDW then d.ZJJL2J end, 1) ZSL000,"
-                + " d.YPGG00, d.JLDW00, d.MZKFDW, d.MZFYDW, d.F2J000, d.M2J000, d.CFJB00,"
+            string sql = "select m.*, m.YPZSL0 / nvl(" + string.Format(CultureInfo.InvariantCulture, Xt_ypmbmxHandler.UnitFactor, "m.ZLDW00")
+                + ", 1) ZSL000, d.YPGG00, d.JLDW00, d.MZKFDW, d.MZFYDW, d.F2J000, d.M2J000, d.CFJB00,"
                 + " y.YPYFMC, p.PCMC00, p.ZQCS00"
                 + " from XT_YPMBMX m left join BM_YD0000 d on d.YPNM00 = m.YPNM00"
                 + " left join BM_YPYF00 y on y.YFID00 = m.YFID00 left join BM_PC0000 p on p.PCID00 = m.PCID00"

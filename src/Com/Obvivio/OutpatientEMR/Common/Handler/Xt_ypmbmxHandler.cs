@@ -26,9 +26,10 @@ namespace Com.Obvivio.OutpatientEMR.Common.Handler
         };
 
         /// <summary>
-        /// Dose units per unit of the drug's unit named by the given column, for each of its units.
+        /// Dose units per unit of the drug's unit named by the given column ({0}), for each of its
+        /// units of BM_YD0000 d; null when the column names none of them.
         /// </summary>
-        private const string UnitFactor = "case when {0} = d.JLDW00 then 1 when {0} = d.MZKFDW then d.F2J000"
+        public const string UnitFactor = "case when {0} = d.JLDW00 then 1 when {0} = d.MZKFDW then d.F2J000"
             + " when {0} = d.MZFYDW then d.M2J000 when {0} = d.KCDW00 then d.K2J000 when {0} = d.ZJJLDW then d.ZJJL2J end";
 
         /// <summary>
