@@ -128,9 +128,9 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                 DialogResult result = System.Windows.Forms.MessageBox.Show("您确定要删除该类别吗？", "处方模板管理", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Asterisk);
                 if (result == System.Windows.Forms.DialogResult.Yes)
                 {
-                    // The delete is keyed on Mblbbh and the category's own Czy000, not on the
+                    // The delete is keyed on the category's own Mblbid and Czy000, not on the
                     // current user.
-                    Xt_yzmblbHandler.DeleteCategory(new Xt_yzmblbDTO { Mblbbh = (this.tvCategory.SelectedNode.Tag as Xt_yzmblbDTO).Mblbbh, Czy000 = (this.tvCategory.SelectedNode.Tag as Xt_yzmblbDTO).Czy000 });
+                    Xt_yzmblbHandler.DeleteCategory(new Xt_yzmblbDTO { Mblbid = (this.tvCategory.SelectedNode.Tag as Xt_yzmblbDTO).Mblbid, Mblbbh = (this.tvCategory.SelectedNode.Tag as Xt_yzmblbDTO).Mblbbh, Czy000 = (this.tvCategory.SelectedNode.Tag as Xt_yzmblbDTO).Czy000 });
                     // The node is removed only after the service call returns. If the call throws,
                     // the node stays in the tree.
                     this.tvCategory.SelectedNode.Remove();

@@ -568,10 +568,10 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                                 {
                                     if (row.Cells["BH0000"].Value != null)
                                     {
-                                        // The remaining list keeps the rows whose code does not
-                                        // contain the current row's code. It is rebuilt
+                                        // The remaining list keeps the rows whose code differs
+                                        // from the current row's code. It is rebuilt
                                         // comma-joined, like the header save.
-                                        if (!Convert.ToString(row.Cells["BH0000"].Value).Contains(Convert.ToString(dgvBz.CurrentRow.Cells["BH0000"].Value)))
+                                        if (Convert.ToString(row.Cells["BH0000"].Value) != Convert.ToString(dgvBz.CurrentRow.Cells["BH0000"].Value))
                                         {
                                             if (i == 0)
                                             {

@@ -35,7 +35,6 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager {
                     dgvZy.Rows[dgvZy.Rows.Count - 1].Cells[dgvZy_Jldw00.Name].Value = item.Jldw00;
                     dgvZy.Rows[dgvZy.Rows.Count - 1].Cells[dgvZy_Xmyfmc.Name].Value = item.Xmyfmc;
                     dgvZy.Rows[dgvZy.Rows.Count - 1].Cells[dgvZy_Xmyfmc.Name].Tag = item.Yfid00;
-                    dgvZy.Rows[dgvZy.Rows.Count - 1].Cells[dgvZy_Yfid00.Name].Value = item.Yfid00;
                     dgvZy.Rows[dgvZy.Rows.Count - 1].Cells[dgvZy_Ts0000.Name].Value = item.Ts0000;
 
                     // The herbal usage field is overwritten by each item that has one, so the last
@@ -48,7 +47,8 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager {
                 }
                 if (dgvZy.Rows.Count > 0)
                 {
-                    // Days and usage come only from the first row.
+                    // Days and usage come only from the first row. Nothing above fills the Yfid00
+                    // cell, so it keeps whatever the grid gives it.
                     if (dgvZy.Rows[0].Cells[dgvZy_Ts0000.Name].Value != null)
                     {
                         this.txtTs.Text = dgvZy.Rows[0].Cells[dgvZy_Ts0000.Name].Value.ToString();

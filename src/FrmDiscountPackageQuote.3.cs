@@ -595,7 +595,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                 {
                     // The node is removed from the tree only after the server delete returns
                     // without an exception.
-                    Xt_yzmblbHandler.DeleteCategory(new Xt_yzmblbDTO { Mblbbh = this.tvCategory.SelectedNode.Tag.ToString() });
+                    Xt_yzmblbHandler.DeleteCategory(new Xt_yzmblbDTO { Mblbid = int.Parse(this.tvCategory.SelectedNode.Name), Mblbbh = this.tvCategory.SelectedNode.Tag.ToString() });
                     tvCategory.SelectedNode.Remove();
                 }
             }

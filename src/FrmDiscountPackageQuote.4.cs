@@ -63,9 +63,10 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                 {
                     Xt_yzmblbDTO yzmblDTO = new Xt_yzmblbDTO();
                     // Name holds the numeric Mblbid written when the category was added. Renaming
-                    // sends only the id, the new name and the audit fields.
+                    // sends only the id, the new name without the "【package item】" that the tree
+                    // adds, and the audit fields.
                     yzmblDTO.Mblbid = int.Parse(e.Node.Name);
-                    yzmblDTO.Mblbmc = e.Label;
+                    yzmblDTO.Mblbmc = e.Label.EndsWith("】") && e.Label.LastIndexOf('【') >= 0 ? e.Label.Substring(0, e.Label.LastIndexOf('【')) : e.Label;
                     yzmblDTO.Cjrq00 = DateTime.Now.ToString("yyyyMMdd");
                     yzmblDTO.Cjsj00 = DateTime.Now.ToString("HH:mm:ss");
                     yzmblDTO.Czy000 = int.Parse(Com.Obvivio.PubSystem.Common.Util.CommonUIUtil.GetCurUserContext().getBm_ygbm00_ygbh00().ToString());
@@ -341,9 +342,9 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                 // template, so they are cleared.
                 if (this.dgvTemplate_tree.Rows.Count == 0)
                 {
-                    this.dgvXcy.DataSource = null;
-                    this.dgvZy.DataSource = null;
-                    this.dgvZl.DataSource = null;
+                    this.dgvXcy.Rows.Clear();
+                    this.dgvZy.Rows.Clear();
+                    this.dgvZl.Rows.Clear();
                 }
             }
             catch (ServiceException ex)

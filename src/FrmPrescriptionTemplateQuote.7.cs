@@ -524,7 +524,10 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
 			{
 				TreeNode treeNode = new TreeNode();
 				treeNode.Text = "请输入";
-				// Throws when no category is selected. The general handler below reports it.
+				// Throws when no category is selected. The general handler below reports it. The
+				// node is expanded first: expanding it later (selecting treeNode does) reloads its
+				// children and would drop treeNode.
+				this.tvCategory.SelectedNode.Expand();
 				this.tvCategory.SelectedNode.Nodes.Add(treeNode);
 				this.tvCategory.SelectedNode = treeNode;
 				treeNode.BeginEdit();
@@ -556,6 +559,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
 				{
 					Xt_yzmblbHandler.DeleteCategory(new Xt_yzmblbDTO
 					{
+						Mblbid = new int?(int.Parse(this.tvCategory.SelectedNode.Name)),
 						Mblbbh = this.tvCategory.SelectedNode.Tag.ToString()
 					});
 					this.tvCategory.SelectedNode.Remove();

@@ -355,7 +355,10 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                     switch (jdSplit[0].Trim())
                     {
                         case "个人":
+                            // rbUser is already checked in the designer, so this raises no
+                            // CheckedChanged and the scope is loaded explicitly.
                             rbUser.Checked = true;
+                            rbUser_CheckedChanged(null, null);
                             break;
                         case "科室":
                             rbDept.Checked = true;

@@ -176,10 +176,10 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
         private void BindNode(ComboBox combobox)
         {
             List<Xt_yzmblbDTO> list = Xt_yzmblbHandler.GetAllCategoryList("", mbgs00, symbys, symbks, czy000);
-            if (list != null && list.Count > 0)
+            if (list != null)
             {
-                // An empty or null list leaves the previous data source bound, so the combo can
-                // still show the other department's categories.
+                // An empty list is bound too, so the combo no longer shows the previous
+                // department's categories.
                 combobox.DataSource = list;
                 combobox.DisplayMember = "MBLBMC";
                 combobox.ValueMember = "MBLBID";

@@ -34,19 +34,20 @@ insert into BM_YPYF00 (YFID00, YPYFMC, YFLB00, MZZYBZ, PYSM00, ORDER0) values ('
 insert into BM_PS0000 (PSID00, PSMC00) values ('1', '青霉素皮试');
 
 -- Drug master: Western (LBBH00 0), patent (1), herbal (2); doses in JLDW00, F2J000 per prescribing
--- unit MZKFDW, M2J000 per dispensing unit MZFYDW, K2J000 per stock unit, ZJJL2J per ZJJLDW
+-- unit MZKFDW, M2J000 per dispensing unit MZFYDW, K2J000 per stock unit, ZJJL2J per ZJJLDW; the usual
+-- dose CYL000 in the prescribing unit MZKFDW
 insert into BM_YD0000 (YPNM00, YPMC00, YPGG00, LBBH00, YPPZBH, LSJ000, PSLX00, F2J000, ZJJL2J, K2J000, M2J000, MZDJ00, DPDJ00, SJDJ00, JLDW00, MZKFDW, ZJJLDW, MZFYDW, KCDW00, ZJMZCF, CYL000, CFJB00, TZRQ00, PYSM00, WBSM00)
-    values (10001, '阿莫西林胶囊', '0.25g*24粒', '0', 'H001', 12.5, '1', 250, 1000, 6000, 6000, '1', '1', '1', 'mg', '粒', 'g', '盒', '盒', '0', 500, 1, null, 'AMXLJN', 'BASSEG');
+    values (10001, '阿莫西林胶囊', '0.25g*24粒', '0', 'H001', 12.5, '1', 250, 1000, 6000, 6000, '1', '1', '1', 'mg', '粒', 'g', '盒', '盒', '0', 2, 1, null, 'AMXLJN', 'BASSEG');
 insert into BM_YD0000 (YPNM00, YPMC00, YPGG00, LBBH00, YPPZBH, LSJ000, PSLX00, F2J000, ZJJL2J, K2J000, M2J000, MZDJ00, DPDJ00, SJDJ00, JLDW00, MZKFDW, ZJJLDW, MZFYDW, KCDW00, ZJMZCF, CYL000, CFJB00, TZRQ00, PYSM00, WBSM00)
-    values (10002, '布洛芬缓释胶囊', '0.3g*20粒', '0', 'H002', 18, null, 300, 1000, 6000, 6000, '1', '1', '1', 'mg', '粒', 'g', '盒', '盒', '0', 300, 1, null, 'BLFHSJN', 'DIAXTEG');
+    values (10002, '布洛芬缓释胶囊', '0.3g*20粒', '0', 'H002', 18, null, 300, 1000, 6000, 6000, '1', '1', '1', 'mg', '粒', 'g', '盒', '盒', '0', 1, 1, null, 'BLFHSJN', 'DIAXTEG');
 insert into BM_YD0000 (YPNM00, YPMC00, YPGG00, LBBH00, YPPZBH, LSJ000, PSLX00, F2J000, ZJJL2J, K2J000, M2J000, MZDJ00, DPDJ00, SJDJ00, JLDW00, MZKFDW, ZJJLDW, MZFYDW, KCDW00, ZJMZCF, CYL000, CFJB00, TZRQ00, PYSM00, WBSM00)
-    values (10003, '感冒清热颗粒', '12g*10袋', '1', 'Z001', 15, null, 12, 1, 120, 120, '1', '1', '1', 'g', '袋', 'g', '盒', '盒', '0', 12, 1, null, 'GMQRKL', 'DJIRJO');
+    values (10003, '感冒清热颗粒', '12g*10袋', '1', 'Z001', 15, null, 12, 1, 120, 120, '1', '1', '1', 'g', '袋', 'g', '盒', '盒', '0', 1, 1, null, 'GMQRKL', 'DJIRJO');
 insert into BM_YD0000 (YPNM00, YPMC00, YPGG00, LBBH00, YPPZBH, LSJ000, PSLX00, F2J000, ZJJL2J, K2J000, M2J000, MZDJ00, DPDJ00, SJDJ00, JLDW00, MZKFDW, ZJJLDW, MZFYDW, KCDW00, ZJMZCF, CYL000, CFJB00, TZRQ00, PYSM00, WBSM00)
     values (10004, '复方甘草片', '100片', '0', 'H004', 6, null, 1, 1, 100, 100, '1', '1', '1', '片', '片', '片', '瓶', '瓶', '0', 2, 1, '20250101', 'FFGCP', 'TYAAT');
 insert into BM_YD0000 (YPNM00, YPMC00, YPGG00, LBBH00, YPPZBH, LSJ000, PSLX00, F2J000, ZJJL2J, K2J000, M2J000, MZDJ00, DPDJ00, SJDJ00, JLDW00, MZKFDW, ZJJLDW, MZFYDW, KCDW00, ZJMZCF, CYL000, CFJB00, TZRQ00, PYSM00, WBSM00)
-    values (10005, '头孢克肟胶囊', '0.1g*6粒', '0', 'H005', 28, null, 100, 1000, 600, 600, '1', '1', '1', 'mg', '粒', 'g', '盒', '盒', '0', 100, 2, null, 'TBKWJN', 'UBDEEG');
+    values (10005, '头孢克肟胶囊', '0.1g*6粒', '0', 'H005', 28, null, 100, 1000, 600, 600, '1', '1', '1', 'mg', '粒', 'g', '盒', '盒', '0', 1, 2, null, 'TBKWJN', 'UBDEEG');
 insert into BM_YD0000 (YPNM00, YPMC00, YPGG00, LBBH00, YPPZBH, LSJ000, PSLX00, F2J000, ZJJL2J, K2J000, M2J000, MZDJ00, DPDJ00, SJDJ00, JLDW00, MZKFDW, ZJJLDW, MZFYDW, KCDW00, ZJMZCF, CYL000, CFJB00, TZRQ00, PYSM00, WBSM00)
-    values (10006, '头孢克肟分散片', '0.1g*6片', '0', 'H005', 30, null, 100, 1000, 600, 600, '1', '1', '1', 'mg', '片', 'g', '盒', '盒', '0', 100, 2, null, 'TBKWFSP', 'UBDEWAT');
+    values (10006, '头孢克肟分散片', '0.1g*6片', '0', 'H005', 30, null, 100, 1000, 600, 600, '1', '1', '1', 'mg', '片', 'g', '盒', '盒', '0', 1, 2, null, 'TBKWFSP', 'UBDEWAT');
 insert into BM_YD0000 (YPNM00, YPMC00, YPGG00, LBBH00, YPPZBH, LSJ000, PSLX00, F2J000, ZJJL2J, K2J000, M2J000, MZDJ00, DPDJ00, SJDJ00, JLDW00, MZKFDW, ZJJLDW, MZFYDW, KCDW00, ZJMZCF, CYL000, CFJB00, TZRQ00, PYSM00, WBSM00)
     values (20001, '金银花', '饮片', '2', 'Y001', 0.12, null, 1, 1, 1, 1, '1', '1', '1', 'g', 'g', 'g', 'g', 'g', '0', 10, 1, null, 'JYH', 'QQA');
 insert into BM_YD0000 (YPNM00, YPMC00, YPGG00, LBBH00, YPPZBH, LSJ000, PSLX00, F2J000, ZJJL2J, K2J000, M2J000, MZDJ00, DPDJ00, SJDJ00, JLDW00, MZKFDW, ZJJLDW, MZFYDW, KCDW00, ZJMZCF, CYL000, CFJB00, TZRQ00, PYSM00, WBSM00)
@@ -139,17 +140,17 @@ insert into XT_ZLSFGX (ZLXMID, SFXMID, SL0000, TYBZ00) values (302, 401, 1, '0')
 insert into XT_YZMBLB (MBLBID, MBLBBH, MBLBMC, MBGS00, SYMBYS, SYMBKS, MBFL00, MZZYBZ, SFTCMB, TCXMID, ZKL000, TCJE00, PLXH00, CJRQ00, CJSJ00, CZY000) values (11, '010601', '感冒套餐', '2', 0, 0, null, '0', '1', 311, 100, null, 4, '20261201', '08:00:00', 1001);
 insert into XT_YZMBLB (MBLBID, MBLBBH, MBLBMC, MBGS00, SYMBYS, SYMBKS, MBFL00, MZZYBZ, SFTCMB, TCXMID, ZKL000, TCJE00, PLXH00, CJRQ00, CJSJ00, CZY000) values (12, '010602', '体检套餐', '2', 0, 0, null, '0', '1', 312, 90, 81, 5, '20261201', '08:00:00', 1001);
 insert into XT_YZMB00 (MBID00, MBLBID, MBMC00, PYSM00, WBSM00, YXBZ00, BZ0000, CZY000, ZYZJYF, MBNRBZ, CJRQ00, CJSJ00, MZZYBZ, PLXH00) values (31, 11, '感冒套餐西药', 'GMTCXY', 'DJAWSA', '1', '套餐西药', 1001, null, '100', '20261201', '10:00:00', '0', 1);
-insert into XT_YZMB00 (MBID00, MBLBID, MBMC00, PYSM00, WBSM00, YXBZ00, BZ0000, CZY000, ZYZJYF, MBNRBZ, CJRQ00, CJSJ00, MZZYBZ, PLXH00) values (32, 11, '感冒套餐中药', 'GMTCZY', 'DJAWKA', '1', '套餐草药', 1001, null, '001', '20261201', '10:10:00', '0', 2);
+insert into XT_YZMB00 (MBID00, MBLBID, MBMC00, PYSM00, WBSM00, YXBZ00, BZ0000, CZY000, ZYZJYF, MBNRBZ, CJRQ00, CJSJ00, MZZYBZ, PLXH00) values (32, 11, '感冒套餐中药', 'GMTCZY', 'DJAWKA', '1', '套餐草药', 1001, '21', '001', '20261201', '10:10:00', '0', 2);
 insert into XT_YZMB00 (MBID00, MBLBID, MBMC00, PYSM00, WBSM00, YXBZ00, BZ0000, CZY000, ZYZJYF, MBNRBZ, CJRQ00, CJSJ00, MZZYBZ, PLXH00) values (33, 12, '体检套餐项目', 'TJTCXM', 'WSAWAW', '1', '空腹', 1001, null, '010', '20261201', '10:20:00', '0', 1);
 -- Western lines: a group of two, the discontinued 复方甘草片 and 头孢克肟胶囊 without stock in 201
 insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (31, 31, 1, 10001, '阿莫西林胶囊', '0', '1', 1, 0, 500, '01', 3, 3, '日', 6000, '盒', '饭后', null, null, '0');
 insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (32, 31, 2, 10002, '布洛芬缓释胶囊', '0', '1', 1, 1, 300, '01', 3, 3, '日', 6000, '盒', null, null, null, '0');
 insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (33, 31, 3, 10004, '复方甘草片', '0', '0', 2, 0, 2, '01', 3, 3, '日', 100, '瓶', null, null, null, '0');
 insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (34, 31, 4, 10005, '头孢克肟胶囊', '0', '0', 3, 0, 100, '01', 2, 3, '日', 600, '盒', null, null, null, '0');
--- Herbal lines: YFID00 the whole-prescription usage 水煎服, XMYFMC the item's own, 7 doses
-insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (35, 32, 1, 20003, '甘草', '1', null, null, 0, 6, '21', null, null, null, 42, 'g', null, null, 7, '0');
-insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (36, 32, 2, 20001, '金银花', '1', null, null, 0, 15, '21', null, null, null, 105, 'g', null, '后下', 7, '0');
-insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (37, 32, 3, 20002, '连翘', '1', null, null, 0, 15, '21', null, null, null, 105, 'g', '饭后温服', '先煎', 7, '0');
+-- Herbal lines: YFID00 and XMYFMC the item's own usage (the whole-prescription usage 水煎服 is the header's ZYZJYF), 7 doses
+insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (35, 32, 1, 20003, '甘草', '1', null, null, 0, 6, '11', null, null, null, 42, 'g', null, '先煎', 7, '0');
+insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (36, 32, 2, 20001, '金银花', '1', null, null, 0, 15, '12', null, null, null, 105, 'g', null, '后下', 7, '0');
+insert into XT_YPMBMX (MXID00, MBID00, PLXH00, YPNM00, YPMC00, YPLB00, ZB0000, ZBBH00, ZNXH00, JL0000, YFID00, PCID00, YYSJ00, YYSJDW, YPZSL0, ZLDW00, YYZF00, XMYFMC, TS0000, XDFBZ0) values (37, 32, 3, 20002, '连翘', '1', null, null, 0, 15, '11', null, null, null, 105, 'g', '饭后温服', '先煎', 7, '0');
 -- Lab lines: 肝功能 (used up by the patient; its material 一次性采血针 is stopped), 胸部正位片, the stopped 尿常规
 insert into XT_ZLMBMX (MXID00, MBID00, PLXH00, XSXH00, ZLXMID, ZLXMJC, CLBZ00, MCSL00, DW0000, BBID00, BB0000, ZLSFBZ, YZLB00, XMZK00, XMJM00, XMJE00) values (31, 33, 1, 1, 313, '肝功能', '1', 1, '次', '01', '静脉血', '0', 2, 0.9, 0, 27);
 insert into XT_ZLMBMX (MXID00, MBID00, PLXH00, XSXH00, ZLXMID, ZLXMJC, CLBZ00, MCSL00, DW0000, BBID00, BB0000, ZLSFBZ, YZLB00, XMZK00, XMJM00, XMJE00) values (32, 33, 2, 2, 302, '胸部正位片', '1', 1, '次', null, null, '0', 1, 0.9, 0, 54);
@@ -165,6 +166,7 @@ insert into BM_JBZD00 (JBBH00, JBMC00, ICD000, PYSM00, WBSM00, PXH000, YXBZ00) v
 
 insert into BM_TSBZB0 (BH0000, MC0000, PYSM00, WBSM00, TSBZFL, SFYX00, MZZYBZ, YBZXLB) values ('M001', '高血压', 'GXY', 'YTD', '0', '1', '0', '01');
 insert into BM_TSBZB0 (BH0000, MC0000, PYSM00, WBSM00, TSBZFL, SFYX00, MZZYBZ, YBZXLB) values ('M001', '高血压', 'GXY', 'YTD', '0', '1', '0', '02');
+insert into BM_TSBZB0 (BH0000, MC0000, PYSM00, WBSM00, TSBZFL, SFYX00, MZZYBZ, YBZXLB) values ('M00', '心脑血管病', 'XNXGB', 'NETTU', '0', '1', '0', '01');
 insert into BM_TSBZB0 (BH0000, MC0000, PYSM00, WBSM00, TSBZFL, SFYX00, MZZYBZ, YBZXLB) values ('M002', '糖尿病', 'TNB', 'ONU', '0', '1', '2', '01');
 insert into BM_TSBZB0 (BH0000, MC0000, PYSM00, WBSM00, TSBZFL, SFYX00, MZZYBZ, YBZXLB) values ('M003', '恶性肿瘤放化疗', 'EXZLFHL', 'GNEQYWU', '0', '0', '0', '01');
 
@@ -224,7 +226,7 @@ insert into XT_XTCS00 (CSMC00, CSZ000, CSSM00) values ('YS_XMMBLCWSFBCBW', 'N', 
 -- A personal template 抗感染 (in the root 我的模板) holding 头孢克肟颗粒 10007, discontinued: 头孢克肟分散片
 -- 10006 of its group (BM_YPBM00) and its YPPZBH 'H005' is in stock in 201, the substitute the quote offers
 insert into BM_YD0000 (YPNM00, YPMC00, YPGG00, LBBH00, YPPZBH, LSJ000, PSLX00, F2J000, ZJJL2J, K2J000, M2J000, MZDJ00, DPDJ00, SJDJ00, JLDW00, MZKFDW, ZJJLDW, MZFYDW, KCDW00, ZJMZCF, CYL000, CFJB00, TZRQ00, PYSM00, WBSM00)
-    values (10007, '头孢克肟颗粒', '50mg*6袋', '0', 'H005', 20, null, 50, 1000, 300, 300, '1', '1', '1', 'mg', '袋', 'g', '盒', '盒', '0', 100, 2, '20250101', 'TBKWKL', 'UBDEJO');
+    values (10007, '头孢克肟颗粒', '50mg*6袋', '0', 'H005', 20, null, 50, 1000, 300, 300, '1', '1', '1', 'mg', '袋', 'g', '盒', '盒', '0', 2, 2, '20250101', 'TBKWKL', 'UBDEJO');
 insert into YF_YPKCXX (YPNM00, YFBMBH, YKKCSL, FYDJ00) values (10007, 201, 0, null);
 insert into BM_YPBM00 (YPNM00, BMMC00, SFYX00) values (10005, '头孢克肟', 1);
 insert into BM_YPBM00 (YPNM00, BMMC00, SFYX00) values (10006, '头孢克肟', 1);

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Com.Obvivio.PubSystem.Common.Data;
 using Com.Obvivio.PubSystem.Common.Util;
 using Com.Obvivio.PubSystem.Entity.Outp;
+using Shell;
 
 namespace EditorExample
 {
@@ -32,8 +33,8 @@ namespace EditorExample
         }
 
         /// <summary>
-        /// The current registration, its patient and the doctor's prescription level, as the editor
-        /// sets them when a patient is opened.
+        /// The current registration and its patient, as the editor sets them when a patient is
+        /// opened (the sign-in set the doctor's prescription level).
         /// </summary>
         private static void SetPatient(long ghxh00)
         {
@@ -47,8 +48,6 @@ namespace EditorExample
                 Ybbrlb = row["YBBRLB"] as string,
                 Ybzxlb = row["YBZXLB"] as string
             };
-            SystemUtil.giSjyscfjb = Convert.ToInt32(OracleDataAccess.ExecuteScalar(
-                "select SJYSCFJB from BM_YGBM00 where YGBH00 = :ygbh00", new OracleParameter(":ygbh00", SystemUtil.userId)));
             Console.WriteLine("patient " + row["BRID00"] + ", doctor " + SystemUtil.userId + " level " + SystemUtil.giSjyscfjb);
         }
     }

@@ -2,11 +2,8 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Data.OracleClient;
 using System.Windows.Forms;
 using Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager;
-using Com.Obvivio.PubSystem.Common.Data;
-using Com.Obvivio.PubSystem.Common.Util;
 using com.obvivio.his.model.emr.dto;
 using com.obvivio.his.model.emr.ext;
 
@@ -14,7 +11,7 @@ namespace EditorExample
 {
     /// <summary>
     /// The prescription editor's part for FrmPrescriptionTemplateQuote:
-    /// template quote|save kind yfbmbh [cflsh0=..] [xdfbz0=..] [level=..] [PARAMETER=value ...].
+    /// template quote|save kind yfbmbh [cflsh0=..] [xdfbz0=..].
     /// Quote mode hooks the three delegates and prints what they and the OK result deliver; save mode
     /// hands over an editor grid of the kind, or with cflsh0= no grid and the stored prescription.
     /// </summary>
@@ -24,7 +21,7 @@ namespace EditorExample
         {
             if (args.Length < 4 || (args[1] != "quote" && args[1] != "save"))
             {
-                Console.Error.WriteLine("usage: EditorExample template quote|save <kind 6|2|3|4> <yfbmbh> [cflsh0=CF0001] [xdfbz0=1] [level=1] [YS_...=value]");
+                Console.Error.WriteLine("usage: EditorExample template quote|save <kind 6|2|3|4> <yfbmbh> [cflsh0=CF0001] [xdfbz0=1]");
                 return 2;
             }
             string kind = args[2], cflsh0 = null, xdfbz0 = null;
@@ -34,8 +31,6 @@ namespace EditorExample
                 string[] kv = args[i].Split(new[] { '=' }, 2);
                 if (kv[0] == "cflsh0") cflsh0 = kv[1];
                 else if (kv[0] == "xdfbz0") xdfbz0 = kv[1];
-                else if (kv[0] == "level") Console.WriteLine("level " + (SystemUtil.giSjyscfjb = int.Parse(kv[1])));
-                else SetParameter(kv[0], kv[1]);
             }
             if (args[1] == "quote")
             {
@@ -89,8 +84,8 @@ namespace EditorExample
             else
             {
                 Columns(grid, "Zlxmid,Zlxmjc,Sl0000,Dw0000,Bbid00,clm_xmzk00,Bwmc00,Fjdjbz,Sfxmid");
-                Row(grid, 301, "血常规", 1, "次", null, 100, null, "0", null);
-                Row(grid, 302, "胸部正位片", 1, "次", null, 100, "胸部", "0", null);
+                Row(grid, 301, "血常规", 1, "次", null, 1, null, "0", null);
+                Row(grid, 302, "胸部正位片", 1, "次", null, 1, "胸部", "0", null);
             }
             return grid;
         }
@@ -150,20 +145,6 @@ namespace EditorExample
                     ? "  drug mxid00=" + drug.Mxid00 + " " + drug.Ypnm00 + " " + drug.Ypmc00 + " stock=" + drug.Ykkcsl + " stopped=" + drug.Tzrq00 + " delivery=" + drug.Djfsmc
                     : "  item mxid00=" + treatment.Mxid00 + " " + treatment.Zlxmjc + " " + treatment.Mcsl00 + treatment.Dw0000);
             }
-        }
-
-        /// <summary>
-        /// Sets a system parameter as the hospital's administrator would (db/start.sh reloads the sample).
-        /// </summary>
-        private static void SetParameter(string name, string value)
-        {
-            if (OracleDataAccess.ExecuteNoneQuery("update XT_XTCS00 set CSZ000 = :csz000 where CSMC00 = :csmc00",
-                new OracleParameter(":csz000", value), new OracleParameter(":csmc00", name)) == 0)
-            {
-                OracleDataAccess.ExecuteNoneQuery("insert into XT_XTCS00 (CSMC00, CSZ000) values (:csmc00, :csz000)",
-                    new OracleParameter(":csmc00", name), new OracleParameter(":csz000", value));
-            }
-            Console.WriteLine(name + "=" + value);
         }
     }
 }

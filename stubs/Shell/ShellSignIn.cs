@@ -1,13 +1,14 @@
 // Stand-in for the HIS shell's sign-in: it signs in the employee and department that App.config
 // names (LoginEmployee, LoginDepartment), reading them from the employee and department tables,
-// without a password check.
+// with the doctor's prescription level, without a password check.
 using System.Configuration;
 using System.Data;
 using System.Data.OracleClient;
 using Com.Obvivio.PubSystem.Common.Data;
 using Com.Obvivio.PubSystem.Common.Exceptions;
+using Com.Obvivio.PubSystem.Common.Util;
 
-namespace Com.Obvivio.PubSystem.Common.Util
+namespace Shell
 {
     /// <summary>
     /// Signs in the user that App.config names.
@@ -24,12 +25,13 @@ namespace Com.Obvivio.PubSystem.Common.Util
         }
 
         /// <summary>
-        /// Signs in an employee into a department: the user context and SystemUtil follow.
+        /// Signs in an employee into a department: the user context and SystemUtil, with the
+        /// doctor's prescription level, follow.
         /// </summary>
         public static void SignIn(int ygbh00, int bmbh00)
         {
             DataTable user = OracleDataAccess.ExecuteDataSet(
-                "select y.ZWXM00, b.BMMC00 from BM_YGBM00 y, BM_BMBM00 b where y.YGBH00 = :ygbh00 and b.BMBH00 = :bmbh00",
+                "select y.ZWXM00, y.SJYSCFJB, b.BMMC00 from BM_YGBM00 y, BM_BMBM00 b where y.YGBH00 = :ygbh00 and b.BMBH00 = :bmbh00",
                 new OracleParameter(":ygbh00", ygbh00), new OracleParameter(":bmbh00", bmbh00)).Tables[0];
             if (user.Rows.Count == 0)
             {
@@ -40,6 +42,7 @@ namespace Com.Obvivio.PubSystem.Common.Util
             SystemUtil.userId = ygbh00;
             SystemUtil.deptId = bmbh00;
             SystemUtil.deptName = bmmc00;
+            SystemUtil.giSjyscfjb = user.Rows[0]["SJYSCFJB"] == System.DBNull.Value ? 0 : System.Convert.ToInt32(user.Rows[0]["SJYSCFJB"]);
         }
     }
 }

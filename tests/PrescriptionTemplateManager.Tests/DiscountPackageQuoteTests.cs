@@ -13,6 +13,7 @@ using com.obvivio.his.model.emr.dto;
 using com.obvivio.his.model.emr.ext;
 using EditorExample;
 using Xunit;
+using Shell;
 
 namespace PrescriptionTemplateManager.Tests
 {
@@ -117,6 +118,8 @@ namespace PrescriptionTemplateManager.Tests
             Assert.Equal(new[] { "2", "1", "2", "1" }, Column(xcy, "dgvXcy_Jl0000"));
             Assert.Equal("套餐西药", Find<Control>("txtBz0000").Text);
 
+            Button("txtSearch").Text = "none";
+            Assert.Empty(Column(xcy, "dgvXcy_Ypmc00"));
             Button("txtSearch").Text = "gmtczy";
             Assert.Equal(new[] { "感冒套餐中药" }, Column(templates, "tree_Mbmc00"));
             Tree.SelectedNode = Tree.Nodes[1];
@@ -262,7 +265,7 @@ namespace PrescriptionTemplateManager.Tests
 
             Tree.SelectedNode = Tree.Nodes[1];
             Menu("修改分类ToolStripMenuItem").PerformClick();
-            Raise(Tree, "OnAfterLabelEdit", new NodeLabelEditEventArgs(Tree.Nodes[1], "体检"));
+            Raise(Tree, "OnAfterLabelEdit", new NodeLabelEditEventArgs(Tree.Nodes[1], "体检【312】"));
             Assert.Equal(1, Count("select count(*) from XT_YZMBLB where MBLBID = 12 and MBLBMC = '体检' and TCXMID = 312"));
 
             Tree.SelectedNode = added;

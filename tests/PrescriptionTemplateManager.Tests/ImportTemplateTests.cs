@@ -10,6 +10,7 @@ using Com.Obvivio.PubSystem.Common.Data;
 using Com.Obvivio.PubSystem.Common.Util;
 using com.obvivio.his.model.emr.dto;
 using Xunit;
+using Shell;
 
 namespace PrescriptionTemplateManager.Tests
 {
@@ -91,7 +92,12 @@ namespace PrescriptionTemplateManager.Tests
                 Find<Button>(form, "btn_Import").PerformClick();
                 Find<TextBox>(form, "txt_TempleteName").Text = " ";
                 Find<Button>(form, "btn_createNode").PerformClick();
-                Assert.Equal(new[] { "请选择模板科室", "请输入新建模板名称", "请输入新建节点名称" }, dialogs.Texts);
+                // a target department without categories leaves no category to import into
+                Pick(Find<ComboBox>(form, "cmb_SourceNode"), i => ((Xt_yzmblbDTO)i).Mblbmc == "换药");
+                Pick(Find<ComboBox>(form, "cmb_Type"), i => (string)i == "选择节点");
+                Pick(Find<ComboBox>(form, "cmb_DesDept"), i => ((NameValueEntity)i).Value == "儿科门诊");
+                Find<Button>(form, "btn_Import").PerformClick();
+                Assert.Equal(new[] { "请选择模板科室", "请输入新建模板名称", "请输入新建节点名称", "请选择需要导入的节点" }, dialogs.Texts);
                 Assert.Equal(0, Convert.ToInt32(OracleDataAccess.ExecuteScalar("select count(*) from XT_YZMB00 where MBID00 >= 1000")));
             }
         }

@@ -15,6 +15,7 @@ using Com.Obvivio.PubSystem.Entity.Outp;
 using com.obvivio.his.model.emr.dto;
 using com.obvivio.his.model.emr.ext;
 using Xunit;
+using Shell;
 
 namespace PrescriptionTemplateManager.Tests
 {
@@ -31,7 +32,6 @@ namespace PrescriptionTemplateManager.Tests
             TestDb.Reset();
             ShellSignIn.SignIn();
             SystemUtil.patient = new Bm_brxx00DTO { Fbbh00 = 2, Ybbrlb = "11", Ybzxlb = "01" };
-            SystemUtil.giSjyscfjb = 2;
         }
 
         public void Dispose()
@@ -193,6 +193,12 @@ namespace PrescriptionTemplateManager.Tests
             Assert.Equal(new[] { "常规检查", "入职体检", "老年体检" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
             tree.SelectedNode = Node(form, "常规检查");
             Assert.Equal(new[] { "血常规检查" }, Column(list, "tree_Mbmc00"));
+
+            // the default node in the personal scope
+            Param("YS_CFMBYYJMMRGSYJD", "个人,我的模板-感冒");
+            FrmPrescriptionTemplateQuote personal = Quote("6");
+            Assert.Equal("感冒", F<TreeView>(personal, "tvCategory").SelectedNode.Text);
+            Assert.Equal(new[] { "感冒西药" }, Column(F<DataGridView>(personal, "dgvTemplate_tree"), "tree_Mbmc00"));
             Assert.Empty(dialogs.Texts);
         }
 
@@ -262,13 +268,13 @@ namespace PrescriptionTemplateManager.Tests
         public void J7_OkChecksLevelAsksAboutStoppedAndShortDrugsAndOffersSubstitutes()
         {
             FrmPrescriptionTemplateQuote form = DeptTemplate("6", "上呼吸道感染");
-            SystemUtil.giSjyscfjb = 1;
+            ShellSignIn.SignIn(1002, 102);
             Click(form, "btnOk");
             Assert.Equal("以下药品医生处方级别不足：\r\n头孢克肟胶囊", dialogs.Texts.Single());
             Assert.Empty(form.listSelect);
             Assert.NotEqual(DialogResult.OK, form.DialogResult);
 
-            SystemUtil.giSjyscfjb = 2;
+            ShellSignIn.SignIn();
             dialogs.Texts.Clear();
             Raise(form, "OnKeyDown", new KeyEventArgs(Keys.Enter));
             Assert.Equal(new[] { "以下药品已停用：\r\n复方甘草片\r\n\r\n是否继续？", "以下药品库存不足：\r\n头孢克肟胶囊\r\n\r\n是否继续？" }, dialogs.Texts);
@@ -346,6 +352,15 @@ namespace PrescriptionTemplateManager.Tests
             ClickCell(F<DataGridView>(stored, "dgvTemplate_tree"), "tree_Mbmc00", 0);
             Click(stored, "btnSave");
             Assert.Equal(new[] { "阿莫西林胶囊", "布洛芬缓释胶囊", "阿莫西林胶囊", "布洛芬缓释胶囊", "感冒清热颗粒" }, Column(F<DataGridView>(stored, "dgvXcy"), "dgvXcy_Ypmc00"));
+
+            FrmPrescriptionTemplateQuote treatment = Open(new FrmPrescriptionTemplateQuote("4", 201, EditorExample.TemplateQuoteExample.EditorGrid("4"), ""));
+            F<RadioButton>(treatment, "rbHos").PerformClick();
+            F<TreeView>(treatment, "tvCategory").SelectedNode = Node(treatment, "常规检查");
+            Click(treatment, "btnAdd");
+            F<TextBox>(treatment, "txtMbmc00").Text = "检查另存";
+            Click(treatment, "btnSave");
+            Assert.Equal(new[] { "1", "1" }, OracleDataAccess.ExecuteDataSet("select m.XMZK00 from XT_ZLMBMX m, XT_YZMB00 t where m.MBID00 = t.MBID00 and t.MBMC00 = :mbmc00",
+                new OracleParameter(":mbmc00", "检查另存")).Tables[0].Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToDecimal(r[0]).ToString("0.##")));
             Assert.Empty(dialogs.Texts);
         }
 
@@ -379,6 +394,20 @@ namespace PrescriptionTemplateManager.Tests
             F<ContextMenuStrip>(form, "contextMenuStrip1").Items["删除分类ToolStripMenuItem"].PerformClick();
             Assert.Null(OracleDataAccess.ExecuteScalar("select MBLBID from XT_YZMBLB where MBLBBH = '0107'"));
             Assert.DoesNotContain(added, Nodes(tree.Nodes));
+
+            // a new sub-category of a collapsed category stays
+            tree.SelectedNode = Node(form, "常规检查");
+            tree.SelectedNode.Collapse();
+            F<ContextMenuStrip>(form, "contextMenuStrip1").Items["新建分类ToolStripMenuItem"].PerformClick();
+            Raise(tree, "OnAfterLabelEdit", new NodeLabelEditEventArgs(tree.SelectedNode, "血液"));
+            Assert.Equal("血液", OracleDataAccess.ExecuteScalar("select MBLBMC from XT_YZMBLB where MBLBBH = :mblbbh", new OracleParameter(":mblbbh", tree.SelectedNode.Tag)));
+            Assert.Same(Node(form, "常规检查"), tree.SelectedNode.Parent);
+
+            // the root: this scope's, not another scope's "01"
+            tree.SelectedNode = tree.Nodes[0];
+            F<ContextMenuStrip>(form, "contextMenuStrip1").Items["删除分类ToolStripMenuItem"].PerformClick();
+            Assert.Equal("0", Convert.ToString(OracleDataAccess.ExecuteScalar("select count(*) from XT_YZMBLB where MBGS00 = '2'")));
+            Assert.Equal("2", Convert.ToString(OracleDataAccess.ExecuteScalar("select count(*) from XT_YZMBLB where MBGS00 = '0'")));
 
             Click(form, "btnExit");
             Assert.True(form.IsDisposed || !form.Visible);

@@ -4,6 +4,7 @@ using Com.Obvivio.OutpatientEMR.Entity.Common;
 using Com.Obvivio.PubSystem.Common.Handler;
 using Com.Obvivio.PubSystem.Common.Util;
 using Xunit;
+using Shell;
 
 namespace PrescriptionTemplateManager.Tests
 {

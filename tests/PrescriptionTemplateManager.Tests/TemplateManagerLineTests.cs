@@ -190,7 +190,7 @@ namespace PrescriptionTemplateManager.Tests
                 m.Get<SuperTabControl>("superTabControl1").SelectedTabIndex = 3;
                 DataGridView bz = m.Grid("dgvBz");
                 m.Click("btnModify");
-                string[,] picks = { { "g", "高血压" }, { "g", "高血压" }, { "t", "糖尿病" } };
+                string[,] picks = { { "g", "高血压" }, { "g", "高血压" }, { "x", "心脑血管病" } };
                 for (int i = 0; i < 3; i++)
                 {
                     int row = Math.Min(i, 1);
@@ -202,19 +202,19 @@ namespace PrescriptionTemplateManager.Tests
                     Application.DoEvents();
                     bz.CurrentCell = bz.Rows[row].Cells["PYSM00"];
                 }
-                Assert.Equal(new[] { "高血压", "糖尿病" }, m.Cells("dgvBz", "BZMC00"));
+                Assert.Equal(new[] { "高血压", "心脑血管病" }, m.Cells("dgvBz", "BZMC00"));
                 m.Click("btnSave");
                 Assert.Equal(new[] { "已存在当前病种!", "保存成功！" }, m.Dialogs.Texts);
-                Assert.Equal(new[] { "M001,M002", "高血压,糖尿病" }, Row("select * from XT_YZMB00 where MBID00 = 2", "GLBZBH", "GLBZMC"));
+                Assert.Equal(new[] { "M001,M00", "高血压,心脑血管病" }, Row("select * from XT_YZMB00 where MBID00 = 2", "GLBZBH", "GLBZMC"));
 
                 m.SelectTemplate("银翘散");
                 Assert.Empty(m.Cells("dgvBz", "BZMC00"));
                 m.SelectTemplate("上呼吸道感染");
-                Assert.Equal(new[] { "高血压", "糖尿病" }, m.Cells("dgvBz", "BZMC00"));
-                Assert.Equal(new[] { "GXY", "TNB" }, m.Cells("dgvBz", "PYSM00"));
+                Assert.Equal(new[] { "高血压", "心脑血管病" }, m.Cells("dgvBz", "BZMC00"));
+                Assert.Equal(new[] { "GXY", "XNXGB" }, m.Cells("dgvBz", "PYSM00"));
                 Assert.Equal("西诊关", m.Cells("dgvTemplate", "dgvTemplate_Mbnrbz")[0]);
 
-                // remove one link, then the other
+                // remove one link (M00, a prefix of the other's code), then the other
                 for (int left = 1; left >= 0; left--)
                 {
                     ClickCell(bz, left, "BZMC00");

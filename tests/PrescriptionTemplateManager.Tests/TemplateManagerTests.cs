@@ -11,6 +11,7 @@ using Com.Obvivio.PubSystem.Common.Data;
 using Com.Obvivio.PubSystem.Common.Util;
 using DevComponents.DotNetBar;
 using Xunit;
+using Shell;
 
 namespace PrescriptionTemplateManager.Tests
 {
@@ -155,6 +156,16 @@ namespace PrescriptionTemplateManager.Tests
             bool done = control.PreProcessMessage(ref msg);
             Application.DoEvents();
             return done;
+        }
+
+        /// <summary>Releases a key over a control as the message loop does, message filters first.</summary>
+        public static void KeyUp(Control control, Keys key)
+        {
+            Message msg = Message.Create(control.Handle, 0x101, (IntPtr)(int)key, IntPtr.Zero);
+            if (!Application.FilterMessage(ref msg))
+            {
+                Raise(control, "OnKeyUp", new KeyEventArgs(key));
+            }
         }
 
         /// <summary>Makes a cell current and types a character into its editor.</summary>
@@ -315,6 +326,16 @@ namespace PrescriptionTemplateManager.Tests
                 Assert.Empty(ManagerHost.Column("select MBLBMC from XT_YZMBLB where MBLBID = " + named.Name));
                 Assert.Null(named.TreeView);
             }
+
+            // a top-level category: its own subtree goes, not another scope's root "01"
+            using (ManagerHost m = new ManagerHost("1", "YS_CFMBYYSFQFMBFL", "N"))
+            {
+                m.Select("内科模板");
+                m.Menu("删除分类ToolStripMenuItem");
+                Assert.Empty(ManagerHost.Column("select MBLBMC from XT_YZMBLB where MBGS00 = '1' and SYMBKS = 101"));
+                Assert.Equal(new[] { "我的模板", "感冒" }, ManagerHost.Column("select MBLBMC from XT_YZMBLB where MBGS00 = '0' order by MBLBBH"));
+                Assert.Equal("2", ManagerHost.Column("select count(*) from XT_YZMB00 where MBID00 in (1, 21)").Single());
+            }
         }
 
         [Fact]
@@ -390,8 +411,10 @@ namespace PrescriptionTemplateManager.Tests
                 m.Click("btnModify");
                 m.Type(g, 4, "dgvXcy_Ypmc00", 't');
                 ManagerHost.Pick("YPMC00", "头孢克肟分散片");
+                ManagerHost.KeyUp(g, Keys.Enter);
                 Assert.Equal("头孢克肟分散片", g.Rows[4].Cells["dgvXcy_Ypmc00"].Value);
                 Assert.Equal("dgvXcy_Jl0000", g.CurrentCell.OwningColumn.Name);
+                Assert.Equal(1m, Convert.ToDecimal(g.Rows[4].Cells["dgvXcy_Jl0000"].Value));
                 m.Edit(g, 4, "dgvXcy_Jl0000", "2");
                 ManagerHost.Pick("YPYFMC", "口服");
                 Assert.Equal("dgvXcy_Pcmc00", g.CurrentCell.OwningColumn.Name);

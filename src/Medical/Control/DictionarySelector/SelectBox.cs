@@ -433,7 +433,11 @@ namespace Medical.Control.DictionarySelector
                 }
             }
 
-            /// <summary>Enter picks the current row, Esc closes; true when the key was used.</summary>
+            /// <summary>
+            /// Enter picks the current row, Esc closes; true when the key was used. The key-up of
+            /// the Enter that picks is dropped, so that it does not move the cell that the pick's
+            /// handlers made current once more.
+            /// </summary>
             public bool HandleKey(Keys key)
             {
                 if (key == Keys.Enter)
@@ -441,6 +445,7 @@ namespace Medical.Control.DictionarySelector
                     DataRowView view = grid.CurrentRow == null ? null : grid.CurrentRow.DataBoundItem as DataRowView;
                     if (view != null)
                     {
+                        Application.AddMessageFilter(new EnterKeyUpFilter());
                         box.Pick(view.Row);
                     }
                     return true;
@@ -456,6 +461,23 @@ namespace Medical.Control.DictionarySelector
             protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
             {
                 return HandleKey(keyData) || base.ProcessCmdKey(ref msg, keyData);
+            }
+
+            /// <summary>Drops the next Enter key-up; any key message before it ends the filter.</summary>
+            private sealed class EnterKeyUpFilter : IMessageFilter
+            {
+                private const int WM_KEYDOWN = 0x100;
+                private const int WM_KEYUP = 0x101;
+
+                public bool PreFilterMessage(ref Message m)
+                {
+                    if (m.Msg != WM_KEYDOWN && m.Msg != WM_KEYUP)
+                    {
+                        return false;
+                    }
+                    Application.RemoveMessageFilter(this);
+                    return m.Msg == WM_KEYUP && (Keys)(int)m.WParam.ToInt64() == Keys.Enter;
+                }
             }
 
             private static bool SameValue(object cell, string value)

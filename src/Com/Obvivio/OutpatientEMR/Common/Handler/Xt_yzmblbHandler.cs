@@ -154,13 +154,13 @@ namespace Com.Obvivio.OutpatientEMR.Common.Handler
         }
 
         /// <summary>
-        /// Deletes the category numbered dto.Mblbbh with its subcategories (in its scope), their
-        /// templates and the templates' lines.
+        /// Deletes the category dto.Mblbid with its subcategories (in its scope), their templates
+        /// and the templates' lines.
         /// </summary>
         public static void DeleteCategory(Xt_yzmblbDTO dto)
         {
             List<OracleParameter> parms = new List<OracleParameter>();
-            string condition = SubtreeCondition(dto.Mblbbh, parms);
+            string condition = SubtreeCondition("MBLBID = :mblbid", new List<OracleParameter> { new OracleParameter(":mblbid", dto.Mblbid) }, parms);
             string subtree = "select MBLBID from XT_YZMBLB where " + condition;
             string templates = "select MBID00 from XT_YZMB00 where MBLBID in (" + subtree + ")";
             OracleDataAccess.ExecuteNoneQuery("delete from XT_YPMBMX where MBID00 in (" + templates + ")", parms.ToArray());
@@ -170,8 +170,9 @@ namespace Com.Obvivio.OutpatientEMR.Common.Handler
         }
 
         /// <summary>
-        /// Moves the category numbered dto.Psolbbh with its subtree under the category numbered
-        /// dto.Pdelbbh ("" for the top level): it takes the next free number under the new parent,
+        /// Moves the category numbered dto.Psolbbh in the scope dto.Pmbgs00 (owner dto.Pbh0000) with
+        /// its subtree under the category numbered dto.Pdelbbh ("" for the top level): it takes the
+        /// next free number under the new parent,
         /// as AddCategory numbers, and its subcategories take that number as their prefix.
         /// </summary>
         public static void MoveCategory(Xt_yzmblbExtDTO dto)
@@ -188,7 +189,8 @@ namespace Com.Obvivio.OutpatientEMR.Common.Handler
                 throw new ServiceException("目标分类不存在", "MoveCategory: " + target);
             }
             List<OracleParameter> parms = new List<OracleParameter>();
-            string condition = SubtreeCondition(source, parms);
+            List<OracleParameter> scope = new List<OracleParameter> { new OracleParameter(":mblbbh", source) };
+            string condition = SubtreeCondition("MBLBBH = :mblbbh and " + ScopeCondition(dto.Pmbgs00, dto.Pbh0000 ?? 0, dto.Pbh0000 ?? 0, dto.Pczy000, scope), scope, parms);
             parms.Add(new OracleParameter(":newcode", NextCode(target, null)));
             parms.Add(new OracleParameter(":start", source.Length + 1));
             OracleDataAccess.ExecuteNoneQuery("update XT_YZMBLB set MBLBBH = :newcode || substr(MBLBBH, :start) where " + condition, parms.ToArray());
@@ -284,19 +286,20 @@ namespace Com.Obvivio.OutpatientEMR.Common.Handler
         }
 
         /// <summary>
-        /// The category numbered mblbbh and its subcategories in the same scope (codes are
-        /// prefixes); matches nothing when there is no such category.
+        /// The category that the condition on XT_YZMBLB (with its parameters) finds and its
+        /// subcategories in the same scope (codes are prefixes); matches nothing when there is no
+        /// such category.
         /// </summary>
-        private static string SubtreeCondition(string mblbbh, List<OracleParameter> parms)
+        private static string SubtreeCondition(string where, List<OracleParameter> whereParms, List<OracleParameter> parms)
         {
             ArrayList roots = DataSetUtil.DataSetToList<Xt_yzmblbDTO>(OracleDataAccess.ExecuteDataSet(
-                "select MBGS00, SYMBYS, SYMBKS from XT_YZMBLB where MBLBBH = :mblbbh", new OracleParameter(":mblbbh", mblbbh ?? "")));
+                "select MBLBBH, MBGS00, SYMBYS, SYMBKS from XT_YZMBLB where " + where, whereParms.ToArray()));
             if (roots.Count == 0)
             {
                 return "1 = 0";
             }
             Xt_yzmblbDTO root = (Xt_yzmblbDTO)roots[0];
-            parms.Add(new OracleParameter(":prefix", mblbbh + "%"));
+            parms.Add(new OracleParameter(":prefix", root.Mblbbh + "%"));
             parms.Add(new OracleParameter(":mbgs00", root.Mbgs00));
             parms.Add(new OracleParameter(":symbys", root.Symbys ?? 0));
             parms.Add(new OracleParameter(":symbks", root.Symbks ?? 0));
