@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using com.obvivio.his.model.emr.dto;
 using Com.Obvivio.OutpatientEMR.Common.Handler;
+using Com.Obvivio.PubSystem.Common;
 using Com.Obvivio.PubSystem.Common.Util;
 using Com.Obvivio.PubSystem.Common.Handler;
 using Com.Obvivio.PubSystem.Common.Exceptions;
