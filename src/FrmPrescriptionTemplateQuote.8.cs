@@ -25,7 +25,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
         /// 4:写方=>模板内容
         /// </summary>
         /// <param name="listSelect"></param>
-        public delegate void QuoteTemplateHandler(ArrayList listSelect, string bz0000, string mbid00);
+        public delegate void QuoteTemplateHandler(ArrayList listSelect, string who, string mbid00);
 
         /// <summary>
         /// 1:询问是否引用；
