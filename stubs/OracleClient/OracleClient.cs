@@ -34,44 +34,6 @@ namespace System.Data.OracleClient
             Inner.Open();
         }
 
-        public void Close()
-        {
-            Inner.Close();
-        }
-
-        public OracleTransaction BeginTransaction()
-        {
-            return new OracleTransaction(Inner.BeginTransaction());
-        }
-
-        public void Dispose()
-        {
-            Inner.Dispose();
-        }
-    }
-
-    /// <summary>
-    /// A transaction on an open connection.
-    /// </summary>
-    public sealed class OracleTransaction : IDisposable
-    {
-        internal readonly MySqlTransaction Inner;
-
-        internal OracleTransaction(MySqlTransaction inner)
-        {
-            Inner = inner;
-        }
-
-        public void Commit()
-        {
-            Inner.Commit();
-        }
-
-        public void Rollback()
-        {
-            Inner.Rollback();
-        }
-
         public void Dispose()
         {
             Inner.Dispose();
@@ -130,11 +92,6 @@ namespace System.Data.OracleClient
         }
 
         public OracleParameterCollection Parameters { get; private set; }
-
-        public OracleTransaction Transaction
-        {
-            set { Inner.Transaction = value == null ? null : value.Inner; }
-        }
 
         public int ExecuteNonQuery()
         {
@@ -215,7 +172,7 @@ namespace System.Data.OracleClient
             }
             return -1;
         }
-        }
+    }
 
     /// <summary>
     /// Fills a DataSet with the result of a command.
