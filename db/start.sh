@@ -1,10 +1,10 @@
 #!/bin/sh
 # Starts the private MariaDB that stands in for the hospital's Oracle server (if it is not
 # running yet) and loads db/schema.sql and stubs/sample-data.sql afresh.
-# Settings: PTM_DB_PORT (default 3310, as in src/App.config), PTM_DB_DIR (default .db).
+# The port is the one src/App.config's connection string names; PTM_DB_DIR (default .db) is the folder.
 set -e
 cd "$(dirname "$0")/.."
-PORT="${PTM_DB_PORT:-3310}"
+PORT="$(sed -n 's/.*[;"]Port=\([0-9]*\).*/\1/p' src/App.config)"
 DIR="$(pwd)/${PTM_DB_DIR:-.db}"
 SOCK="$DIR/mysqld.sock"
 if ! mariadb-admin --socket="$SOCK" -uroot ping >/dev/null 2>&1; then

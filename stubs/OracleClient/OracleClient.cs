@@ -15,18 +15,11 @@ namespace System.Data.OracleClient
         internal readonly MySqlConnection Inner;
 
         /// <summary>
-        /// A connection by the given connection string; the environment variable PTM_DB_PORT, when
-        /// set, names the port of the private MariaDB instead (as db/start.sh uses it).
+        /// A connection by the given connection string.
         /// </summary>
         public OracleConnection(string connectionString)
         {
-            MySqlConnectionStringBuilder builder = new MySqlConnectionStringBuilder(connectionString);
-            string port = Environment.GetEnvironmentVariable("PTM_DB_PORT");
-            if (!string.IsNullOrEmpty(port))
-            {
-                builder.Port = uint.Parse(port);
-            }
-            Inner = new MySqlConnection(builder.ConnectionString);
+            Inner = new MySqlConnection(connectionString);
         }
 
         public void Open()
