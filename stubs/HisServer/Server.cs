@@ -177,15 +177,7 @@ namespace HisServer
             parms.Add(new OracleParameter(":fbbh00", dto.Fbbh00));
             parms.Add(new OracleParameter(":ybzxlb", dto.Ybzxlb));
             parms.Add(new OracleParameter(":ybbrlb", dto.Ybbrlb));
-            ArrayList list = DataSetUtil.DataSetToList<Vw_xt_ypmbmxExtDTO>(OracleDataAccess.ExecuteDataSet(sql, parms.ToArray()));
-            foreach (Vw_xt_ypmbmxExtDTO line in list)
-            {
-                line.Fbbh00 = dto.Fbbh00;
-                line.Ybbrlb = dto.Ybbrlb;
-                line.Ybzxlb = dto.Ybzxlb;
-                line.Yfbmbh = dto.Yfbmbh;
-            }
-            return list;
+            return DataSetUtil.DataSetToList<Vw_xt_ypmbmxExtDTO>(OracleDataAccess.ExecuteDataSet(sql, parms.ToArray()));
         }
 
         /// <summary>
