@@ -6,7 +6,6 @@ using System.Data.OracleClient;
 using System.Globalization;
 using Com.Obvivio.PubSystem.Common.Base;
 using Com.Obvivio.PubSystem.Common.Data;
-using Com.Obvivio.PubSystem.Common.Exceptions;
 using com.obvivio.his.model.emr.dto;
 using com.obvivio.his.model.emr.ext;
 
@@ -109,18 +108,10 @@ namespace Com.Obvivio.OutpatientEMR.Common.Handler
             DataSet ds = OracleDataAccess.ExecuteDataSet("select " + string.Format(CultureInfo.InvariantCulture, UnitFactor, ":zldw00")
                 + " FACTOR, p.ZQCS00, p.ZQCD00 from BM_YD0000 d, BM_PC0000 p where d.YPNM00 = :ypnm00 and p.PCID00 = :pcid00",
                 new OracleParameter(":zldw00", zldw00), new OracleParameter(":ypnm00", ypnm00), new OracleParameter(":pcid00", pcid00));
-            if (ds.Tables[0].Rows.Count == 0)
-            {
-                throw new ServiceException("药品或频次不存在", "CalculateGross: ypnm00=" + ypnm00 + ", pcid00=" + pcid00);
-            }
             DataRow row = ds.Tables[0].Rows[0];
             double factor = row["FACTOR"] == DBNull.Value ? zhl000 : Convert.ToDouble(row["FACTOR"], CultureInfo.InvariantCulture);
             double times = Convert.ToDouble(row["ZQCS00"], CultureInfo.InvariantCulture);
             double days = Convert.ToDouble(row["ZQCD00"], CultureInfo.InvariantCulture);
-            if (factor <= 0 || days <= 0)
-            {
-                throw new ServiceException("药品单位或频次设置有误", "CalculateGross: zldw00=" + zldw00 + ", pcid00=" + pcid00);
-            }
             double total = jl0000 * f2j000 * times / days * yysj00 / factor;
             Hashtable result = new Hashtable();
             result["p_zsl000"] = Math.Ceiling(Math.Round(total, 6));
