@@ -20,12 +20,6 @@ namespace Medical.Control.DictionarySelector
         /// <summary>The default column width in pixels.</summary>
         public const int DefaultWidth = 80;
 
-        /// <summary>Creates an empty column.</summary>
-        public FieldEntity()
-        {
-            Width = DefaultWidth;
-        }
-
         /// <summary>Creates a column with its name, header text and width.</summary>
         public FieldEntity(string fieldName, string caption, int width)
         {
@@ -46,40 +40,21 @@ namespace Medical.Control.DictionarySelector
         /// <summary>
         /// Reads the text form <c>COLUMN[:Caption[:Width]]</c>.
         /// </summary>
-        /// <exception cref="FormatException">The column name is empty or the width is not a
-        /// positive whole number.</exception>
         public static FieldEntity Parse(string text)
         {
             string[] parts = (text ?? "").Split(new[] { ':' }, 3);
             string name = parts[0].Trim();
-            if (name.Length == 0)
-            {
-                throw new FormatException("A picker column needs a name: \"" + text + "\".");
-            }
             FieldEntity field = new FieldEntity(name, parts.Length > 1 ? parts[1].Trim() : name, DefaultWidth);
             if (parts.Length > 2 && parts[2].Trim().Length > 0)
             {
-                int width;
-                if (!int.TryParse(parts[2].Trim(), NumberStyles.None, CultureInfo.InvariantCulture, out width) || width <= 0)
-                {
-                    throw new FormatException("A picker column width must be a positive number: \"" + text + "\".");
-                }
-                field.Width = width;
+                field.Width = int.Parse(parts[2].Trim(), NumberStyles.None, CultureInfo.InvariantCulture);
             }
             return field;
-        }
-
-        /// <summary>
-        /// The text form <c>COLUMN:Caption:Width</c>.
-        /// </summary>
-        public override string ToString()
-        {
-            return FieldName + ":" + Caption + ":" + Width.ToString(CultureInfo.InvariantCulture);
         }
     }
 
     /// <summary>
-    /// Converts a <see cref="FieldEntity"/> from and to its text form (see there).
+    /// Converts a <see cref="FieldEntity"/> from its text form (see there).
     /// </summary>
     public class FieldEntityConverter : TypeConverter
     {
@@ -90,27 +65,10 @@ namespace Medical.Control.DictionarySelector
         }
 
         /// <inheritdoc/>
-        public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
-        {
-            return destinationType == typeof(string) || base.CanConvertTo(context, destinationType);
-        }
-
-        /// <inheritdoc/>
         public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
         {
             string text = value as string;
             return text != null ? FieldEntity.Parse(text) : base.ConvertFrom(context, culture, value);
-        }
-
-        /// <inheritdoc/>
-        public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
-        {
-            FieldEntity field = value as FieldEntity;
-            if (destinationType == typeof(string) && field != null)
-            {
-                return field.ToString();
-            }
-            return base.ConvertTo(context, culture, value, destinationType);
         }
     }
 }

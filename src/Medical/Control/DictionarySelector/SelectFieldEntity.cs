@@ -15,11 +15,6 @@ namespace Medical.Control.DictionarySelector
     [TypeConverter(typeof(SelectFieldEntityConverter))]
     public class SelectFieldEntity
     {
-        /// <summary>Creates an empty search column.</summary>
-        public SelectFieldEntity()
-        {
-        }
-
         /// <summary>Creates a search column.</summary>
         public SelectFieldEntity(string fieldName)
         {
@@ -28,16 +23,10 @@ namespace Medical.Control.DictionarySelector
 
         /// <summary>The column name in the picker's table or view.</summary>
         public string FieldName { get; set; }
-
-        /// <summary>The text form: the column name.</summary>
-        public override string ToString()
-        {
-            return FieldName;
-        }
     }
 
     /// <summary>
-    /// Converts a <see cref="SelectFieldEntity"/> from and to its text form, the column name.
+    /// Converts a <see cref="SelectFieldEntity"/> from its text form, the column name.
     /// </summary>
     public class SelectFieldEntityConverter : TypeConverter
     {
@@ -48,12 +37,6 @@ namespace Medical.Control.DictionarySelector
         }
 
         /// <inheritdoc/>
-        public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
-        {
-            return destinationType == typeof(string) || base.CanConvertTo(context, destinationType);
-        }
-
-        /// <inheritdoc/>
         public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
         {
             string text = value as string;
@@ -61,22 +44,7 @@ namespace Medical.Control.DictionarySelector
             {
                 return base.ConvertFrom(context, culture, value);
             }
-            if (text.Trim().Length == 0)
-            {
-                throw new FormatException("A picker search column needs a name.");
-            }
             return new SelectFieldEntity(text.Trim());
-        }
-
-        /// <inheritdoc/>
-        public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
-        {
-            SelectFieldEntity field = value as SelectFieldEntity;
-            if (destinationType == typeof(string) && field != null)
-            {
-                return field.FieldName;
-            }
-            return base.ConvertTo(context, culture, value, destinationType);
         }
     }
 }
