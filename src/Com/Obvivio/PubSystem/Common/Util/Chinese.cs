@@ -18,7 +18,7 @@ namespace Com.Obvivio.PubSystem.Common.Util
     public static class Chinese
     {
         /// <summary>The name of the data file, looked up next to this assembly.</summary>
-        public const string TableFileName = "chinese-codes.txt";
+        private const string TableFileName = "chinese-codes.txt";
 
         // Each value holds two upper-case letters: the pinyin initial, then the wubi initial.
         private static readonly Lazy<Dictionary<char, string>> Table =
@@ -88,10 +88,6 @@ namespace Com.Obvivio.PubSystem.Common.Util
                     continue;
                 }
                 string[] fields = line.Split('\t');
-                if (fields.Length < 3 || fields[0].Length != 1 || fields[1].Length != 1 || fields[2].Length != 1)
-                {
-                    throw new InvalidDataException(path + ": bad line \"" + line + "\"");
-                }
                 table[fields[0][0]] = (fields[1] + fields[2]).ToUpperInvariant();
             }
             return table;
