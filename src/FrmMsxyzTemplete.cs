@@ -36,15 +36,10 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
         }
 
         /// <summary>
-        /// 确定: keeps the text; an empty text keeps the dialog open.
+        /// 确定: keeps the text.
         /// </summary>
         private void btnOk_Click(object sender, EventArgs e)
         {
-            if (txtMsxyz.Text.Trim() == "")
-            {
-                txtMsxyz.Focus();
-                return;
-            }
             msxyzStr = txtMsxyz.Text.Trim();
             DialogResult = DialogResult.OK;
         }
