@@ -48,7 +48,8 @@ namespace PrescriptionTemplateManager.Tests
                 MessageBoxX box = form as MessageBoxX;
                 if (box != null)
                 {
-                    Texts.Add(box.Message);
+                    // The message is the box's label; its text box holds the detail.
+                    Texts.Add(box.Controls.OfType<Label>().Single().Text);
                     form.DialogResult = DialogResult.OK;
                     continue;
                 }

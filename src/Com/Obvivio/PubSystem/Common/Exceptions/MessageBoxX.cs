@@ -38,13 +38,7 @@ namespace Com.Obvivio.PubSystem.Common.Exceptions
             Controls.Add(label);
             Controls.Add(ok);
             AcceptButton = ok;
-            Message = message;
         }
-
-        /// <summary>
-        /// The message shown.
-        /// </summary>
-        public string Message { get; private set; }
 
         public static DialogResult Show(string message, string detail, string caption)
         {
