@@ -419,8 +419,15 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                 // the grid (rows, then the six-column blocks) as its number.
                 var list = new List<Xt_ypmbmxDTO>();
                 foreach (DataGridViewRow row in dgvZy.Rows)
+                {
                     for (int i = 0; i < dgvZy.Columns.Count; i += 6)
-                        if (row.Cells[i].Value != null) list.Add(new Xt_ypmbmxDTO { Mxid00 = Convert.ToInt32(row.Cells[i].Value), Plxh00 = list.Count + 1 });
+                    {
+                        if (row.Cells[i].Value != null)
+                        {
+                            list.Add(new Xt_ypmbmxDTO { Mxid00 = Convert.ToInt32(row.Cells[i].Value), Plxh00 = list.Count + 1 });
+                        }
+                    }
+                }
                 handler.UpdateDrupIndex(list);
             }
         }
