@@ -53,7 +53,13 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                         // Mxid00 does not come back, or comes back with a stop date, is reported
                         // below as discontinued and left out.
                         listSelect = handler.GetVw_xt_ypmbmxExtDTOList(list, yfbmbh);
-                        foreach (Vw_xt_ypmbmxExtDTO stopped in new ArrayList(listSelect)) if (!string.IsNullOrEmpty(stopped.Tzrq00)) listSelect.Remove(stopped);
+                        foreach (Vw_xt_ypmbmxExtDTO stopped in new ArrayList(listSelect))
+                        {
+                            if (!string.IsNullOrEmpty(stopped.Tzrq00))
+                            {
+                                listSelect.Remove(stopped);
+                            }
+                        }
                         string strMsg = "";
                         for (int i = 0; i < this.dgvXcy.Rows.Count; i++)
                         {
@@ -125,7 +131,13 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                     if (list.Count > 0)
                     {
                         listSelect = handler.GetVw_xt_ypmbmxExtDTOList(list, yfbmbh);
-                        foreach (Vw_xt_ypmbmxExtDTO stopped in new ArrayList(listSelect)) if (!string.IsNullOrEmpty(stopped.Tzrq00)) listSelect.Remove(stopped);
+                        foreach (Vw_xt_ypmbmxExtDTO stopped in new ArrayList(listSelect))
+                        {
+                            if (!string.IsNullOrEmpty(stopped.Tzrq00))
+                            {
+                                listSelect.Remove(stopped);
+                            }
+                        }
                         string strMsg = "";
                         for (int i = 0; i < this.dgvZy.Rows.Count; i++)
                         {
