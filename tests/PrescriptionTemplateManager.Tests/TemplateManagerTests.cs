@@ -258,7 +258,7 @@ namespace PrescriptionTemplateManager.Tests
                 else
                 {
                     Assert.Equal(new[] { "阿莫西林胶囊", "布洛芬缓释胶囊" }, m.Cells("dgvXcy", "dgvXcy_Ypmc00"));
-                        Assert.Equal(new[] { "False", "True" }, m.Cells("dgvXcy", "dgvXcy_Zb0000"));
+                    Assert.Equal(new[] { "False", "True" }, m.Cells("dgvXcy", "dgvXcy_Zb0000"));
                 }
             }
         }
