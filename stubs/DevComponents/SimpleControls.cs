@@ -138,6 +138,9 @@ namespace DevComponents.DotNetBar.Controls
     /// </summary>
     public class DataGridViewX : DataGridView
     {
+        private bool storing;
+        private readonly System.Collections.Generic.Dictionary<Point, object> changing = new System.Collections.Generic.Dictionary<Point, object>();
+
         public bool HighlightSelectedColumnHeaders { get; set; }
 
         /// <summary>
@@ -177,8 +180,6 @@ namespace DevComponents.DotNetBar.Controls
             }
             base.OnCellValidated(e);
         }
-
-        private bool storing;
 
         /// <summary>
         /// .NET shows a combo cell's value as the display member of its item and stores the value
@@ -231,8 +232,6 @@ namespace DevComponents.DotNetBar.Controls
                 return property == null ? item : property.GetValue(item);
             }
         }
-
-        private readonly System.Collections.Generic.Dictionary<Point, object> changing = new System.Collections.Generic.Dictionary<Point, object>();
 
         /// <summary>
         /// .NET raises no CellValueChanged when a cell is given the primitive value it holds; Mono
