@@ -15,61 +15,16 @@ namespace System.Data.OracleClient
         internal readonly MySqlConnection Inner;
 
         /// <summary>
-        /// A connection by the given connection string; the environment variable PTM_DB_PORT, when
-        /// set, names the port of the private MariaDB instead (as db/start.sh uses it).
+        /// A connection by the given connection string.
         /// </summary>
         public OracleConnection(string connectionString)
         {
-            MySqlConnectionStringBuilder builder = new MySqlConnectionStringBuilder(connectionString);
-            string port = Environment.GetEnvironmentVariable("PTM_DB_PORT");
-            if (!string.IsNullOrEmpty(port))
-            {
-                builder.Port = uint.Parse(port);
-            }
-            Inner = new MySqlConnection(builder.ConnectionString);
+            Inner = new MySqlConnection(connectionString);
         }
 
         public void Open()
         {
             Inner.Open();
-        }
-
-        public void Close()
-        {
-            Inner.Close();
-        }
-
-        public OracleTransaction BeginTransaction()
-        {
-            return new OracleTransaction(Inner.BeginTransaction());
-        }
-
-        public void Dispose()
-        {
-            Inner.Dispose();
-        }
-    }
-
-    /// <summary>
-    /// A transaction on an open connection.
-    /// </summary>
-    public sealed class OracleTransaction : IDisposable
-    {
-        internal readonly MySqlTransaction Inner;
-
-        internal OracleTransaction(MySqlTransaction inner)
-        {
-            Inner = inner;
-        }
-
-        public void Commit()
-        {
-            Inner.Commit();
-        }
-
-        public void Rollback()
-        {
-            Inner.Rollback();
         }
 
         public void Dispose()
@@ -130,11 +85,6 @@ namespace System.Data.OracleClient
         }
 
         public OracleParameterCollection Parameters { get; private set; }
-
-        public OracleTransaction Transaction
-        {
-            set { Inner.Transaction = value == null ? null : value.Inner; }
-        }
 
         public int ExecuteNonQuery()
         {
@@ -215,7 +165,7 @@ namespace System.Data.OracleClient
             }
             return -1;
         }
-        }
+    }
 
     /// <summary>
     /// Fills a DataSet with the result of a command.
