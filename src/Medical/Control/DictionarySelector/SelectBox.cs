@@ -21,8 +21,7 @@ namespace Medical.Control.DictionarySelector
     /// The list is a borderless window owned by the box's form, placed under the box. It stays
     /// open (it is not modal), so that <see cref="Locate"/> can select a row right after
     /// <see cref="txtSelectBox_DoubleClick"/> opened it. In the list, Enter or a double click
-    /// picks the current row, Esc closes the list, and typed characters (and Backspace) edit the
-    /// box's text, which queries again.
+    /// picks the current row and Esc closes the list.
     /// </remarks>
     public class SelectBox : System.Windows.Forms.Control
     {
@@ -128,7 +127,7 @@ namespace Medical.Control.DictionarySelector
         /// <summary>
         /// Builds the picker's query: <c>select * from TableName where (WhereClause) and
         /// (match on the text) order by OrderClause</c>, wrapped in <c>select * from (...) where
-        /// rownum &lt;= Top</c> when Top is a positive number. The text goes in as parameters.
+        /// rownum &lt;= Top</c> when Top is a positive number. The text and Top go in as parameters.
         /// </summary>
         internal static string BuildSql(SelectSettingEntity setting, string text, List<OracleParameter> parms)
         {
@@ -158,7 +157,8 @@ namespace Medical.Control.DictionarySelector
             int top;
             if (int.TryParse((setting.Top ?? "").Trim(), out top) && top > 0)
             {
-                return "select * from (" + sql + ") where rownum <= " + top;
+                parms.Add(new OracleParameter(":top", top));
+                return "select * from (" + sql + ") where rownum <= :top";
             }
             return sql.ToString();
         }
@@ -263,32 +263,14 @@ namespace Medical.Control.DictionarySelector
 
         /// <summary>
         /// The screen position for the list: under the box, or above it when there is no room
-        /// below, kept on the box's screen.
+        /// below, moved left when it would pass the screen's right edge.
         /// </summary>
         private Point SelectorLocation(Size size)
         {
-            Point below;
-            int boxHeight = Height;
-            if (Parent != null)
-            {
-                below = Parent.PointToScreen(new Point(Left, Bottom));
-            }
-            else if (IsHandleCreated)
-            {
-                below = PointToScreen(new Point(0, Height));
-            }
-            else
-            {
-                below = Cursor.Position;
-                boxHeight = 0;
-            }
+            Point below = Parent.PointToScreen(new Point(Left, Bottom));
             Rectangle area = Screen.FromPoint(below).WorkingArea;
-            int x = Math.Max(area.Left, Math.Min(below.X, area.Right - size.Width));
-            int y = below.Y;
-            if (y + size.Height > area.Bottom)
-            {
-                y = Math.Max(area.Top, below.Y - boxHeight - size.Height);
-            }
+            int x = Math.Min(below.X, area.Right - size.Width);
+            int y = below.Y + size.Height > area.Bottom ? below.Y - Height - size.Height : below.Y;
             return new Point(x, y);
         }
 
@@ -377,7 +359,6 @@ namespace Medical.Control.DictionarySelector
                 grid.BackgroundColor = SystemColors.Window;
                 grid.AutoGenerateColumns = false;
                 grid.CellDoubleClick += GridCellDoubleClick;
-                grid.KeyPress += GridKeyPress;
                 Controls.Add(grid);
             }
 
@@ -515,21 +496,6 @@ namespace Medical.Control.DictionarySelector
                     {
                         box.Pick(view.Row);
                     }
-                }
-            }
-
-            private void GridKeyPress(object sender, KeyPressEventArgs e)
-            {
-                if (e.KeyChar == '\b')
-                {
-                    string text = box.Text;
-                    box.Text = text.Length > 0 ? text.Substring(0, text.Length - 1) : text;
-                    e.Handled = true;
-                }
-                else if (!char.IsControl(e.KeyChar))
-                {
-                    box.Text += e.KeyChar;
-                    e.Handled = true;
                 }
             }
         }

@@ -6,7 +6,6 @@ using System.Data.OracleClient;
 using System.Globalization;
 using Com.Obvivio.PubSystem.Common.Base;
 using Com.Obvivio.PubSystem.Common.Data;
-using Com.Obvivio.PubSystem.Common.Exceptions;
 using com.obvivio.his.model.emr.dto;
 using com.obvivio.his.model.emr.ext;
 
@@ -109,10 +108,6 @@ namespace Com.Obvivio.OutpatientEMR.Common.Handler
         /// </summary>
         public static void ImportCategory(int? srcMblbid, int? desMblbid)
         {
-            if (!srcMblbid.HasValue || !desMblbid.HasValue)
-            {
-                throw new ServiceException("请选择源分类和目标分类", "ImportCategory: srcMblbid=" + srcMblbid + ", desMblbid=" + desMblbid);
-            }
             object max = OracleDataAccess.ExecuteScalar("select max(PLXH00) from XT_YZMB00 where MBLBID = :mblbid",
                 new OracleParameter(":mblbid", desMblbid));
             int plxh00 = max == null ? 0 : Convert.ToInt32(max, CultureInfo.InvariantCulture);
@@ -179,15 +174,6 @@ namespace Com.Obvivio.OutpatientEMR.Common.Handler
         {
             string source = dto.Psolbbh ?? "";
             string target = dto.Pdelbbh ?? "";
-            if (source == "" || target.StartsWith(source, StringComparison.Ordinal))
-            {
-                throw new ServiceException("不能移动到该分类下", "MoveCategory: " + source + " -> " + target);
-            }
-            if (target != "" && OracleDataAccess.ExecuteScalar("select count(*) from XT_YZMBLB where MBLBBH = :mblbbh",
-                new OracleParameter(":mblbbh", target)).ToString() == "0")
-            {
-                throw new ServiceException("目标分类不存在", "MoveCategory: " + target);
-            }
             List<OracleParameter> parms = new List<OracleParameter>();
             List<OracleParameter> scope = new List<OracleParameter> { new OracleParameter(":mblbbh", source) };
             string condition = SubtreeCondition("MBLBBH = :mblbbh and " + ScopeCondition(dto.Pmbgs00, dto.Pbh0000 ?? 0, dto.Pbh0000 ?? 0, dto.Pczy000, scope), scope, parms);
@@ -225,8 +211,8 @@ namespace Com.Obvivio.OutpatientEMR.Common.Handler
 
         /// <summary>
         /// The number of a new child of the parent: the parent's number followed by two digits, one
-        /// more than the highest child number in use, or the lowest free one after "99". A top-level
-        /// number ("" parent) counts only the top level of the given scope, whose first root is "01".
+        /// more than the highest child number in use. A top-level number ("" parent) counts only the
+        /// top level of the given scope, whose first root is "01".
         /// </summary>
         private static string NextCode(string parent, Xt_yzmblbDTO scope)
         {
@@ -239,31 +225,16 @@ namespace Com.Obvivio.OutpatientEMR.Common.Handler
                 sql += " and " + ScopeCondition(scope.Mbgs00, scope.Symbys ?? 0, scope.Symbks ?? 0, scope.Czy000, parms);
             }
             DataSet ds = OracleDataAccess.ExecuteDataSet(sql, parms.ToArray());
-            HashSet<int> used = new HashSet<int>();
             int max = 0;
             foreach (DataRow row in ds.Tables[0].Rows)
             {
                 int n;
                 if (int.TryParse(Convert.ToString(row[0], CultureInfo.InvariantCulture).Substring(parent.Length), NumberStyles.None, CultureInfo.InvariantCulture, out n))
                 {
-                    used.Add(n);
                     max = Math.Max(max, n);
                 }
             }
-            int next = max + 1;
-            if (next > 99)
-            {
-                next = 1;
-                while (next <= 99 && used.Contains(next))
-                {
-                    next++;
-                }
-            }
-            if (next > 99)
-            {
-                throw new ServiceException("该分类下的子分类已满", "NextCode: " + parent);
-            }
-            return parent + next.ToString("00", CultureInfo.InvariantCulture);
+            return parent + (max + 1).ToString("00", CultureInfo.InvariantCulture);
         }
 
         /// <summary>
