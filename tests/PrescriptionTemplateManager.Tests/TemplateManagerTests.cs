@@ -16,11 +16,12 @@ using Shell;
 namespace PrescriptionTemplateManager.Tests
 {
     /// <summary>
-    /// The template manager hosted in a form on the sample data, driven as a user drives it.
+    /// The template manager in the program's main window on the sample data, driven as a user
+    /// drives it.
     /// </summary>
     public sealed class ManagerHost : IDisposable
     {
-        public readonly Form Form = new Form { Size = new Size(1100, 720) };
+        public readonly Form Form;
         public readonly CtrlPrescriptionTemplateManager Ctrl;
         public readonly Dialogs Dialogs = new Dialogs();
 
@@ -32,8 +33,8 @@ namespace PrescriptionTemplateManager.Tests
                 Sql("update XT_XTCS00 set CSZ000 = :v where CSMC00 = :k", parameters[i + 1], parameters[i]);
             }
             ShellSignIn.SignIn(1001, 101);
-            Ctrl = new CtrlPrescriptionTemplateManager(mbgs00) { Dock = DockStyle.Fill };
-            Form.Controls.Add(Ctrl);
+            Form = Program.CreateMainForm(mbgs00);
+            Ctrl = Form.Controls.OfType<CtrlPrescriptionTemplateManager>().Single();
             Form.Show();
             Application.DoEvents();
         }
