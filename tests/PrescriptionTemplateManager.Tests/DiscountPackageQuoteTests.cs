@@ -13,7 +13,6 @@ using com.obvivio.his.model.emr.dto;
 using com.obvivio.his.model.emr.ext;
 using EditorExample;
 using Xunit;
-using Shell;
 
 namespace PrescriptionTemplateManager.Tests
 {
@@ -29,7 +28,6 @@ namespace PrescriptionTemplateManager.Tests
         public DiscountPackageQuoteTests()
         {
             TestDb.Reset();
-            ShellSignIn.SignIn(1001, 101);
             SystemUtil.dqghxx00 = new Mz_ghxx00DTO { Brid00 = 50001 };
             SystemUtil.patient = new Bm_brxx00DTO { Fbbh00 = 2, Ybbrlb = "11", Ybzxlb = "01" };
         }

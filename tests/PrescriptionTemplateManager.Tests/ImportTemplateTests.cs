@@ -10,7 +10,6 @@ using Com.Obvivio.PubSystem.Common.Data;
 using Com.Obvivio.PubSystem.Common.Util;
 using com.obvivio.his.model.emr.dto;
 using Xunit;
-using Shell;
 
 namespace PrescriptionTemplateManager.Tests
 {
@@ -19,7 +18,6 @@ namespace PrescriptionTemplateManager.Tests
         public ImportTemplateTests()
         {
             TestDb.Reset();
-            ShellSignIn.SignIn();
         }
 
         private static T Find<T>(Form form, string name) where T : Control

@@ -30,7 +30,6 @@ namespace PrescriptionTemplateManager.Tests
         public PrescriptionTemplateQuoteTests()
         {
             TestDb.Reset();
-            ShellSignIn.SignIn();
             SystemUtil.patient = new Bm_brxx00DTO { Fbbh00 = 2, Ybbrlb = "11", Ybzxlb = "01" };
         }
 

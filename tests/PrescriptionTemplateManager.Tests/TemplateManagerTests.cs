@@ -11,7 +11,6 @@ using Com.Obvivio.PubSystem.Common.Data;
 using Com.Obvivio.PubSystem.Common.Util;
 using DevComponents.DotNetBar;
 using Xunit;
-using Shell;
 
 namespace PrescriptionTemplateManager.Tests
 {
@@ -32,7 +31,6 @@ namespace PrescriptionTemplateManager.Tests
             {
                 Sql("update XT_XTCS00 set CSZ000 = :v where CSMC00 = :k", parameters[i + 1], parameters[i]);
             }
-            ShellSignIn.SignIn(1001, 101);
             Form = Program.CreateMainForm(mbgs00);
             Ctrl = Form.Controls.OfType<CtrlPrescriptionTemplateManager>().Single();
             Form.Show();

@@ -1,6 +1,6 @@
 using System.Diagnostics;
 using System.IO;
-using Com.Obvivio.PubSystem.Common.Util;
+using Shell;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -8,7 +8,8 @@ using Xunit;
 namespace PrescriptionTemplateManager.Tests
 {
     /// <summary>
-    /// Reloads the sample database and signs in as the sample doctor of 内科门诊.
+    /// Reloads the sample database and signs in as the program does: the user App.config names,
+    /// the sample doctor 1001 of 内科门诊.
     /// </summary>
     public static class TestDb
     {
@@ -24,9 +25,7 @@ namespace PrescriptionTemplateManager.Tests
                 p.WaitForExit();
                 Assert.Equal(0, p.ExitCode);
             }
-            SystemUtil.userId = 1001;
-            SystemUtil.deptId = 101;
-            SystemUtil.deptName = "内科门诊";
+            ShellSignIn.SignIn();
         }
     }
 }
