@@ -98,9 +98,9 @@ namespace PrescriptionTemplateManager.Tests
             return lines;
         }
 
-        private static int Count(string sql)
+        private static int Count(string sql, params OracleParameter[] parms)
         {
-            return Convert.ToInt32(OracleDataAccess.ExecuteScalar(sql));
+            return Convert.ToInt32(OracleDataAccess.ExecuteScalar(sql, parms));
         }
 
         [Fact]
@@ -218,7 +218,7 @@ namespace PrescriptionTemplateManager.Tests
             Assert.Equal("套餐另存", Convert.ToString(templates.CurrentRow.Cells["tree_Mbmc00"].Value));
             Assert.False(Button("btnSave").Enabled);
             int mbid00 = Convert.ToInt32(templates.CurrentRow.Cells["tree_Mbid00"].Value);
-            Assert.Equal(5, Count("select MBLBID from XT_YZMB00 where MBID00 = " + mbid00));
+            Assert.Equal(5, Count("select MBLBID from XT_YZMB00 where MBID00 = :mbid00", new OracleParameter(":mbid00", mbid00)));
             Assert.Equal(lines, string.Join(",", OracleDataAccess.ExecuteDataSet("select " + line + " from " + table + " where MBID00 = :id order by MXID00",
                 new OracleParameter(":id", mbid00)).Tables[0].Rows.Cast<System.Data.DataRow>().Select(r => string.Join(":", r.ItemArray.Select(v => v is decimal ? ((decimal)v).ToString("0.##") : v.ToString())))));
         }
@@ -259,7 +259,7 @@ namespace PrescriptionTemplateManager.Tests
             Assert.Equal("请输入", added.Text);
             Raise(Tree, "OnAfterLabelEdit", new NodeLabelEditEventArgs(added, "流感"));
             Assert.Equal("01060101", added.Tag);
-            Assert.Equal(1, Count("select count(*) from XT_YZMBLB where MBLBBH = '01060101' and MBLBMC = '流感' and MBGS00 = '2' and MBLBID = " + added.Name));
+            Assert.Equal(1, Count("select count(*) from XT_YZMBLB where MBLBBH = '01060101' and MBLBMC = '流感' and MBGS00 = '2' and MBLBID = :mblbid", new OracleParameter(":mblbid", added.Name)));
 
             Tree.SelectedNode = Tree.Nodes[1];
             Menu("修改分类ToolStripMenuItem").PerformClick();

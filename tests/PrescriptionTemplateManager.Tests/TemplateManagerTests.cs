@@ -285,15 +285,15 @@ namespace PrescriptionTemplateManager.Tests
                 Assert.True(added.IsEditing);
                 m.EditLabel(added, "支气管炎");
                 Assert.Equal("内科模板\\呼吸道感染\\支气管炎", added.FullPath);
-                Assert.Equal("支气管炎", ManagerHost.Column("select MBLBMC from XT_YZMBLB where MBLBID = " + added.Name).Single());
-                Assert.Equal("010201", ManagerHost.Column("select MBLBBH from XT_YZMBLB where MBLBID = " + added.Name).Single());
+                Assert.Equal("支气管炎", ManagerHost.Column("select MBLBMC from XT_YZMBLB where MBLBID = :v", added.Name).Single());
+                Assert.Equal("010201", ManagerHost.Column("select MBLBBH from XT_YZMBLB where MBLBID = :v", added.Name).Single());
 
                 // F2 renames
                 m.Tree.SelectedNode = added;
                 ManagerHost.Raise(m.Tree, "OnKeyDown", new KeyEventArgs(Keys.F2));
                 Assert.True(added.IsEditing);
                 m.EditLabel(added, "慢性支气管炎");
-                Assert.Equal("慢性支气管炎", ManagerHost.Column("select MBLBMC from XT_YZMBLB where MBLBID = " + added.Name).Single());
+                Assert.Equal("慢性支气管炎", ManagerHost.Column("select MBLBMC from XT_YZMBLB where MBLBID = :v", added.Name).Single());
 
                 // a new category named from the disease dictionary with Space (the root is a group:
                 // selecting it selects its first child)
@@ -310,7 +310,7 @@ namespace PrescriptionTemplateManager.Tests
                 named.EndEdit(true);
                 Application.DoEvents();
                 Assert.Equal("高血压", named.Text);
-                DataRow row = ManagerHost.Query("select MBLBMC, MBLBBH, CJSJ00 from XT_YZMBLB where MBLBID = " + named.Name).Rows[0];
+                DataRow row = ManagerHost.Query("select MBLBMC, MBLBBH, CJSJ00 from XT_YZMBLB where MBLBID = :v", named.Name).Rows[0];
                 Assert.Equal("高血压", row["MBLBMC"]);
                 Assert.Equal("010202", row["MBLBBH"]);
                 Assert.Matches("^([01][0-9]|2[0-3]):[0-5][0-9]:[0-5][0-9]$", (string)row["CJSJ00"]);
@@ -322,7 +322,7 @@ namespace PrescriptionTemplateManager.Tests
                 m.Tree.SelectedNode = named;
                 m.Menu("删除分类ToolStripMenuItem");
                 Assert.Equal("您确定要删除该类别吗？", m.Dialogs.Texts.Single());
-                Assert.Empty(ManagerHost.Column("select MBLBMC from XT_YZMBLB where MBLBID = " + named.Name));
+                Assert.Empty(ManagerHost.Column("select MBLBMC from XT_YZMBLB where MBLBID = :v", named.Name));
                 Assert.Null(named.TreeView);
             }
 
