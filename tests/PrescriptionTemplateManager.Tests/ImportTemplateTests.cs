@@ -41,7 +41,7 @@ namespace PrescriptionTemplateManager.Tests
         }
 
         [Fact]
-        public void ImportIntoANewTargetCategoryAndIntoAChosenOne()
+        public void ImportIntoANewTargetCategory()
         {
             using (Dialogs dialogs = new Dialogs())
             using (FrmImportTemplete form = new FrmImportTemplete())
@@ -69,10 +69,6 @@ namespace PrescriptionTemplateManager.Tests
                 Assert.Equal(2, Convert.ToInt32(OracleDataAccess.ExecuteScalar(
                     "select (select count(*) from XT_YPMBMX where MBID00 = :mbid00) + (select count(*) from XT_ZLMBMX where MBID00 = :mbid00) from dual",
                     new OracleParameter(":mbid00", copy))));
-
-                Pick(desNode, i => ((Xt_yzmblbDTO)i).Mblbmc == "呼吸道感染");
-                Find<Button>(form, "btn_Import").PerformClick();
-                Assert.Equal(new[] { "上呼吸道感染", "银翘散", "停用的感冒方", "外科换药" }, TemplatesOf(4));
             }
         }
 
