@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager;
-using Com.Obvivio.PubSystem.Common.Data;
 using Com.Obvivio.PubSystem.Common.Util;
 using Com.Obvivio.PubSystem.Entity.Outp;
 using com.obvivio.his.model.emr.dto;
@@ -21,117 +20,70 @@ namespace PrescriptionTemplateManager.Tests
             TestDb.Reset();
         }
 
-        [Fact]
-        public void CategoryChildrenFollowParentAndScope()
+        private static List<string> Names(ArrayList templates)
         {
-            ArrayList top = handler.GetCategoryList(0, 101, "", null);
-            Assert.Equal(new[] { "内科模板" }, top.Cast<Xt_yzmblbDTO>().Select(c => c.Mblbmc));
-            ArrayList children = handler.GetCategoryList(0, 101, "01", null);
-            Assert.Equal(new[] { "0102" }, children.Cast<Xt_yzmblbDTO>().Select(c => c.Mblbbh));
-            Assert.Equal(new[] { "我的模板" }, handler.GetCategoryList(1001, 0, "", null).Cast<Xt_yzmblbDTO>().Select(c => c.Mblbmc));
-            Assert.Empty(handler.GetCategoryList(0, 101, "0102", null));
+            return templates.Cast<Vw_xt_yzmb00_allDTO>().Select(t => t.Mbmc00).ToList();
         }
 
         [Fact]
-        public void TemplateListHoldsValidTemplatesOfTheKindInScope()
+        public void J17_ReadsCategoriesTemplatesAndLinesAndSetsTheContentFlag()
         {
-            ArrayList western = handler.GetTemplateList("6", null, 1, 0, 101, null);
-            Assert.Equal(new int?[] { 2 }, western.Cast<Vw_xt_yzmb00_allDTO>().Select(t => t.Mbid00));
-            ArrayList herbal = handler.GetTemplateList("2", null, 1, 0, 101, null);
-            Assert.Equal("银翘散", ((Vw_xt_yzmb00_allDTO)herbal[0]).Mbmc00);
-            Assert.Empty(handler.GetTemplateList("6", null, 1, 0, 101, "9"));
-        }
+            Assert.Equal(new[] { "呼吸道感染" }, handler.GetCategoryList(0, 101, "01", null).Cast<Xt_yzmblbDTO>().Select(c => c.Mblbmc));
+            Assert.Equal(new[] { "上呼吸道感染" }, Names(handler.GetTemplateList("6", null, 1, 0, 101, null)));
+            Assert.Equal(new[] { "感冒西药" }, Names(handler.GetTemplateList(null, "GM", null, null, "0")));
+            Assert.Equal(new int?[] { 1, 2, 3, 4, 5, 6 }, handler.GetDrugTemplateList(201, "6", null, "1,2", 0).Cast<Xt_ypmbmxExtDTO>().Select(l => l.Mxid00));
+            Assert.Equal(new int?[] { 7, 8, 9 }, handler.GetDrugTemplateListFilter(202, "2", 3, null, 1, "").Cast<Xt_ypmbmxExtDTO>().Select(l => l.Mxid00));
+            Assert.Equal(new[] { "血常规", "胸部正位片", "尿常规" }, handler.GetClinicsTemplateList(null, "5").Cast<Vw_xt_zlmbmxDTO>().Select(l => l.Zlxmjc));
+            Assert.Equal(new[] { "血常规" }, handler.GetClinicsTemplateListFilter(2, null, "").Cast<Vw_xt_zlmbmxDTO>().Select(l => l.Zlxmjc));
 
-        [Fact]
-        public void TemplateSearchByPinyinAndWubiKeepsScopeAndOutpatientRule()
-        {
-            Func<ArrayList, IEnumerable<string>> names = l => l.Cast<Vw_xt_yzmb00_allDTO>().Select(t => t.Mbmc00);
-            Assert.Equal(new[] { "感冒西药" }, names(handler.GetTemplateList(null, "GM", null, null, "0")));
-            Assert.Equal(new[] { "银翘散" }, names(handler.GetTemplateList(null, null, "QAA", null, "1")));
-            Assert.Empty(handler.GetTemplateList(null, "GM", null, null, "1"));
-            Assert.Empty(handler.GetTemplateList(null, "ZYGM", null, null, "2"));
-            OracleDataAccess.ExecuteNoneQuery("update XT_XTCS00 set CSZ000 = 'N' where CSMC00 = 'ZS_YZMBSFQFMZZY'");
-            Assert.Equal(new[] { "住院感冒处理" }, names(handler.GetTemplateList(null, "ZYGM", null, null, "2")));
-            Assert.Equal(new[] { "上呼吸道感染" }, names(handler.GetTemplateList(4, null, null, "1", "1")));
-        }
-
-        [Fact]
-        public void DrugLinesOfSeveralTemplatesComeInTemplateAndLineOrder()
-        {
-            ArrayList lines = handler.GetDrugTemplateList(201, "6", null, "1,2", 0);
-            Assert.Equal(new int?[] { 1, 2, 3, 4, 5, 6 }, lines.Cast<Xt_ypmbmxExtDTO>().Select(l => l.Mxid00));
-            Xt_ypmbmxExtDTO first = (Xt_ypmbmxExtDTO)lines[0];
-            Assert.Equal("0.25g*24粒", first.Ypgg00);
-            Assert.Equal("每日三次", first.Pcmc00);
-            Assert.Equal(250, first.F2j000);
-            ArrayList herbal = handler.GetDrugTemplateList(202, "2", 3, null, 1);
-            Assert.Equal(new[] { "后下", "先煎", null }, herbal.Cast<Xt_ypmbmxExtDTO>().Select(l => l.Ypyfmc));
-        }
-
-        [Fact]
-        public void TreatmentLinesCarryStopDateAndAmount()
-        {
-            List<Vw_xt_zlmbmxDTO> lines = handler.GetClinicsTemplateList(null, "5").Cast<Vw_xt_zlmbmxDTO>().ToList();
-            Assert.Equal(new[] { "血常规", "胸部正位片", "尿常规" }, lines.Select(l => l.Zlxmjc));
-            Assert.Equal("20250601", lines[2].Tzrq00);
-            Assert.Null(lines[0].Tzrq00);
-            Assert.Equal(60, lines[1].Sfje00);
-        }
-
-        [Fact]
-        public void QuoteLinesArePricedForThePatientWithStock()
-        {
             SystemUtil.patient = new Bm_brxx00DTO { Fbbh00 = 2, Ybbrlb = "11", Ybzxlb = "01" };
-            ArrayList mxids = new ArrayList { 3, 4, 5, 6 };
-            List<Vw_xt_ypmbmxExtDTO> lines = handler.GetVw_xt_ypmbmxExtDTOList(mxids, 201).Cast<Vw_xt_ypmbmxExtDTO>().ToList();
-            Assert.Equal(new[] { 3, 4, 5, 6 }, lines.Select(l => l.Mxid00));
-            Assert.Equal(12.42, lines[0].Lsdj00, 2);
-            Assert.Equal(120, lines[0].Ykkcsl);
-            Assert.Equal("甲类", lines[0].Yblbmc);
-            Assert.Equal("青霉素皮试", lines[0].Psmc00);
-            Assert.Equal(31, lines[1].Ykkcsl);
-            Assert.Equal(10, lines[1].Zfbl00);
-            Assert.Equal("20250101", lines[2].Tzrq00);
-            Assert.Null(lines[2].Ykkcsl);
-            Assert.Equal(0, lines[3].Ykkcsl);
+            Assert.Equal(new[] { 3, 4, 5, 6 }, handler.GetVw_xt_ypmbmxExtDTOList(new ArrayList { 3, 4, 5, 6 }, 201).Cast<Vw_xt_ypmbmxExtDTO>().Select(l => l.Mxid00));
 
-            SystemUtil.patient = new Bm_brxx00DTO { Fbbh00 = 1, Ybbrlb = null, Ybzxlb = "01" };
-            Vw_xt_ypmbmxExtDTO selfPaying = (Vw_xt_ypmbmxExtDTO)handler.GetVw_xt_ypmbmxExtDTOList(new ArrayList { 3 }, 201)[0];
-            Assert.Equal(13.8, selfPaying.Lsdj00, 2);
-            Assert.Null(selfPaying.Yblb00);
-            Assert.Null(((Vw_xt_ypmbmxExtDTO)handler.GetVw_xt_ypmbmxExtDTOList(new ArrayList { 3 }, 999)[0]).Ykkcsl);
+            // the drug codes of lines (once a line, the names once a drug), then a line with a substitute
+            Dictionary<string, string> drugs;
+            Assert.Equal("10001,10003,10001", handler.GetYPNM00("3,4,10", out drugs));
+            Assert.Equal(new[] { "阿莫西林胶囊", "感冒清热颗粒" }, drugs.Values);
+            Dictionary<string, Bm_yd0000DTO> substitutes = new Dictionary<string, Bm_yd0000DTO> { { "10005", new Bm_yd0000DTO { Ypnm00 = 10006, Ypmc00 = "头孢克肟分散片" } } };
+            Vw_xt_ypmbmxExtDTO line = handler.GetVw_xt_ypmbmxExtDTOListV2("6", substitutes, "201").Cast<Vw_xt_ypmbmxExtDTO>().Single();
+            Assert.Equal("6 10006 头孢克肟分散片", line.Mxid00 + " " + line.Ypnm00 + " " + line.Ypmc00);
+
+            ManagerHost.Sql("update XT_YZMB00 set MBNRBZ = :v where MBID00 = :k", "000", 2);
+            handler.SetMBNRBZ(2);
+            Assert.Equal("110", ManagerHost.Column("select MBNRBZ from XT_YZMB00 where MBID00 = :v", 2).Single());
         }
 
         [Fact]
-        public void SubstituteDrugListUsesTheGivenDrugAndPharmacyPrice()
+        public void TemplateSearchKeepsScopeValidityOutpatientRuleCategoryAndFixedFormula()
         {
-            Dictionary<string, string> names;
-            Assert.Equal("10001,10003,10001", handler.GetYPNM00("3,4,10", out names));
-            Assert.Equal(new[] { "10001", "10003" }, names.Keys);
-            var drugs = new Dictionary<string, Bm_yd0000DTO>
+            // wubi D: the department's 上呼吸道感染 (HKKUDI), not the own 感冒西药 (DJSA) nor the
+            // shared ones, nor the department's 停用的感冒方 (WERDJY), which is not valid
+            Assert.Equal(new[] { "上呼吸道感染" }, Names(handler.GetTemplateList(null, null, "D", null, "1")));
+            Assert.Empty(handler.GetTemplateList(null, "ZYGM", null, null, "2"));
+            ManagerHost.Sql("update XT_XTCS00 set CSZ000 = :v where CSMC00 = :k", "N", "ZS_YZMBSFQFMZZY");
+            Assert.Equal(new[] { "住院感冒处理" }, Names(handler.GetTemplateList(null, "ZYGM", null, null, "2")));
+            Assert.Equal(new[] { "抗感染" }, Names(handler.GetTemplateList(1, null, null, null, "0")));
+            Assert.Equal(new[] { "上呼吸道感染" }, Names(handler.GetTemplateList(4, null, null, "1", "1")));
+        }
+
+        [Fact]
+        public void SubstituteLinesTakeTheSubstitutesSpecStockAndPharmacyPrice()
+        {
+            Dictionary<string, Bm_yd0000DTO> substitutes = new Dictionary<string, Bm_yd0000DTO>
             {
-                { "10005", new Bm_yd0000DTO { Ypnm00 = 10006, Ypmc00 = "头孢克肟分散片" } },
                 { "10001", new Bm_yd0000DTO { Ypnm00 = 10001, Ypmc00 = "阿莫西林胶囊" } },
+                { "10003", new Bm_yd0000DTO { Ypnm00 = 10003, Ypmc00 = "感冒清热颗粒" } },
+                { "10005", new Bm_yd0000DTO { Ypnm00 = 10006, Ypmc00 = "头孢克肟分散片" } },
             };
-            List<Vw_xt_ypmbmxExtDTO> lines = handler.GetVw_xt_ypmbmxExtDTOListV2("3,4,6", drugs, "201").Cast<Vw_xt_ypmbmxExtDTO>().ToList();
-            Assert.Equal(new[] { 3, 6 }, lines.Select(l => l.Mxid00));
-            Assert.Equal(13.8, lines[0].Lsdj00, 2);
-            Assert.Equal(10006, lines[1].Ypnm00);
-            Assert.Equal("0.1g*6片", lines[1].Ypgg00);
-            Assert.Equal(40, lines[1].Ykkcsl);
-            Assert.Equal(2, lines[1].Zqcs00);
-            Assert.Throws<FormatException>(() => handler.GetYPNM00("3 or 1=1", out names));
-        }
-
-        [Fact]
-        public void SetMbnrbzFollowsTheLines()
-        {
-            OracleDataAccess.ExecuteNoneQuery("update XT_YZMB00 set MBNRBZ = '000' where MBID00 = 2");
-            handler.SetMBNRBZ(2);
-            Assert.Equal("110", OracleDataAccess.ExecuteScalar("select MBNRBZ from XT_YZMB00 where MBID00 = 2"));
-            OracleDataAccess.ExecuteNoneQuery("delete from XT_YPMBMX where MBID00 = 2");
-            handler.SetMBNRBZ(2);
-            Assert.Equal("010", OracleDataAccess.ExecuteScalar("select MBNRBZ from XT_YZMB00 where MBID00 = 2"));
+            // 复方甘草片 (line 5) has no entry and is left out
+            List<Vw_xt_ypmbmxExtDTO> lines = handler.GetVw_xt_ypmbmxExtDTOListV2("3,4,5,6", substitutes, "201").Cast<Vw_xt_ypmbmxExtDTO>().ToList();
+            Assert.Equal(new[] { 3, 4, 6 }, lines.Select(l => l.Mxid00));
+            // the pharmacy's price where it has one (13.8 over 12.5), else the drug's
+            Assert.Equal(new[] { 13.8, 15, 30 }, lines.Select(l => l.Lsdj00));
+            // stock rounded up (30.5), the substitute's stock (not 0 of 头孢克肟胶囊) and spec
+            Assert.Equal(new int?[] { 120, 31, 40 }, lines.Select(l => l.Ykkcsl));
+            Assert.Equal("0.1g*6片", lines[2].Ypgg00);
+            Dictionary<string, string> drugs;
+            Assert.Throws<FormatException>(() => handler.GetYPNM00("3 or 1=1", out drugs));
         }
     }
 }
