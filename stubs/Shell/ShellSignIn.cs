@@ -1,6 +1,7 @@
 // Stand-in for the HIS shell's sign-in: it signs in the employee and department that App.config
 // names (LoginEmployee, LoginDepartment), reading them from the employee and department tables,
 // with the doctor's prescription level, without a password check.
+using System;
 using System.Configuration;
 using System.Data;
 using System.Data.OracleClient;
@@ -42,7 +43,7 @@ namespace Shell
             SystemUtil.userId = ygbh00;
             SystemUtil.deptId = bmbh00;
             SystemUtil.deptName = bmmc00;
-            SystemUtil.giSjyscfjb = user.Rows[0]["SJYSCFJB"] == System.DBNull.Value ? 0 : System.Convert.ToInt32(user.Rows[0]["SJYSCFJB"]);
+            SystemUtil.giSjyscfjb = user.Rows[0]["SJYSCFJB"] == DBNull.Value ? 0 : Convert.ToInt32(user.Rows[0]["SJYSCFJB"]);
         }
     }
 }

@@ -167,8 +167,8 @@ namespace Com.Obvivio.OutpatientEMR.Common.Handler
         /// <summary>
         /// Moves the category numbered dto.Psolbbh in the scope dto.Pmbgs00 (owner dto.Pbh0000) with
         /// its subtree under the category numbered dto.Pdelbbh ("" for the top level): it takes the
-        /// next free number under the new parent,
-        /// as AddCategory numbers, and its subcategories take that number as their prefix.
+        /// next number under the new parent, as AddCategory numbers, and its subcategories take that
+        /// number as their prefix.
         /// </summary>
         public static void MoveCategory(Xt_yzmblbExtDTO dto)
         {
