@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using com.obvivio.his.model.emr.dto;
 using Com.Obvivio.OutpatientEMR.Common.Handler;
@@ -64,9 +65,12 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                     Xt_yzmblbDTO yzmblDTO = new Xt_yzmblbDTO();
                     // Name holds the numeric Mblbid written when the category was added. Renaming
                     // sends only the id, the new name without the "【package item】" that the tree
-                    // adds, and the audit fields.
+                    // added to this node's text (wherever it stands in the label), and the audit
+                    // fields.
                     yzmblDTO.Mblbid = int.Parse(e.Node.Name);
-                    yzmblDTO.Mblbmc = e.Label.EndsWith("】") && e.Label.LastIndexOf('【') >= 0 ? e.Label.Substring(0, e.Label.LastIndexOf('【')) : e.Label;
+                    string added = Regex.Match(e.Node.Text, "【[^】]*】", RegexOptions.RightToLeft).Value;
+                    int at = added.Length == 0 ? -1 : e.Label.IndexOf(added, StringComparison.Ordinal);
+                    yzmblDTO.Mblbmc = at < 0 ? e.Label : e.Label.Remove(at, added.Length);
                     yzmblDTO.Cjrq00 = DateTime.Now.ToString("yyyyMMdd");
                     yzmblDTO.Cjsj00 = DateTime.Now.ToString("HH:mm:ss");
                     yzmblDTO.Czy000 = int.Parse(Com.Obvivio.PubSystem.Common.Util.CommonUIUtil.GetCurUserContext().getBm_ygbm00_ygbh00().ToString());

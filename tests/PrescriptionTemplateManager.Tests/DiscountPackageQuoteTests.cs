@@ -263,8 +263,8 @@ namespace PrescriptionTemplateManager.Tests
 
             Tree.SelectedNode = Tree.Nodes[1];
             Menu("修改分类ToolStripMenuItem").PerformClick();
-            Raise(Tree, "OnAfterLabelEdit", new NodeLabelEditEventArgs(Tree.Nodes[1], "体检【312】"));
-            Assert.Equal(1, Count("select count(*) from XT_YZMBLB where MBLBID = 12 and MBLBMC = '体检' and TCXMID = 312"));
+            Raise(Tree, "OnAfterLabelEdit", new NodeLabelEditEventArgs(Tree.Nodes[1], "体检【312】Z"));
+            Assert.Equal(1, Count("select count(*) from XT_YZMBLB where MBLBID = 12 and MBLBMC = '体检Z' and TCXMID = 312"));
 
             Tree.SelectedNode = added;
             Menu("删除分类ToolStripMenuItem").PerformClick();

@@ -40,9 +40,7 @@ namespace PrescriptionTemplateManager.Tests
             {
                 // begin_with (diseases): 心脑血管病 (XNXGB), not 高血压 (GXY)
                 Assert.Equal(new[] { "心脑血管病" }, Listed(m, "selTsbz", "X", "MC0000"));
-                // Mach_PY (drugs): the pinyin code begins with the text in any case (布洛芬 BLFHSJN, not
-                // 头孢克肟 TBKWJN), or the name holds it
-                Assert.Equal(new[] { "布洛芬缓释胶囊" }, Listed(m, "selYpmc", "b", "YPMC00"));
+                // Mach_PY (drugs): the name holds the text (the pinyin code: TemplateManagerTests J5)
                 Assert.Equal(new[] { "阿莫西林胶囊", "布洛芬缓释胶囊", "头孢克肟胶囊" }, Listed(m, "selYpmc", "胶囊", "YPMC00"));
                 // Contain (package items): a search column holds the text anywhere
                 Assert.Equal(new[] { "体检套餐", "入职体检套餐", "老年体检套餐" }, Listed(m, "selTcxm", "TJ", "ZLXMJC").OrderBy(n => n, StringComparer.Ordinal));

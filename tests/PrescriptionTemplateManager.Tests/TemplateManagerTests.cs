@@ -207,6 +207,20 @@ namespace PrescriptionTemplateManager.Tests
             Assert.True(Key(list, Keys.Enter));
         }
 
+        /// <summary>
+        /// Types characters ('\b' for Backspace) into the open picker's list, as a user does, and
+        /// picks its current row with Enter.
+        /// </summary>
+        public static void TypeAndPick(string keys)
+        {
+            DataGridView list = Application.OpenForms.Cast<Form>().Single(f => f.Text == "字典选择" && f.Visible).Controls.OfType<DataGridView>().Single();
+            foreach (char key in keys)
+            {
+                Raise(list, "OnKeyPress", new KeyPressEventArgs(key));
+            }
+            Assert.True(Key(list, Keys.Enter));
+        }
+
         /// <summary>The value the open picker has selected in a column.</summary>
         public static string Located(string column)
         {
@@ -408,8 +422,9 @@ namespace PrescriptionTemplateManager.Tests
             {
                 DataGridView g = m.Grid("dgvXcy");
                 m.Click("btnModify");
+                // the key that opens the list is not kept; the code is typed into the list (TBKWFSP)
                 m.Type(g, 4, "dgvXcy_Ypmc00", 't');
-                ManagerHost.Pick("YPMC00", "头孢克肟分散片");
+                ManagerHost.TypeAndPick("tbkwx\bf");
                 ManagerHost.KeyUp(g, Keys.Enter);
                 Assert.Equal("头孢克肟分散片", g.Rows[4].Cells["dgvXcy_Ypmc00"].Value);
                 Assert.Equal("dgvXcy_Jl0000", g.CurrentCell.OwningColumn.Name);

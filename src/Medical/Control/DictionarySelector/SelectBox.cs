@@ -21,7 +21,8 @@ namespace Medical.Control.DictionarySelector
     /// The list is a borderless window owned by the box's form, placed under the box. It stays
     /// open (it is not modal), so that <see cref="Locate"/> can select a row right after
     /// <see cref="txtSelectBox_DoubleClick"/> opened it. In the list, Enter or a double click
-    /// picks the current row and Esc closes the list.
+    /// picks the current row, Esc closes the list, and typed characters (and Backspace) edit the
+    /// box's text, which queries again.
     /// </remarks>
     public class SelectBox : System.Windows.Forms.Control
     {
@@ -359,6 +360,7 @@ namespace Medical.Control.DictionarySelector
                 grid.BackgroundColor = SystemColors.Window;
                 grid.AutoGenerateColumns = false;
                 grid.CellDoubleClick += GridCellDoubleClick;
+                grid.KeyPress += GridKeyPress;
                 Controls.Add(grid);
             }
 
@@ -496,6 +498,21 @@ namespace Medical.Control.DictionarySelector
                     {
                         box.Pick(view.Row);
                     }
+                }
+            }
+
+            private void GridKeyPress(object sender, KeyPressEventArgs e)
+            {
+                if (e.KeyChar == '\b')
+                {
+                    string text = box.Text;
+                    box.Text = text.Length > 0 ? text.Substring(0, text.Length - 1) : text;
+                    e.Handled = true;
+                }
+                else if (!char.IsControl(e.KeyChar))
+                {
+                    box.Text += e.KeyChar;
+                    e.Handled = true;
                 }
             }
         }
