@@ -24,7 +24,7 @@ namespace PrescriptionTemplateManager.Tests
             box.Text = text;
             box.txtSelectBox_DoubleClick(null, null);
             Application.DoEvents();
-            DataGridView list = Application.OpenForms.Cast<Form>().Single(f => f.Text == "字典选择" && f.Visible).Controls.OfType<DataGridView>().Single();
+            DataGridView list = ManagerHost.PickerList();
             List<string> values = list.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(((DataRowView)r.DataBoundItem)[column])).ToList();
             Assert.True(ManagerHost.Key(list, Keys.Escape));
             Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.Text == "字典选择" && f.Visible);

@@ -18,8 +18,7 @@ namespace PrescriptionTemplateManager.Tests
         /// <summary>The values of a column in the open picker's list.</summary>
         private static List<string> Listed(string column)
         {
-            Form picker = Application.OpenForms.Cast<Form>().Single(f => f.Text == "字典选择" && f.Visible);
-            return picker.Controls.OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(((DataRowView)r.DataBoundItem)[column])).ToList();
+            return ManagerHost.PickerList().Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(((DataRowView)r.DataBoundItem)[column])).ToList();
         }
 
         private static string[] Row(string sql, params string[] columns)

@@ -198,11 +198,16 @@ namespace PrescriptionTemplateManager.Tests
             Raise(grid, "OnKeyUp", new KeyEventArgs(Keys.Enter));
         }
 
+        /// <summary>The list of the open picker.</summary>
+        public static DataGridView PickerList()
+        {
+            return Application.OpenForms.Cast<Form>().Single(f => f.Text == "字典选择" && f.Visible).Controls.OfType<DataGridView>().Single();
+        }
+
         /// <summary>Picks the row of the open picker whose column holds the value (Enter).</summary>
         public static void Pick(string column, string value)
         {
-            Form picker = Application.OpenForms.Cast<Form>().Single(f => f.Text == "字典选择" && f.Visible);
-            DataGridView list = picker.Controls.OfType<DataGridView>().Single();
+            DataGridView list = PickerList();
             list.CurrentCell = list.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(((DataRowView)r.DataBoundItem)[column]) == value).Cells[0];
             Assert.True(Key(list, Keys.Enter));
         }
@@ -213,7 +218,7 @@ namespace PrescriptionTemplateManager.Tests
         /// </summary>
         public static void TypeAndPick(string keys)
         {
-            DataGridView list = Application.OpenForms.Cast<Form>().Single(f => f.Text == "字典选择" && f.Visible).Controls.OfType<DataGridView>().Single();
+            DataGridView list = PickerList();
             foreach (char key in keys)
             {
                 Raise(list, "OnKeyPress", new KeyPressEventArgs(key));
@@ -224,8 +229,7 @@ namespace PrescriptionTemplateManager.Tests
         /// <summary>The value the open picker has selected in a column.</summary>
         public static string Located(string column)
         {
-            Form picker = Application.OpenForms.Cast<Form>().Single(f => f.Text == "字典选择" && f.Visible);
-            return Convert.ToString(((DataRowView)picker.Controls.OfType<DataGridView>().Single().CurrentRow.DataBoundItem)[column]);
+            return Convert.ToString(((DataRowView)PickerList().CurrentRow.DataBoundItem)[column]);
         }
 
         /// <summary>The TextBox of the label being edited in the tree.</summary>
@@ -317,8 +321,7 @@ namespace PrescriptionTemplateManager.Tests
                 TreeNode named = m.Tree.SelectedNode;
                 Assert.True(ManagerHost.Key(m.LabelEditor, Keys.Space));
                 Assert.NotEqual("", named.Name);
-                Form picker = Application.OpenForms.Cast<Form>().Single(f => f.Text == "字典选择" && f.Visible);
-                DataGridView list = picker.Controls.OfType<DataGridView>().Single();
+                DataGridView list = ManagerHost.PickerList();
                 list.CurrentCell = list.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["JBMC00"].Value) == "高血压").Cells["JBMC00"];
                 Assert.True(ManagerHost.Key(list, Keys.Enter));
                 named.EndEdit(true);
