@@ -53,13 +53,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                         // Mxid00 does not come back, or comes back with a stop date, is reported
                         // below as discontinued and left out.
                         listSelect = handler.GetVw_xt_ypmbmxExtDTOList(list, yfbmbh);
-                        foreach (Vw_xt_ypmbmxExtDTO stopped in new ArrayList(listSelect))
-                        {
-                            if (!string.IsNullOrEmpty(stopped.Tzrq00))
-                            {
-                                listSelect.Remove(stopped);
-                            }
-                        }
+                        RemoveStopped(listSelect);
                         string strMsg = "";
                         for (int i = 0; i < this.dgvXcy.Rows.Count; i++)
                         {
@@ -131,13 +125,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                     if (list.Count > 0)
                     {
                         listSelect = handler.GetVw_xt_ypmbmxExtDTOList(list, yfbmbh);
-                        foreach (Vw_xt_ypmbmxExtDTO stopped in new ArrayList(listSelect))
-                        {
-                            if (!string.IsNullOrEmpty(stopped.Tzrq00))
-                            {
-                                listSelect.Remove(stopped);
-                            }
-                        }
+                        RemoveStopped(listSelect);
                         string strMsg = "";
                         for (int i = 0; i < this.dgvZy.Rows.Count; i++)
                         {
@@ -269,6 +257,21 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
             catch (Exception ex)
             {
                 MessageBoxX.Show(ex.Message, ex.ToString(), "处方模板引用", MessageBoxIconX.Exclamation);
+            }
+        }
+
+        /// <summary>
+        /// Leaves out the lines that come back with a stop date (Tzrq00), so that btnOk_Click
+        /// reports them as discontinued.
+        /// </summary>
+        private static void RemoveStopped(ArrayList lines)
+        {
+            foreach (Vw_xt_ypmbmxExtDTO stopped in new ArrayList(lines))
+            {
+                if (!string.IsNullOrEmpty(stopped.Tzrq00))
+                {
+                    lines.Remove(stopped);
+                }
             }
         }
         #endregion
