@@ -337,7 +337,8 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                 }
                 // The handler is detached while the DataSource is replaced and the current cell is
                 // set, so the detail panes are not reloaded for every intermediate selection. It
-                // is reattached and called once at the end.
+                // is reattached and called once at the end; after an error, the finally block
+                // reattaches it.
                 this.dgvTemplate.SelectionChanged -= new EventHandler(this.dgvTemplate_SelectionChanged);
                 this.dgvTemplate.DataSource = Xt_yzmb00Handler.GetTemplateList(int.Parse(this.tvCategory.SelectedNode.Name), null);
                 if (this.dgvTemplate.Rows.Count > 0)
@@ -394,6 +395,11 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
             catch (Exception ex)
             {
                 MessageBoxX.Show(ex.Message, ex.ToString(), "处方模板管理");
+            }
+            finally
+            {
+                this.dgvTemplate.SelectionChanged -= new EventHandler(this.dgvTemplate_SelectionChanged);
+                this.dgvTemplate.SelectionChanged += new EventHandler(this.dgvTemplate_SelectionChanged);
             }
         }
 

@@ -27,16 +27,15 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
         private void BindDgvZl()
         {
             // The change handler is detached while rows are filled so loading a template does not
-            // run edit logic on every cell; it is reattached at the end, and every path out of the
-            // loop must reach that line.
+            // run edit logic on every cell; the finally block reattaches it on every path out.
             dgvZl.CellValueChanged -= new DataGridViewCellEventHandler(dgvZl_CellValueChanged);
-            dgvZl.Rows.Clear();
-            // Returning here leaves the handler detached until the next bind, because the reattach
-            // below is skipped.
-            if (dgvTemplate.CurrentRow == null) { return; }
-            int index = 0;
-            foreach(Xt_zlmbmxDTO dto in Xt_zlmbmxHandler.GetClinicsList(Convert.ToInt32(dgvTemplate.CurrentRow.Cells["dgvTemplate_Mbid00"].Value)))
+            try
             {
+                dgvZl.Rows.Clear();
+                if (dgvTemplate.CurrentRow == null) { return; }
+                int index = 0;
+                foreach(Xt_zlmbmxDTO dto in Xt_zlmbmxHandler.GetClinicsList(Convert.ToInt32(dgvTemplate.CurrentRow.Cells["dgvTemplate_Mbid00"].Value)))
+                {
                     dgvZl.Rows.Add(1);
                     // A stored flag of "0" shows as checked; every other value, including null,
                     // shows as unchecked.
@@ -76,8 +75,12 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                     }
                     dgvZl.Rows[index].Cells[BWMC00.Name].Value = dto.Bwmc00;
                     index++;
+                }
             }
-            dgvZl.CellValueChanged += new DataGridViewCellEventHandler(dgvZl_CellValueChanged);
+            finally
+            {
+                dgvZl.CellValueChanged += new DataGridViewCellEventHandler(dgvZl_CellValueChanged);
+            }
         }
 
         /// <summary>
@@ -371,8 +374,13 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
         private void btnAdd_Click(object sender, EventArgs e)
         {
             // The selected category node must carry an Xt_yzmblbDTO in Tag; with no node selected
-            // this throws. A package category with no linked package item, null or 0, cannot get
-            // new templates.
+            // nothing is added. A package category with no linked package item, null or 0, cannot
+            // get new templates.
+            if (tvCategory.SelectedNode == null)
+            {
+                MessageBox.Show("请选择节点", "新增", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
             if (((Xt_yzmblbDTO)tvCategory.SelectedNode.Tag).Sftcmb != null && ((Xt_yzmblbDTO)tvCategory.SelectedNode.Tag).Sftcmb.Equals("1")
                 && (((Xt_yzmblbDTO)tvCategory.SelectedNode.Tag).Tcxmid==null || ((Xt_yzmblbDTO)tvCategory.SelectedNode.Tag).Tcxmid == 0))
             {          

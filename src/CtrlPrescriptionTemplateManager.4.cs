@@ -163,7 +163,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
 
                     // Rows that already have an entry id keep their id and sequence when editing.
                     // All other rows are new entries under the current template and take the
-                    // current maximum sequence.
+                    // sequences after the current maximum, one each in grid order.
                     if (type == "修改" && drugRow.Cells["dgvXcy_Mxid00"].Value != null && drugRow.Cells["dgvXcy_Mxid00"].Value.ToString() != "")
                     {
                         drug.Mxid00 = Convert.ToInt32(drugRow.Cells["dgvXcy_Mxid00"].Value);
@@ -172,7 +172,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                     else
                     {
                         drug.Mbid00 = Convert.ToInt32(this.txtMbmc00.Tag);
-                        drug.Plxh00 = Convert.ToInt32(handler.GetMaxPLXH00(drug.Mbid00));
+                        drug.Plxh00 = Convert.ToInt32(handler.GetMaxPLXH00(drug.Mbid00)) + num;
                         num++;
                     }
                     if (drugRow.Cells["dgvXcy_Zb0000"].Value == null)
@@ -192,7 +192,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
 
                     drug.Ypnm00 = long.Parse(drugRow.Cells["dgvXcy_Ypnm00"].Value.ToString());//药品编码
                     //变更时修改项目组、项目序号 （前项目为组）
-                    if (Convert.ToString(drugRow.Cells["dgvXcy_Zb0000"].Value) == "True" || Convert.ToString(dgvXcy.Rows[n + 1].Cells["dgvXcy_Zb0000"].Value) == "True")
+                    if (Convert.ToString(drugRow.Cells["dgvXcy_Zb0000"].Value) == "True" || Convert.ToString(dgvXcy.Rows[drugRow.Index + 1].Cells["dgvXcy_Zb0000"].Value) == "True")
                     {
                         drug.Zb0000 = "1"; //是否组标志
                     }
@@ -270,10 +270,9 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                         }
                         drug.Ypnm00 = long.Parse(row.Cells[i + 1].Tag.ToString());
                         drug.Ypmc00 = Convert.ToString(row.Cells[i + 1].Value);
-                        // Value.ToString() needs a non-null amount. A block passes the check above
-                        // with only some of its cells filled, so an empty amount cell reaches this
-                        // point.
-                        if (row.Cells[i + 2].Value.ToString() == "")
+                        // A block passes the check above with only some of its cells filled, so an
+                        // empty (null) amount cell reaches this point and is refused here.
+                        if (Convert.ToString(row.Cells[i + 2].Value) == "")
                         {
                             MessageBox.Show("该处方模板草药处方中存在数量为空的记录，请录入后再保存！", "处方模板管理", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 return false;

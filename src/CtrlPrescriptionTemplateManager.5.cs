@@ -31,9 +31,10 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                 TreeNode targetNode = ((TreeView)sender).GetNodeAt(tvCategory.PointToClient(new Point(e.X, e.Y)));
 
                 // A drop is ignored when it lands on empty space, on the dragged node itself, or
-                // on one of its own descendants (deeper level whose path contains the dragged
-                // node's path); accepting a descendant would make the category its own ancestor.
-                if (targetNode==null || targetNode == moveNode || (targetNode.Level > moveNode.Level && targetNode.FullPath.Contains(moveNode.FullPath)))
+                // on one of its own descendants (deeper level whose path starts with the dragged
+                // node's path and a separator); accepting a descendant would make the category its
+                // own ancestor.
+                if (targetNode==null || targetNode == moveNode || (targetNode.Level > moveNode.Level && targetNode.FullPath.StartsWith(moveNode.FullPath + tvCategory.PathSeparator)))
                 {
                     return;
                 }
@@ -131,10 +132,12 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
             {
                 // The handler is attached once per editing TextBox; attaching it on every edit
                 // would run the key handler once per attachment. A grid that makes a new editing
-                // TextBox for each edit (as Mono's does) gets the new one hooked.
+                // TextBox for each edit (as Mono's does) gets the new one hooked; removing before
+                // adding keeps a reused TextBox hooked once.
                 if (txtXcy != e.Control)
                 {
                     txtXcy = e.Control as TextBox;
+                    txtXcy.KeyPress -= new KeyPressEventHandler(txtXcy_KeyPress);
                     txtXcy.KeyPress += new KeyPressEventHandler(txtXcy_KeyPress);
                 }
                 
@@ -395,6 +398,11 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
 
                         
                     }
+                    else
+                    {
+                        // A row without a treatment item drops the previous row's filter.
+                        selBw.Setting.WhereClause = "";
+                    }
                     // When YS_BWSFZDYSR is "Y", only a space opens the site picker and other keys
                     // are typed as text; otherwise any key opens it and is used as the starting
                     // search text.
@@ -480,6 +488,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                 if (txtZy != e.Control)
                 {
                     txtZy = e.Control as TextBox;
+                    txtZy.KeyPress -= new KeyPressEventHandler(txtZy_KeyPress);
                     txtZy.KeyPress += new KeyPressEventHandler(txtZy_KeyPress);
                 }
                 txtZy.ShortcutsEnabled = false;

@@ -296,7 +296,8 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                     if (objTable != null)
                     {
                         objTable.Rows.InsertAt(objTable.Rows[currentpt], swapIndex); //移动
-                        objTable.Rows.RemoveAt(currentpt); //删除移走的那行
+                        // As with the ArrayList below: moving up, the original was pushed to currentpt + 1.
+                        objTable.Rows.RemoveAt(orientation > 0 ? currentpt : currentpt + 1); //删除移走的那行
                         _objDataGrid.DataSource = objTable;
                     }
                     else

@@ -242,7 +242,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
             clm_xmzk00.DefaultCellStyle.NullValue = "1";
             this.mbgs00 = mbgs00;
             
-            CloseForm += new DelegateCloseform(CloseForm);
+            CloseForm = new DelegateCloseform(CloseForm);
            
             //给下拉框赋值
             selYpmc.ReturnObject = htYpmc;

@@ -273,6 +273,8 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
 
                             temp.Ypmc00 = ypnminfo.Ypmc00;
                             DataTable sqliteDT2 = Getbm_yd0000(dr["YPNM00"].ToString().Trim()); /**通过通用名查询yd0000,ypyf00**/
+                            // A drug without a drug master row is skipped like one missing from diclist.
+                            if (sqliteDT2.Rows.Count == 0) continue;
                             // This usage lookup result is not read anywhere below.
                             DataTable sqliteDT3 = Getbm_ypyf00(dr["Yfid00"].ToString().Trim());
                             DataTable sqliteDT4 = Getbm_pc0000(dr["Pcid00"].ToString().Trim());
@@ -286,17 +288,12 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                             {
                                 temp.Yblb00 = sqliteDTYPLB.Rows[0]["YBLB00"].ToString(); // 甲类乙类
                                 temp.Yblbmc = sqliteDTYPLB.Rows[0]["YBLBMC"].ToString(); //目前主要用于药品审核中甲类药品进行标记
-                                // DataRow.ToString() never returns null, so the 0 fallback is
-                                // never taken. A DBNull value gives "" and makes Convert.ToInt32
-                                // throw.
-                                temp.Zfbl00 = sqliteDTYPLB.Rows[0]["ZFBL00"].ToString() == null ? 0 : Convert.ToInt32(sqliteDTYPLB.Rows[0]["ZFBL00"].ToString()); //定点扶贫
+                                // A null ratio falls back to 0.
+                                temp.Zfbl00 = sqliteDTYPLB.Rows[0]["ZFBL00"] == DBNull.Value ? 0 : Convert.ToInt32(sqliteDTYPLB.Rows[0]["ZFBL00"].ToString()); //定点扶贫
                             }
                              
-                            // The code reads row 0 of the drug master without a count check. If
-                            // the drug has no bm_yd0000 row, this line throws and the whole list
-                            // is lost.
                             temp.Ypgg00 = sqliteDT2.Rows[0]["YPGG00"].ToString(); //药品规格
-                            temp.Lsdj00 = sqliteDT2.Rows[0]["LSJ000"].ToString() == null ? 0 : Convert.ToDouble(sqliteDT2.Rows[0]["LSJ000"].ToString()); //零售单价
+                            temp.Lsdj00 = sqliteDT2.Rows[0]["LSJ000"] == DBNull.Value ? 0 : Convert.ToDouble(sqliteDT2.Rows[0]["LSJ000"].ToString()); //零售单价
                             // A price from the outpatient price view for this pharmacy overrides
                             // the master retail price LSJ000 whenever a row exists.
                             DataTable sqliteDT5 = GetYPDJ(ypnminfo.Ypnm00.ToString().Trim(), yfbmbh); //门诊电子病历零售价
@@ -306,7 +303,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                             }
                             if (sqliteDT4.Rows.Count > 0)
                             {
-                                temp.Zqcd00 = sqliteDT4.Rows[0]["Zqcd00"].ToString() == null ? 0 : Convert.ToInt32(sqliteDT4.Rows[0]["Zqcd00"].ToString());
+                                temp.Zqcd00 = sqliteDT4.Rows[0]["Zqcd00"] == DBNull.Value ? 0 : Convert.ToInt32(sqliteDT4.Rows[0]["Zqcd00"].ToString());
                             }
                             temp.Pslx00 = sqliteDT2.Rows[0]["pslx00"].ToString(); //皮试类型
                             DataTable sqliteDT6 = Getbm_ps0000(sqliteDT2.Rows[0]["pslx00"].ToString());

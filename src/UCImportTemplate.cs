@@ -80,8 +80,8 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
             cmb_SourceDept.ValueMember = "Name";
 
             // Preselects the current user's department as the target by display name; with no
-            // match the selection is set to null.
-            cmb_DesDept.SelectedItem = cmbList.Find(item => item.Value.ToString() == SystemUtil.deptName);//初始化选择科室项
+            // match the first department stays selected.
+            cmb_DesDept.SelectedItem = cmbList.Find(item => item.Value.ToString() == SystemUtil.deptName) ?? cmb_DesDept.SelectedItem;//初始化选择科室项
             return true;
         }
 
@@ -153,6 +153,8 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                 // the same literal in both places.
                 if (cmb_Type.SelectedValue == (object)"新建节点")
                 {
+                    // The new category is yet to be created: no earlier target is kept.
+                    des_mblbid = null;
                     txt_TempleteName.Visible = true;
                     cmb_DesNode.Visible = false;
                     txt_TempleteName.Text = cmb_SourceDept.Text;

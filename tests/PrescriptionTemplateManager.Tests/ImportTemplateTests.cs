@@ -69,6 +69,12 @@ namespace PrescriptionTemplateManager.Tests
                 Assert.Equal(2, Convert.ToInt32(OracleDataAccess.ExecuteScalar(
                     "select (select count(*) from XT_YPMBMX where MBID00 = :mbid00) + (select count(*) from XT_ZLMBMX where MBID00 = :mbid00) from dual",
                     new OracleParameter(":mbid00", copy))));
+
+                // back to a new category: the one imported into is not taken again
+                Pick(Find<ComboBox>(form, "cmb_Type"), i => (string)i == "新建节点");
+                Find<Button>(form, "btn_Import").PerformClick();
+                Assert.Equal("请输入新建模板名称", dialogs.Texts.Last());
+                Assert.Equal(new[] { "外科换药" }, TemplatesOf(created.Mblbid));
             }
         }
 
@@ -93,6 +99,17 @@ namespace PrescriptionTemplateManager.Tests
                 Find<Button>(form, "btn_Import").PerformClick();
                 Assert.Equal(new[] { "请选择模板科室", "请输入新建模板名称", "请输入新建节点名称", "请选择需要导入的节点" }, dialogs.Texts);
                 Assert.Equal(0, Convert.ToInt32(OracleDataAccess.ExecuteScalar("select count(*) from XT_YZMB00 where MBID00 >= 1000")));
+            }
+
+            // signed in to a department that is not a clinic: the first clinic is the target
+            Shell.ShellSignIn.SignIn(1001, 201);
+            using (Dialogs dialogs = new Dialogs())
+            using (FrmImportTemplete form = new FrmImportTemplete())
+            {
+                form.Show();
+                Application.DoEvents();
+                Assert.Equal("儿科门诊", Find<ComboBox>(form, "cmb_DesDept").Text);
+                Assert.Empty(dialogs.Texts);
             }
         }
     }

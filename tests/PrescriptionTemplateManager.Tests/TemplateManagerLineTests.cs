@@ -98,6 +98,15 @@ namespace PrescriptionTemplateManager.Tests
                 Assert.Equal("25", Convert.ToString(g.Rows[0].Cells["dgvZl_Xmje00"].Value));
                 m.Click("btnSave");
                 Assert.Equal(new[] { "0.5", "3", "25" }, Row("select * from XT_ZLMBMX where MXID00 = 6", "XMZK00", "MCSL00", "XMJE00").Select(v => Convert.ToDouble(v).ToString()));
+
+                // a new template in a category that has none recomputes its amounts too
+                m.Select("全院模板\\老年体检");
+                m.Click("btnAdd");
+                m.Type(g, 0, "dgvZl_Zlxmjc", 'x');
+                ManagerHost.Pick("ZLXMJC", "血常规");
+                ManagerHost.Enter(g, 0, "dgvZl_Xmjm00", "0");
+                ManagerHost.Enter(g, 0, "dgvZl_Zkl000", "0.5");
+                Assert.Equal("10", Convert.ToString(g.Rows[0].Cells["dgvZl_Xmje00"].Value));
             }
 
             // a charge item (YS_SFXMKQYY "Y"): the row's type 材料 opens the charge-item picker; it

@@ -351,6 +351,11 @@ namespace PrescriptionTemplateManager.Tests
                 Assert.Empty(ManagerHost.Column("select MBLBMC from XT_YZMBLB where MBGS00 = '1' and SYMBKS = 101"));
                 Assert.Equal(new[] { "我的模板", "感冒" }, ManagerHost.Column("select MBLBMC from XT_YZMBLB where MBGS00 = '0' order by MBLBBH"));
                 Assert.Equal("2", ManagerHost.Column("select count(*) from XT_YZMB00 where MBID00 in (1, 21)").Single());
+
+                // no category left to add a template to
+                m.Click("btnAdd");
+                Assert.Equal("请选择节点", m.Dialogs.Texts.Last());
+                Assert.False(m.Get<Control>("panTemplate").Visible);
             }
         }
 
@@ -467,6 +472,25 @@ namespace PrescriptionTemplateManager.Tests
                 DataRow line = ManagerHost.Query("select * from XT_YPMBMX where MBID00 = 2 and YPNM00 = 10006").Rows[0];
                 Assert.Equal(new[] { "200", "1", "2", "6", "2400", "1" }, new[] { "JL0000", "YFID00", "PCID00", "YYSJ00", "YPZSL0", "ZB0000" }.Select(c => Convert.ToDouble(line[c]).ToString()));
                 Assert.Equal(1, m.Dialogs.Texts.Count);
+            }
+
+            // a line typed without a drug is not saved; a group after it still flags its head, and
+            // new lines follow the highest sequence one by one
+            using (ManagerHost m = new ManagerHost("1"))
+            {
+                DataGridView g = m.Grid("dgvXcy");
+                m.Click("btnModify");
+                m.Edit(g, 4, "dgvXcy_Yyzf00", "饭后");
+                m.Type(g, 5, "dgvXcy_Ypmc00", 'b');
+                ManagerHost.TypeAndPick("blf");
+                m.Type(g, 6, "dgvXcy_Ypmc00", 'a');
+                ManagerHost.TypeAndPick("amxl");
+                g.CurrentCell = g.Rows[6].Cells["dgvXcy_Zb0000"];
+                g.CurrentCell.Value = true;
+                ManagerHost.Raise(g, "OnCellValidated", new DataGridViewCellEventArgs(g.CurrentCell.ColumnIndex, 6));
+                m.Click("btnSave");
+                Assert.Equal("保存成功！", m.Dialogs.Texts.Single());
+                Assert.Equal(new[] { "10002 1 5", "10001 1 6" }, ManagerHost.Column("select concat_ws(' ', YPNM00, ZB0000, PLXH00) from XT_YPMBMX where MBID00 = 2 and PLXH00 > 4 order by PLXH00"));
             }
         }
 

@@ -82,6 +82,16 @@ namespace PrescriptionTemplateManager.Tests
             // stock rounded up (30.5), the substitute's stock (not 0 of 头孢克肟胶囊) and spec
             Assert.Equal(new int?[] { 120, 31, 40 }, lines.Select(l => l.Ykkcsl));
             Assert.Equal("0.1g*6片", lines[2].Ypgg00);
+
+            // a null insurance ratio or retail price counts as 0; a substitute without a drug
+            // master row is left out
+            ManagerHost.Sql("update BM_YBYPDZ set ZFBL00 = null where YPNM00 = :v", 10001);
+            ManagerHost.Sql("update BM_YD0000 set LSJ000 = null where YPNM00 = :v", 10003);
+            substitutes["10004"] = new Bm_yd0000DTO { Ypnm00 = 99999, Ypmc00 = "无此药" };
+            lines = handler.GetVw_xt_ypmbmxExtDTOListV2("3,4,5,6", substitutes, "201").Cast<Vw_xt_ypmbmxExtDTO>().ToList();
+            Assert.Equal(new[] { 3, 4, 6 }, lines.Select(l => l.Mxid00));
+            Assert.Equal(new[] { 13.8, 0, 30 }, lines.Select(l => l.Lsdj00));
+            Assert.Equal(0, lines[0].Zfbl00);
             Dictionary<string, string> drugs;
             Assert.Throws<FormatException>(() => handler.GetYPNM00("3 or 1=1", out drugs));
         }
