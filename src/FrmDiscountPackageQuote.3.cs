@@ -424,7 +424,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                             DTO.Yplb00 = "1";
                             if (row.Cells["Ypnm00"].Value != null) DTO.Ypnm00 = Convert.ToInt64(row.Cells["Ypnm00"].Value.ToString());
                             if (row.Cells["Ypmc00"].Value != null) DTO.Ypmc00 = row.Cells["Ypmc00"].Value.ToString();
-                            if (row.Cells["Csl000"].Value != null) DTO.Jl0000 = Convert.ToInt64(row.Cells["Csl000"].Value);
+                            if (row.Cells["Csl000"].Value != null) DTO.Jl0000 = Convert.ToDouble(row.Cells["Csl000"].Value);
                             if (row.Cells["Xmyfmc"].Value != null) DTO.Xmyfmc = row.Cells["Xmyfmc"].Value.ToString();
                             // zbbh is reused as the parse target for the number of doses. Ts0000
                             // stays unset when txtTs is not a number.

@@ -16,11 +16,12 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
         {
             try
             {
-                // A null Label means the edit was cancelled. A blank label is ignored, so an
+                // A null Label means the edit was cancelled. A blank label is cancelled too, so an
                 // existing category keeps its old name. A new node that returns here is then
                 // removed by the finally block.
                 if (e.Label == null || e.Label.Trim() == "")
                 {
+                    e.CancelEdit = true;
                     return;
                 }
 

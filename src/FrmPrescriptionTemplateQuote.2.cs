@@ -290,17 +290,17 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                 this.list = handler.GetDrugTemplateListFilter(yfbmbh, sXsMbnr, null, mbid00s, type, mbgl00);
                 foreach (Xt_ypmbmxExtDTO drug in list)
                 {
-                    this.dgvXcy.Rows.Add();
-                    // Only drugs whose Mxid00, as a string, is in copylist are filled in; the
-                    // match is exact text.
+                    // Only drugs whose Mxid00, as a string, is in copylist get a row; the match is
+                    // exact text.
                     if (copylist.Contains(drug.Mxid00.ToString()))
                     {
+                        this.dgvXcy.Rows.Add();
                         this.dgvXcy.Rows[xcyHj].Cells["dgvXcy_Mxid00"].Value = drug.Mxid00;
                         // The group tick is set only for a drug marked Zb0000 "1" whose Zbbh00
-                        // equals that of the previous entry in list; the first row never gets it.
+                        // equals that of the row above; the first row never gets it.
                         if (xcyHj > 0 && drug.Zb0000 == "1")
                         {
-                            if (drug.Zbbh00 == (list[xcyHj - 1] as Xt_ypmbmxExtDTO).Zbbh00)
+                            if (Convert.ToString(drug.Zbbh00) == Convert.ToString(this.dgvXcy.Rows[xcyHj - 1].Cells["dgvXcy_Zbbh00"].Value))
                             {
                                 this.dgvXcy.Rows[xcyHj].Cells["dgvXcy_Zb0000"].Value = true;
                             }

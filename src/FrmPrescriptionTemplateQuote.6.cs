@@ -35,9 +35,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                     for (int j = 0; j < list.Count; j++)
                     {
                         Xt_ypmbmxExtDTO dto = (Xt_ypmbmxExtDTO)list[j];
-                        // This is a substring test, not equality: a Mxid00 of 12 also matches an
-                        // entry "112", so arrList can pick up extra or duplicate ids.
-                        if (mxidlist[i].Contains(dto.Mxid00.ToString()))
+                        if (mxidlist[i] == dto.Mxid00.ToString())
                         {
                             arrList.Add(((Xt_ypmbmxExtDTO)list[j]).Mxid00);
                         }
@@ -204,7 +202,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                     for (int j = 0; j < list.Count; j++)
                     {
                         Xt_ypmbmxExtDTO dto = (Xt_ypmbmxExtDTO)list[j];
-                        if (mxidlist[i].Contains(dto.Mxid00.ToString()))
+                        if (mxidlist[i] == dto.Mxid00.ToString())
                         {
                             arrList.Add(((Xt_ypmbmxExtDTO)list[j]).Mxid00);
                         }

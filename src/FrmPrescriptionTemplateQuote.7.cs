@@ -338,7 +338,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
 								// The stored dose is the per-dose amount times f2j000. For 2 × 0.5
 								// the stored dose is 1.
 								xt_ypmbmxDTO.Jl0000 = new double?(Convert.ToDouble(dataRow["Csl000"]) * Convert.ToDouble(dataRow["f2j000"]));
-								xt_ypmbmxDTO.Yysj00 = new int?(Convert.ToInt32(dataRow["Yysj00"]));
+								xt_ypmbmxDTO.Yysj00 = dataRow["Yysj00"] == DBNull.Value ? null : new int?(Convert.ToInt32(dataRow["Yysj00"]));
 								xt_ypmbmxDTO.Yysjdw = dataRow["Yysjdw"].ToString().Trim();
 								xt_ypmbmxDTO.Ypzsl0 = new double?(Convert.ToDouble(dataRow["Ypzsl0"]) * Convert.ToDouble(dataRow["zhl000"]));
 								xt_ypmbmxDTO.Zldw00 = dataRow["cfdw00"].ToString();
@@ -643,6 +643,11 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
 						xt_yzmblbDTO.Czy000 = new int?(int.Parse(CommonUIUtil.GetCurUserContext().getBm_ygbm00_ygbh00().ToString()));
 						Xt_yzmblbHandler.UpdateCategory(xt_yzmblbDTO);
 					}
+				}
+				else
+				{
+					// A blank name is cancelled: the category keeps its name on screen too.
+					e.CancelEdit = true;
 				}
 			}
 			catch (ServiceException ex)

@@ -364,6 +364,9 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                             rbDept.Checked = true;
                             break;
                         case "全院":
+                            // With xdfbz0 "1" rbHos is already checked and raises no
+                            // CheckedChanged, so the scope is loaded explicitly.
+                            if (rbHos.Checked) rbUser_CheckedChanged(null, null);
                             rbHos.Checked = true;
                             break;
                     }

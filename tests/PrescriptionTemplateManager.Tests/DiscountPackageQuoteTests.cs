@@ -201,9 +201,15 @@ namespace PrescriptionTemplateManager.Tests
         [Theory]
         [InlineData("6", "阿莫西林胶囊:500:1:1:盒,布洛芬缓释胶囊:300:1:1:盒", "XT_YPMBMX", "YPMC00, JL0000, ZB0000, ZBBH00, ZLDW00")]
         [InlineData("4", "血常规:01:静脉血,胸部正位片::", "XT_ZLMBMX", "ZLXMJC, BBID00, BB0000")]
+        [InlineData("2", "金银花:10.5,甘草:6", "XT_YPMBMX", "YPMC00, JL0000")]
         public void SavesTheEditorsLinesAsANewTemplateAndListsIt(string kind, string lines, string table, string line)
         {
-            Open(kind, 201, null, EditorLines(kind));
+            DataGridView editor = EditorLines(kind);
+            if (kind == "2")
+            {
+                editor.Rows[0].Cells["Csl000"].Value = "10.5";
+            }
+            Open(kind, 201, null, editor);
             Assert.Equal(new[] { "全院模板【】" }, Tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
             Find<Control>("txtMbmc00").Text = "套餐另存";
             Assert.Equal("TCLC", Find<Control>("txtPysm00").Text);
@@ -214,7 +220,7 @@ namespace PrescriptionTemplateManager.Tests
 
             DataGridView templates = Find<DataGridView>("dgvTemplate_tree");
             Assert.Equal(new[] { "住院感冒处理", "套餐另存" }, Column(templates, "tree_Mbmc00"));
-            Assert.Equal(kind == "6" ? "西" : "诊", Convert.ToString(templates.CurrentRow.Cells["tree_Mbnrbz"].Value));
+            Assert.Equal(kind == "6" ? "西" : kind == "2" ? "草" : "诊", Convert.ToString(templates.CurrentRow.Cells["tree_Mbnrbz"].Value));
             Assert.Equal("套餐另存", Convert.ToString(templates.CurrentRow.Cells["tree_Mbmc00"].Value));
             Assert.False(Button("btnSave").Enabled);
             int mbid00 = Convert.ToInt32(templates.CurrentRow.Cells["tree_Mbid00"].Value);

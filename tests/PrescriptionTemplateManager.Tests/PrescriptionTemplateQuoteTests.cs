@@ -198,6 +198,11 @@ namespace PrescriptionTemplateManager.Tests
             FrmPrescriptionTemplateQuote personal = Quote("6");
             Assert.Equal("感冒", F<TreeView>(personal, "tvCategory").SelectedNode.Text);
             Assert.Equal(new[] { "感冒西药" }, Column(F<DataGridView>(personal, "dgvTemplate_tree"), "tree_Mbmc00"));
+
+            // the hospital scope, asked for by the editor and set as the default alike
+            Param("YS_CFMBYYJMMRGSYJD", "全院");
+            FrmPrescriptionTemplateQuote hospital = Quote("6", 201, "1");
+            Assert.Equal("全院模板", F<TreeView>(hospital, "tvCategory").Nodes[0].Text);
             Assert.Empty(dialogs.Texts);
         }
 
@@ -261,6 +266,20 @@ namespace PrescriptionTemplateManager.Tests
             list.Rows[1].Selected = true;
             Assert.Equal(new[] { "阿莫西林胶囊", "布洛芬缓释胶囊", "头孢克肟颗粒", "布洛芬缓释胶囊", "阿莫西林胶囊" }, Column(xcy, "dgvXcy_Ypmc00").Take(5));
             Assert.Equal("1", form.mbid00);
+
+            // the editor quotes line 22 alone (not 2, whose id it holds)
+            for (int i = 0; i < 3; i++)
+            {
+                xcy.Rows[i].Cells["dgvXcy_select"].Value = false;
+            }
+            form.IsQuoteNew(new List<string> { "22" });
+            Assert.Equal(new[] { "布洛芬缓释胶囊" }, Names(form.listSelect));
+
+            // the editor's copy of some lines: a row each, the second in the first one's group
+            form.BindDrugTemplateNew("2,31", new List<string> { "3", "31", "32" });
+            Assert.Equal(new[] { "阿莫西林胶囊", "阿莫西林胶囊", "布洛芬缓释胶囊" }, Column(xcy, "dgvXcy_Ypmc00").Take(3));
+            Assert.Equal(new[] { "", "False", "True" }, Column(xcy, "dgvXcy_Zb0000").Take(3));
+            Assert.Equal(3, xcy.Rows.Cast<DataGridViewRow>().Count(r => r.DefaultCellStyle.ForeColor != Color.Red));
         }
 
         [Fact]
@@ -346,6 +365,7 @@ namespace PrescriptionTemplateManager.Tests
             Click(herbal, "btnSave");
             Assert.Equal(new[] { "金银花", "连翘", "甘草", "连翘", "甘草" }, Column(F<DataGridView>(herbal, "dgvZy"), "dgvZy_Ypmc00"));
 
+            OracleDataAccess.ExecuteNoneQuery("update YS_CFMX00 set YYSJ00 = null where CFLSH0 = 'CF0001' and YPNM00 = 10003");
             FrmPrescriptionTemplateQuote stored = Open(new FrmPrescriptionTemplateQuote("6", 201, (DataGridView)null, ""), null, "CF0001");
             F<TreeView>(stored, "tvCategory").SelectedNode = Node(stored, "感冒");
             ClickCell(F<DataGridView>(stored, "dgvTemplate_tree"), "tree_Mbmc00", 0);
