@@ -295,7 +295,10 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                     DataTable objTable = _objDataGrid.DataSource as DataTable;
                     if (objTable != null)
                     {
-                        objTable.Rows.InsertAt(objTable.Rows[currentpt], swapIndex); //移动
+                        // A row already in the table cannot be inserted again, so a copy goes in.
+                        DataRow moved = objTable.NewRow();
+                        moved.ItemArray = objTable.Rows[currentpt].ItemArray;
+                        objTable.Rows.InsertAt(moved, swapIndex); //移动
                         // As with the ArrayList below: moving up, the original was pushed to currentpt + 1.
                         objTable.Rows.RemoveAt(orientation > 0 ? currentpt : currentpt + 1); //删除移走的那行
                         _objDataGrid.DataSource = objTable;
