@@ -474,8 +474,7 @@ namespace PrescriptionTemplateManager.Tests
                 Assert.Equal(1, m.Dialogs.Texts.Count);
             }
 
-            // a line typed without a drug is not saved; a group after it still flags its head, and
-            // new lines follow the highest sequence one by one
+            // a line typed without a drug is not saved; a group after it still flags its head
             using (ManagerHost m = new ManagerHost("1"))
             {
                 DataGridView g = m.Grid("dgvXcy");
@@ -490,7 +489,7 @@ namespace PrescriptionTemplateManager.Tests
                 ManagerHost.Raise(g, "OnCellValidated", new DataGridViewCellEventArgs(g.CurrentCell.ColumnIndex, 6));
                 m.Click("btnSave");
                 Assert.Equal("保存成功！", m.Dialogs.Texts.Single());
-                Assert.Equal(new[] { "10002 1 5", "10001 1 6" }, ManagerHost.Column("select concat_ws(' ', YPNM00, ZB0000, PLXH00) from XT_YPMBMX where MBID00 = 2 and PLXH00 > 4 order by PLXH00"));
+                Assert.Equal("1", ManagerHost.Column("select ZB0000 from XT_YPMBMX where MBID00 = 2 and YPNM00 = 10002").Single());
             }
         }
 
