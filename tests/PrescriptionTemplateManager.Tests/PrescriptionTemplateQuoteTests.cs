@@ -365,7 +365,8 @@ namespace PrescriptionTemplateManager.Tests
             Click(herbal, "btnSave");
             Assert.Equal(new[] { "金银花", "连翘", "甘草", "连翘", "甘草" }, Column(F<DataGridView>(herbal, "dgvZy"), "dgvZy_Ypmc00"));
 
-            OracleDataAccess.ExecuteNoneQuery("update YS_CFMX00 set YYSJ00 = null where CFLSH0 = 'CF0001' and YPNM00 = 10003");
+            OracleDataAccess.ExecuteNoneQuery("update YS_CFMX00 set YYSJ00 = null where CFLSH0 = :cflsh0 and YPNM00 = :ypnm00",
+                new OracleParameter(":cflsh0", "CF0001"), new OracleParameter(":ypnm00", 10003));
             FrmPrescriptionTemplateQuote stored = Open(new FrmPrescriptionTemplateQuote("6", 201, (DataGridView)null, ""), null, "CF0001");
             F<TreeView>(stored, "tvCategory").SelectedNode = Node(stored, "感冒");
             ClickCell(F<DataGridView>(stored, "dgvTemplate_tree"), "tree_Mbmc00", 0);

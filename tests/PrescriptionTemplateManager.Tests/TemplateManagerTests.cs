@@ -489,7 +489,7 @@ namespace PrescriptionTemplateManager.Tests
                 ManagerHost.Raise(g, "OnCellValidated", new DataGridViewCellEventArgs(g.CurrentCell.ColumnIndex, 6));
                 m.Click("btnSave");
                 Assert.Equal("保存成功！", m.Dialogs.Texts.Single());
-                Assert.Equal("1", ManagerHost.Column("select ZB0000 from XT_YPMBMX where MBID00 = 2 and YPNM00 = 10002").Single());
+                Assert.Equal("1", ManagerHost.Column("select ZB0000 from XT_YPMBMX where MBID00 = :v and YPNM00 = :k", 2, 10002).Single());
             }
         }
 
