@@ -26,10 +26,12 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
         {
             try
             {
-                // A null label means the edit was cancelled. A new node that returns here still
-                // has no Tag, so the finally block removes it.
+                // A null label means the edit was cancelled. A blank label is cancelled too, so an
+                // existing category keeps its name. A new node that returns here still has no
+                // Tag, so the finally block removes it.
                 if (e.Label == null || e.Label.Trim() == "")
                 {
+                    e.CancelEdit = true;
                     return;
                 }
                 if (e.Node.Tag == null)
@@ -80,6 +82,9 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                 }
                 else
                 {
+                    // The edit stays cancelled until the update succeeds, so a failed rename
+                    // keeps the saved name on screen.
+                    e.CancelEdit = true;
                     Xt_yzmblbDTO dto = new Xt_yzmblbDTO();
                     // The id comes from Node.Name, which was set when the category was added or
                     // loaded.
@@ -89,6 +94,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                     dto.Cjsj00 = DateTime.Now.ToString("HH:mm:ss");
                     dto.Czy000 = this.userId;
                     Xt_yzmblbHandler.UpdateCategory(dto);
+                    e.CancelEdit = false;
                 }
             }
             catch (ServiceException ex)

@@ -63,6 +63,9 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                 }
                 else
                 {
+                    // The edit stays cancelled until the update succeeds, so a failed rename
+                    // keeps the saved name on screen.
+                    e.CancelEdit = true;
                     Xt_yzmblbDTO yzmblDTO = new Xt_yzmblbDTO();
                     // Name holds the numeric Mblbid written when the category was added. Renaming
                     // sends only the id, the new name without the "【package item】" that the tree
@@ -76,6 +79,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                     yzmblDTO.Cjsj00 = DateTime.Now.ToString("HH:mm:ss");
                     yzmblDTO.Czy000 = int.Parse(Com.Obvivio.PubSystem.Common.Util.CommonUIUtil.GetCurUserContext().getBm_ygbm00_ygbh00().ToString());
                     Xt_yzmblbHandler.UpdateCategory(yzmblDTO);
+                    e.CancelEdit = false;
                 }
             }
             catch (ServiceException e1)

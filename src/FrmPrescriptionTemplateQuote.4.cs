@@ -271,7 +271,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager {
                                 // items only ask the user whether to continue.
                                 if ((s != "") && (ckbXDF.Checked == true)) {
                                     s = "以下协定方药品已停用：" + s + "\r\n无法引用！";
-                                    System.Windows.Forms.MessageBox.Show(s, "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Error);
+                                    System.Windows.Forms.MessageBox.Show(s, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                     return false;
                                 } else if (s != "") {
                                     s = "以下药品已停用：" + s + "\r\n\r\n是否继续？";

@@ -635,6 +635,9 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
 					}
 					else
 					{
+						// The edit stays cancelled until the update succeeds, so a failed rename
+						// keeps the saved name on screen.
+						e.CancelEdit = true;
 						Xt_yzmblbDTO xt_yzmblbDTO = new Xt_yzmblbDTO();
 						xt_yzmblbDTO.Mblbid = new int?(int.Parse(e.Node.Name));
 						xt_yzmblbDTO.Mblbmc = e.Label;
@@ -642,6 +645,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
 						xt_yzmblbDTO.Cjsj00 = DateTime.Now.ToString("HH:mm:ss");
 						xt_yzmblbDTO.Czy000 = new int?(int.Parse(CommonUIUtil.GetCurUserContext().getBm_ygbm00_ygbh00().ToString()));
 						Xt_yzmblbHandler.UpdateCategory(xt_yzmblbDTO);
+						e.CancelEdit = false;
 					}
 				}
 				else

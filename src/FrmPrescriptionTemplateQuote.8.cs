@@ -326,6 +326,10 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
         /// <param name="e"></param>
         private void dgvTemplate_tree_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex == -1)
+            {
+                return;
+            }
             btnOk_Click(null, null);
         }
 

@@ -463,9 +463,9 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
             }
             BindDgvTemplate();
 
-            // Selects the root only if expansion did not already pick the default node under
-            // cfFirst. Nodes[0] throws when the category list came back empty.
-            if (SystemUtil.GetSystemParameter("YS_CFMBYYSFQFMBFL", "Y") == "N" && (!cfFirst || tvCategory.SelectedNode == null) )
+            // Selects the root, if there is one, only if expansion did not already pick the
+            // default node under cfFirst.
+            if (SystemUtil.GetSystemParameter("YS_CFMBYYSFQFMBFL", "Y") == "N" && tvCategory.Nodes.Count > 0 && (!cfFirst || tvCategory.SelectedNode == null) )
             {
                 tvCategory.SelectedNode = tvCategory.Nodes[0];
             }
