@@ -794,10 +794,10 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
             this.labelX5.BackgroundStyle.CornerTypeTopLeft = DevComponents.DotNetBar.eCornerType.Inherit;
             this.labelX5.BackgroundStyle.CornerTypeTopRight = DevComponents.DotNetBar.eCornerType.Inherit;
             this.labelX5.BackgroundStyle.TextAlignment = DevComponents.DotNetBar.eStyleTextAlignment.Near;
-            InitializeComponentPart2();
-            InitializeComponentPart3();
-            InitializeComponentPart4();
-            InitializeComponentPart5();
+            InitializeTemplatePanel();
+            InitializeHerbalTab();
+            InitializeWesternAndTreatmentTabs();
+            InitializeDiseaseTabAndLayout();
         }
         
         #endregion

@@ -4,7 +4,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
 {
     partial class CtrlPrescriptionTemplateManager
     {
-        private void InitializeComponentPart4()
+        private void InitializeWesternAndTreatmentTabs()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CtrlPrescriptionTemplateManager));
             Medical.Control.DictionarySelector.SelectSettingEntity selectSettingEntity5 = new Medical.Control.DictionarySelector.SelectSettingEntity();

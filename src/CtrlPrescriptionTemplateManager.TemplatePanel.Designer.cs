@@ -3,7 +3,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
 {
     partial class CtrlPrescriptionTemplateManager
     {
-        void InitializeComponentPart2()
+        void InitializeTemplatePanel()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CtrlPrescriptionTemplateManager));
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();

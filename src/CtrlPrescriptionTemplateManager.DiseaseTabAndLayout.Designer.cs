@@ -10,7 +10,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
         /// 设计器支持所需的方法 - 不要
         /// 使用代码编辑器修改此方法的内容。
         /// </summary>
-        private void InitializeComponentPart5()
+        private void InitializeDiseaseTabAndLayout()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CtrlPrescriptionTemplateManager));
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle6 = new System.Windows.Forms.DataGridViewCellStyle();

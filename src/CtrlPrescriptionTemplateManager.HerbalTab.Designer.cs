@@ -2,7 +2,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
 {
     partial class CtrlPrescriptionTemplateManager
     {
-        private void InitializeComponentPart3()
+        private void InitializeHerbalTab()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CtrlPrescriptionTemplateManager));
             Medical.Control.DictionarySelector.SelectSettingEntity selectSettingEntity3 = new Medical.Control.DictionarySelector.SelectSettingEntity();
