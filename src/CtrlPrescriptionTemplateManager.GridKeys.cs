@@ -27,7 +27,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
             {
                 // isReturn records whether the key was Left or the combined value listed here.
                 // Every other key resets it to false.
-                if (keyData == Keys.Left || keyData == (Keys.Back | Keys.LButton | Keys.Shift))
+                if (keyData == Keys.Left || keyData == (Keys.Tab | Keys.Shift))
                 {
                     isReturn = true;
                 }

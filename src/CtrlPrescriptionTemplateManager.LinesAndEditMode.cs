@@ -105,10 +105,10 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
             txtTs.Text = "";
             txtZf.Text = "";
             ckbXDF.Checked = false;
-            ArrayList al = handler.GetDrugList(Convert.ToInt32(dgvTemplate.CurrentRow.Cells["dgvTemplate_Mbid00"].Value), 1);
-            for (int i = 0; i < al.Count; i++)
+            ArrayList drugList = handler.GetDrugList(Convert.ToInt32(dgvTemplate.CurrentRow.Cells["dgvTemplate_Mbid00"].Value), 1);
+            for (int i = 0; i < drugList.Count; i++)
             {
-                Xt_ypmbmxExtDTO dto = (Xt_ypmbmxExtDTO)al[i];
+                Xt_ypmbmxExtDTO dto = (Xt_ypmbmxExtDTO)drugList[i];
                 // Herbal items are laid out three per grid row: item 0 starts a new row in slot 1,
                 // items 1 and 2 fill slots 2 and 3. For 7 items this gives 3 rows, the last
                 // holding only one item.
@@ -194,7 +194,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                     // pieces from doubled or trailing commas are skipped below.
                     string[] bzmcArray = bzmc.Split(',');
                     List<string> bzmcList = new List<string>();
-                    DataTable dtType = new DataTable();
+                    DataTable dtBz = new DataTable();
                     int count = 0;
                     for (int i = 0; i < bzmcArray.Length; i++)
                     {
@@ -212,10 +212,10 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                                 if (dt != null && dt.Rows.Count > 0)
                                 {
                                     // The result table takes its column layout from the first
-                                    // query that returns rows; until then dtType has no columns,
+                                    // query that returns rows; until then dtBz has no columns,
                                     // so rows from later queries can only be added once some query
                                     // has matched.
-                                    dtType = dt.Clone();
+                                    dtBz = dt.Clone();
                                 }
                             }
                             for (int j = 0; j < dt.Rows.Count; j++)
@@ -226,7 +226,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                                 if (!bzmcList.Contains(Convert.ToString(dt.Rows[j]["MC0000"])))
                                 {
                                     bzmcList.Add(Convert.ToString(dt.Rows[j]["MC0000"]));
-                                    dtType.Rows.Add(dt.Rows[j].ItemArray);
+                                    dtBz.Rows.Add(dt.Rows[j].ItemArray);
                                 }
                             }
                             // count grows only on a non-empty result, so the schema clone above
@@ -240,7 +240,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                     }
 
                     dgvBz.AutoGenerateColumns = false;
-                    dgvBz.DataSource = dtType;
+                    dgvBz.DataSource = dtBz;
                 }
 
             }
@@ -430,12 +430,12 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                         // After saving into a package category, the package price is recomputed as
                         // the sum of xmje00 over all treatment items of every template in that
                         // category, e.g. items of 30 and 45 give 75.
-                        ArrayList userUnitList = CommonHandler.getComboxList("to_char( sum(xmje00))", "to_char( sum(xmje00))", "xt_zlmbmx", " where mbid00 in (select mbid00 from xt_yzmb00 where mblbid=" + ((Xt_yzmblbDTO)tvCategory.SelectedNode.Tag).Mblbid + ")", null, null, -1);
-                        if (userUnitList != null && userUnitList.Count > 0)
+                        ArrayList tcjeList = CommonHandler.getComboxList("to_char( sum(xmje00))", "to_char( sum(xmje00))", "xt_zlmbmx", " where mbid00 in (select mbid00 from xt_yzmb00 where mblbid=" + ((Xt_yzmblbDTO)tvCategory.SelectedNode.Tag).Mblbid + ")", null, null, -1);
+                        if (tcjeList != null && tcjeList.Count > 0)
                         {
                             // SUM returns null when there are no items, which arrives as an empty
                             // name and is treated as 0.
-                            double je = Convert.ToDouble(((NameValueEntity)userUnitList[0]).Name == "" ? "0" : ((NameValueEntity)userUnitList[0]).Name);
+                            double je = Convert.ToDouble(((NameValueEntity)tcjeList[0]).Name == "" ? "0" : ((NameValueEntity)tcjeList[0]).Name);
                             Xt_yzmblbHandler.UpdateCategory(new Xt_yzmblbDTO() { Tcje00=je,  Mblbid = ((Xt_yzmblbDTO)tvCategory.SelectedNode.Tag).Mblbid });
                         }
                         DisplayLblTcxx();

@@ -267,19 +267,19 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                     MessageBox.Show("改项目已经是第一项，不能向前移动");
                     return;
                 }
-                int _intLastRowIndex = _objDataGrid.Rows.Count;
+                int rowCount = _objDataGrid.Rows.Count;
                 //有些datagridview会自带一个空白的新建行(空的Row.Cell[0]) ,
                 //为了防止空白行被替换到最前面去 ,需要特殊处理, 执行下一行代码；否则算Row.Count的值会把空白行算上去
-                if (_objDataGrid.Rows[_intLastRowIndex - 1].IsNewRow || _objDataGrid.Rows[_intLastRowIndex - 1].Cells[0].Value == null)
-                    _intLastRowIndex--;
+                if (_objDataGrid.Rows[rowCount - 1].IsNewRow || _objDataGrid.Rows[rowCount - 1].Cells[0].Value == null)
+                    rowCount--;
                 // The limit is compared against the count that excludes the trailing blank row.
-                if (swapIndex > _intLastRowIndex)
+                if (swapIndex > rowCount)
                 {
                     MessageBox.Show("改项目已经是最后一项，不能向后移动");
                     return;
                 }
                 swapIndex = swapIndex < 0 ? 0 : swapIndex;
-                swapIndex = swapIndex > _intLastRowIndex ? _intLastRowIndex : swapIndex;
+                swapIndex = swapIndex > rowCount ? rowCount : swapIndex;
                 //判断bingdingSouc是否有值 , 有的话需要移动 bingdingSouc对应下标的值 和 datagridview中 下标的位置的值, 以完成该功能
                 if (_objDataGrid.DataSource == null)
                 {

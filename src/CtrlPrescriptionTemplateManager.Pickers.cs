@@ -44,27 +44,27 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                 if (targetNode == moveNode.Parent)
                     return;
 
-                Xt_yzmblbExtDTO new_p=new Xt_yzmblbExtDTO();
+                Xt_yzmblbExtDTO moveDto=new Xt_yzmblbExtDTO();
                 // The owner number depends on the template scope in mbgs00: "0" takes symbys and
                 // "1" takes symbks; any other value leaves Pbh0000 unset.
                 if (mbgs00 == "0")
-                    new_p.Pbh0000 = symbys;
+                    moveDto.Pbh0000 = symbys;
                 else if(mbgs00 == "1")
-                    new_p.Pbh0000 = symbks;
+                    moveDto.Pbh0000 = symbks;
                 // Source and destination are identified by the category numbers stored in the node
                 // Tags, so every node in the tree must carry an Xt_yzmblbDTO.
-                new_p.Psolbbh = (moveNode.Tag as Xt_yzmblbDTO).Mblbbh;
+                moveDto.Psolbbh = (moveNode.Tag as Xt_yzmblbDTO).Mblbbh;
 
-                new_p.Pdelbbh = (targetNode.Tag as Xt_yzmblbDTO).Mblbbh;
-                new_p.Pmbgs00 = mbgs00;
-                new_p.Popname = "M";
-                new_p.Pczy000 = Int32.Parse(CommonUIUtil.GetCurUserContext().getBm_ygbm00_ygbh00().ToString());
-                new_p.Pcommit = "Y";
+                moveDto.Pdelbbh = (targetNode.Tag as Xt_yzmblbDTO).Mblbbh;
+                moveDto.Pmbgs00 = mbgs00;
+                moveDto.Popname = "M";
+                moveDto.Pczy000 = Int32.Parse(CommonUIUtil.GetCurUserContext().getBm_ygbm00_ygbh00().ToString());
+                moveDto.Pcommit = "Y";
 
                 // The server move happens before the tree is touched; if it throws, the catch
                 // blocks run and the tree keeps its old shape, so the display never shows a move
                 // the database rejected.
-                Xt_yzmblbHandler.MoveCategory(new_p);
+                Xt_yzmblbHandler.MoveCategory(moveDto);
 
                 // A node has to be detached from its old parent before it can be added elsewhere.
                 moveNode.Remove();
@@ -293,7 +293,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
             {
                 Rectangle rtg = dgvZl.GetCellDisplayRectangle(dgvZl.CurrentCell.ColumnIndex, dgvZl.CurrentCell.RowIndex, true);
 
-                string str = e.KeyChar.ToString().ToLower().Trim();
+                string keyText = e.KeyChar.ToString().ToLower().Trim();
                 int x = rtg.X;
                 int y = rtg.Y;
 
@@ -411,7 +411,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                         if (e.KeyChar == ' ')
                         {
                             selBw.Location = new Point(x, y);
-                            selBw.Text = str;
+                            selBw.Text = keyText;
                             selBw.txtSelectBox_DoubleClick(null, null);
                         }
                         else
@@ -423,7 +423,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                     else
                     {
                         selBw.Location = new Point(x, y);
-                        selBw.Text = str;
+                        selBw.Text = keyText;
                         selBw.txtSelectBox_DoubleClick(null, null);
                     }
                     e.Handled = true;
@@ -466,8 +466,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
             // The specimen list for the cell is reloaded for each item, from active specimens
             // linked to that treatment id; the row's specimen is set only after the list is in
             // place so the value can match an entry.
-            ArrayList arrayList = CommonHandler.getComboxList(null, null, "a.BBMC00", "a.BBID00", " bm_bbzd00 a,bm_jyxmbb b", " where a.bbid00=b.bbid00 and a.sfyx00='1' and zlxmid=" + zlxmid, " ", "-1", 0);
-            dgvComCell.DataSource = arrayList;
+            dgvComCell.DataSource = CommonHandler.getComboxList(null, null, "a.BBMC00", "a.BBID00", " bm_bbzd00 a,bm_jyxmbb b", " where a.bbid00=b.bbid00 and a.sfyx00='1' and zlxmid=" + zlxmid, " ", "-1", 0);
             dgvComCell.ValueMember = "Value";
             dgvComCell.DisplayMember = "Name";
             dgvZl.CurrentRow.Cells[dgvZl_Bbid00.Index].Value = Convert.ToString(selZl.ReturnObject["BBID00"]);

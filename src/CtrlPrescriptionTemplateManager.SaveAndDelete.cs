@@ -73,20 +73,19 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
             #endregion
 
             #region 协定方库存
-            int num;
+            int xdfkc;
             if (ckbXDF.Checked && txtXdfkc.Text != "")
             {
-                num = 0;
-                bool result = int.TryParse(this.txtXdfkc.Text, out num);
-                if (result)
+                xdfkc = 0;
+                if (int.TryParse(this.txtXdfkc.Text, out xdfkc))
                 {
-                    if (num > 99999)
+                    if (xdfkc > 99999)
                     {
                         MessageBox.Show("协定方库存不能超过5位数！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         txtXdfkc.Focus();
                         return false;
                     }
-                    yzmb00.Xdfkc0 = num;
+                    yzmb00.Xdfkc0 = xdfkc;
                 }
                 else
                 {
@@ -124,7 +123,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
             }
             else
             {
-                yzmb00.Mbid00 = Convert.ToInt32(Convert.ToInt32(this.txtMbmc00.Tag));
+                yzmb00.Mbid00 = Convert.ToInt32(this.txtMbmc00.Tag);
                 Xt_yzmb00Handler.UpdateTemplate(yzmb00);
                 if (!ckbXDF.Checked || txtXdfkc.Text.Trim() == "")
                 {
@@ -147,7 +146,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                 dgvXcy.EndEdit();
                 ArrayList drugList = new ArrayList();
                 int n = 0;  //用于医滤过最后一行
-                int num = 1;//变更模板添加数据时候，排列序号
+                int plxhOffset = 1;//变更模板添加数据时候，排列序号
                 //添加视图中的项
                 foreach (DataGridViewRow drugRow in dgvXcy.Rows)
                 { 
@@ -172,8 +171,8 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                     else
                     {
                         drug.Mbid00 = Convert.ToInt32(this.txtMbmc00.Tag);
-                        drug.Plxh00 = Convert.ToInt32(handler.GetMaxPLXH00(drug.Mbid00)) + num;
-                        num++;
+                        drug.Plxh00 = Convert.ToInt32(handler.GetMaxPLXH00(drug.Mbid00)) + plxhOffset;
+                        plxhOffset++;
                     }
                     if (drugRow.Cells["dgvXcy_Zb0000"].Value == null)
                     {
@@ -289,12 +288,12 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                             }
                         }
                         drug.Xmyfmc = Convert.ToString(row.Cells[i + 4].Value);
-                        int num;
+                        int ts0000;
                         // The day count comes from the shared text box for every herb. It is left
                         // unset when the box is not an integer.
-                        if (int.TryParse(txtTs.Text.Trim(), out num))
+                        if (int.TryParse(txtTs.Text.Trim(), out ts0000))
                         {
-                            drug.Ts0000 = num;
+                            drug.Ts0000 = ts0000;
                         }
                         drug.Yfid00 = Convert.ToString(row.Cells[i + 4].Tag);
                         drug.Yyzf00 = this.txtZf.Text;
@@ -325,7 +324,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                 dgvZl.EndEdit();
                 ArrayList clinicsList = new ArrayList();
                 int n = 0;
-                int num = 1;
+                int plxhOffset = 1;
                 foreach (DataGridViewRow row in dgvZl.Rows)
                 {
                     if (n == dgvZl.Rows.Count - 1) break;
@@ -339,7 +338,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                     else
                     {
                         clinic.Mbid00 = Convert.ToInt32(txtMbmc00.Tag);
-                        num++;
+                        plxhOffset++;
                     }
                     clinic.Zlxmid = Convert.ToInt32(row.Cells["dgvZl_Zlxmid"].Value);
                     // The flag is stored inverted: a checked cell saves "0" and an unchecked or

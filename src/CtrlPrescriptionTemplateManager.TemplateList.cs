@@ -349,20 +349,20 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                 this.dgvTemplate.DataSource = Xt_yzmb00Handler.GetTemplateList(int.Parse(this.tvCategory.SelectedNode.Name), null);
                 if (this.dgvTemplate.Rows.Count > 0)
                 {
-                    bool result = false;
+                    bool needsRenumber = false;
                     // If any row has no Plxh00, every row in the list is renumbered from 0 by its
                     // current grid position, and the new order is saved, so the sort numbers never
                     // have gaps.
                     foreach (DataGridViewRow row in this.dgvTemplate.Rows)
                     {
-                        result = Convert.ToString(row.Cells["dgvTemplate_Plxh00"].Value) == "";
-                        if (result)
+                        needsRenumber = Convert.ToString(row.Cells["dgvTemplate_Plxh00"].Value) == "";
+                        if (needsRenumber)
                         {
-                            result = true;
+                            needsRenumber = true;
                             break;
                         }
                     }
-                    if (result)
+                    if (needsRenumber)
                     {
                         List<Xt_yzmb00DTO> list = new List<Xt_yzmb00DTO>();
                         foreach (DataGridViewRow row in this.dgvTemplate.Rows)

@@ -408,16 +408,16 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                 if (list.Count > 0)
                 {
                     Xt_yzmblbDTO lbFirstLevelDto = (Xt_yzmblbDTO)list[0];
-                    TreeNode n1 = new TreeNode();
-                    n1.Text = lbFirstLevelDto.Mblbmc;
-                    n1.Tag = lbFirstLevelDto;
-                    n1.Name = lbFirstLevelDto.Mblbid.ToString();
+                    TreeNode rootNode = new TreeNode();
+                    rootNode.Text = lbFirstLevelDto.Mblbmc;
+                    rootNode.Tag = lbFirstLevelDto;
+                    rootNode.Name = lbFirstLevelDto.Mblbid.ToString();
                     //添加子节点，以后一展开的方式添加。
-                    n1.Nodes.Add(new TreeNode());
-                    tvCategory.Nodes.Add(n1);
+                    rootNode.Nodes.Add(new TreeNode());
+                    tvCategory.Nodes.Add(rootNode);
                     // Expanding here raises AfterExpand, which loads the root's children straight
                     // away.
-                    n1.Expand();
+                    rootNode.Expand();
                 }
             }
             catch (ServiceException se)
