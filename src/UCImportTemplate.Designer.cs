@@ -169,7 +169,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
             this.Controls.Add(this.label1);
             this.Name = "UCImportTemplate";
             this.Size = new System.Drawing.Size(689, 243);
-            this.Load += new System.EventHandler(this.UCLoadTemplate_Load);
+            this.Load += new System.EventHandler(this.UCImportTemplate_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
 

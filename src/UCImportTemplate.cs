@@ -20,7 +20,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
         int symbys = 0;//使用医生
         int symbks = 0;//使科室
         Nullable<int> userid = null;//用户id
-        Nullable<int> czy000 = new Nullable<int>(SystemUtil.userId);//操作员
+        Nullable<int> czy000 = SystemUtil.userId;//操作员
         Nullable<int> des_mblbid;//目标模板id
         Nullable<int> src_mblbid;//源模板id
         public UCImportTemplate()
@@ -34,14 +34,14 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
             this.mbgs00 = mbgs00;
         }
 
-        private void UCLoadTemplate_Load(object sender, EventArgs e)
+        private void UCImportTemplate_Load(object sender, EventArgs e)
         {
             try
             {
-                List<string> cmbType = new List<string>();//initial nodeTypeList
-                cmbType.Add("新建节点");
-                cmbType.Add("选择节点");
-                cmb_Type.DataSource = cmbType;
+                List<string> nodeTypeList = new List<string>();//initial nodeTypeList
+                nodeTypeList.Add("新建节点");
+                nodeTypeList.Add("选择节点");
+                cmb_Type.DataSource = nodeTypeList;
                 cmb_Type.SelectedIndex = 0;
                 BindDept();//绑定科室
                 // Both department handlers run once so each category list is filled for the
