@@ -105,14 +105,14 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
 
                             if (newyplist != null && newyplist.Count > 0)
                             {
-                                string strtyName2 = string.Empty;
+                                string str_thName = string.Empty;
                                 foreach (var item in newyplist.Keys)
                                 {
                                     string p_ywid = item;
                                     com.obvivio.his.model.emr.dto.Bm_yd0000DTO bm_yd0000 = newyplist[p_ywid];
-                                    strtyName2 += ("\r\n[" + p_ywId_dic[p_ywid] + "-" + bm_yd0000.Ypmc00 + "]");
+                                    str_thName += ("\r\n[" + p_ywId_dic[p_ywid] + "-" + bm_yd0000.Ypmc00 + "]");
                                 }
-                                str_tyMc = str_tyMc + "药品已停用，是否自动引用到有效药品" + strtyName2 + "？";
+                                str_tyMc = str_tyMc + "药品已停用，是否自动引用到有效药品" + str_thName + "？";
                                 DialogResult result = MessageBox.Show(str_tyMc, "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                                 if (result == DialogResult.Yes)
                                 {
@@ -267,14 +267,14 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
 
                             if (newyplist != null && newyplist.Count > 0)
                             {
-                                string strtyName2 = string.Empty;
+                                string str_thName = string.Empty;
                                 foreach (var item in newyplist.Keys)
                                 {
                                     string p_ywid = item;
                                     com.obvivio.his.model.emr.dto.Bm_yd0000DTO bm_yd0000 = newyplist[p_ywid];
-                                    strtyName2 += ("\r\n[" + p_ywId_dic[p_ywid] + "-" + bm_yd0000.Ypmc00 + "]");
+                                    str_thName += ("\r\n[" + p_ywId_dic[p_ywid] + "-" + bm_yd0000.Ypmc00 + "]");
                                 }
-                                str_tyMc = str_tyMc + "药品已停用，是否自动引用到有效药品" + strtyName2 + "？";
+                                str_tyMc = str_tyMc + "药品已停用，是否自动引用到有效药品" + str_thName + "？";
                                 DialogResult result = MessageBox.Show(str_tyMc, "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                                 if (result == DialogResult.Yes)
                                 {
@@ -377,14 +377,14 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                 {
                     // Lists pairs of treatment short name and fee-item name, where tybz00='1' on
                     // the link, for the selected item ids. The list is ordered by item id.
-                    var list = CommonHandler.getComboxList("(select zlxmjc from bm_zlzd00 where zlxmid=a.zlxmid and rownum=1)", "(select xmmc00 from bm_yysfxm where sfxmid=a.sfxmid and rownum=1)", "xt_zlsfgx a", " where tybz00='1' and zlxmid in(" + zlxmids + ") order by zlxmid", null, null, -1);
-                    if (list!=null && list.Count>0)
+                    var stoppedMaterials = CommonHandler.getComboxList("(select zlxmjc from bm_zlzd00 where zlxmid=a.zlxmid and rownum=1)", "(select xmmc00 from bm_yysfxm where sfxmid=a.sfxmid and rownum=1)", "xt_zlsfgx a", " where tybz00='1' and zlxmid in(" + zlxmids + ") order by zlxmid", null, null, -1);
+                    if (stoppedMaterials!=null && stoppedMaterials.Count>0)
                     {
                         if (str_yjzlxm != "") str_yjzlxm += "\r\n\r\n";
                         str_yjzlxm += "您选择的诊疗项目中有部分材料已停用：";
-                        for (int i = 0; i < list.Count; i++)
+                        for (int i = 0; i < stoppedMaterials.Count; i++)
                         {
-                            NameValueEntity item = (NameValueEntity)list[i];
+                            NameValueEntity item = (NameValueEntity)stoppedMaterials[i];
                             str_yjzlxm += "\r\n【"+ Convert.ToString(item.Name) + "】中的：" + Convert.ToString(item.Value);
                         }
                     }

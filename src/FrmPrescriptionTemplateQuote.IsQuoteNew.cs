@@ -25,7 +25,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
         public bool IsQuoteNew(List<string> mxidlist)
         {
             bool result = false;
-            ArrayList arrList = new ArrayList();
+            ArrayList arrMxid00 = new ArrayList();
             this.listSelect = new ArrayList();
             if (sXsMbnr.Equals("6"))
             {
@@ -37,19 +37,19 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                         Xt_ypmbmxExtDTO dto = (Xt_ypmbmxExtDTO)list[j];
                         if (mxidlist[i] == dto.Mxid00.ToString())
                         {
-                            arrList.Add(((Xt_ypmbmxExtDTO)list[j]).Mxid00);
+                            arrMxid00.Add(dto.Mxid00);
                         }
                     }
                 }
-                if (arrList.Count > 0)
+                if (arrMxid00.Count > 0)
                 {
                     // The handler returns only the lines still usable in pharmacy yfbmbh. Any
                     // ticked grid row whose Mxid00 is missing from this result is treated as
                     // discontinued below.
-                    listSelect = handler.GetVw_xt_ypmbmxExtDTOList(arrList, yfbmbh);
+                    listSelect = handler.GetVw_xt_ypmbmxExtDTOList(arrMxid00, yfbmbh);
                     string ypmc00 = "";
-                    string ypmc00_2 = "";
-                    string ypnm00 = "";
+                    string ypmc00s = "";
+                    string mxid00s = "";
                     this.newyplist.Clear();
                     for (int i = 0; i < dgvXcy.Rows.Count; i++)
                     {
@@ -68,13 +68,13 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                             if (!isok)
                             {
                                 // ypmc00 is the newline-separated list for the plain warning.
-                                // ypmc00_2 and ypnm00 are comma-terminated lists, kept in the same
+                                // ypmc00s and mxid00s are comma-terminated lists, kept in the same
                                 // order, for the replacement lookup.
                                 ypmc00 = ypmc00 + "\r\n" + dgvXcy.Rows[i].Cells[dgvXcy_Ypmc00.Name].Value.ToString();
 
-                                ypmc00_2 = ypmc00_2 + dgvXcy.Rows[i].Cells[dgvXcy_Ypmc00.Name].Value.ToString() + ",";
+                                ypmc00s = ypmc00s + dgvXcy.Rows[i].Cells[dgvXcy_Ypmc00.Name].Value.ToString() + ",";
 
-                                ypnm00 = ypnm00 + dgvXcy.Rows[i].Cells[dgvXcy_Mxid00.Name].Value.ToString() + ",";
+                                mxid00s = mxid00s + dgvXcy.Rows[i].Cells[dgvXcy_Mxid00.Name].Value.ToString() + ",";
 
                             }
                         }
@@ -83,37 +83,37 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                     // discontinued drugs before falling back to the plain warning.
                     if (SystemUtil.GetSystemParameter("YS_MBYPTH", "N") != "N")
                     {
-                        if (ypmc00_2 != "" && ypmc00_2.Length > 0)
+                        if (ypmc00s != "" && ypmc00s.Length > 0)
                         {
-                            // Strips the trailing comma. ypnm00 is cut at the same point, which is
+                            // Strips the trailing comma. mxid00s is cut at the same point, which is
                             // valid because both lists gain one entry per missing row. For
                             // example, "A,B," becomes "A,B".
-                            ypmc00_2 = ypmc00_2.Substring(0, ypmc00_2.Length - 1);
-                            ypnm00 = ypnm00.Substring(0, ypnm00.Length - 1);
-                            Dictionary<string, string> dd = new Dictionary<string, string>();
-                            // dd is filled by the handler. The loop below indexes dd by newyplist
-                            // keys, so every key IsTHYP adds must also be a key in dd, or a
-                            // KeyNotFoundException is thrown.
-                            string ypnm00st = handler.GetYPNM00(ypnm00, out dd);
+                            ypmc00s = ypmc00s.Substring(0, ypmc00s.Length - 1);
+                            mxid00s = mxid00s.Substring(0, mxid00s.Length - 1);
+                            Dictionary<string, string> ypmcDic = new Dictionary<string, string>();
+                            // ypmcDic is filled by the handler. The loop below indexes ypmcDic by
+                            // newyplist keys, so every key IsTHYP adds must also be a key in
+                            // ypmcDic, or a KeyNotFoundException is thrown.
+                            string ypnm00s = handler.GetYPNM00(mxid00s, out ypmcDic);
                             //调用查询方法 查询新的库存药品 根据返回状态查看其它药品是否有库存
-                            IsTHYP(ypmc00_2, yfbmbh, ypnm00st);
+                            IsTHYP(ypmc00s, yfbmbh, ypnm00s);
 
                             if (this.newyplist != null && this.newyplist.Count > 0)
                             {
                                 string ypinof = string.Empty;
                                 foreach (string s in this.newyplist.Keys)
                                 {
-                                    string newypnm00 = s;
-                                    Bm_yd0000DTO yddto = this.newyplist[newypnm00];
-                                    ypinof = ypinof + "\r\n[" + dd[newypnm00] + "-" + yddto.Ypmc00 + "]";
+                                    string ypnm00 = s;
+                                    Bm_yd0000DTO yddto = this.newyplist[ypnm00];
+                                    ypinof = ypinof + "\r\n[" + ypmcDic[ypnm00] + "-" + yddto.Ypmc00 + "]";
                                 }
                                 // Example message: "A,B药品已停用，是否自动引用到有效药品" followed by one
                                 // "[old-new]" line per replacement.
-                                ypmc00_2 += "药品已停用，是否自动引用到有效药品" + ypinof + "？";
-                                DialogResult dr = MessageBox.Show(ypmc00_2, "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                                ypmc00s += "药品已停用，是否自动引用到有效药品" + ypinof + "？";
+                                DialogResult dr = MessageBox.Show(ypmc00s, "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                                 if (dr == DialogResult.Yes)
                                 {
-                                    ArrayList listtmp = handler.GetVw_xt_ypmbmxExtDTOListV2(ypnm00, this.newyplist, yfbmbh.ToString().Trim());
+                                    ArrayList listtmp = handler.GetVw_xt_ypmbmxExtDTOListV2(mxid00s, this.newyplist, yfbmbh.ToString().Trim());
                                     for (int i = 0; i < listtmp.Count; i++)
                                     {
                                         this.listSelect.Add((Vw_xt_ypmbmxExtDTO)listtmp[i]);
@@ -204,18 +204,18 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                         Xt_ypmbmxExtDTO dto = (Xt_ypmbmxExtDTO)list[j];
                         if (mxidlist[i] == dto.Mxid00.ToString())
                         {
-                            arrList.Add(((Xt_ypmbmxExtDTO)list[j]).Mxid00);
+                            arrMxid00.Add(dto.Mxid00);
                         }
                     }
                 }
-                if (arrList.Count > 0)
+                if (arrMxid00.Count > 0)
                 {
 
                     // The rest of this block repeats the mode "6" flow for the dgvZy grid.
-                    listSelect = handler.GetVw_xt_ypmbmxExtDTOList(arrList, yfbmbh);
+                    listSelect = handler.GetVw_xt_ypmbmxExtDTOList(arrMxid00, yfbmbh);
                     string ypmc00 = "";
-                    string ypmc00_2 = "";
-                    string ypnm00 = "";
+                    string ypmc00s = "";
+                    string mxid00s = "";
                     this.newyplist.Clear();
                     for (int i = 0; i < dgvZy.Rows.Count; i++)
                     {
@@ -233,37 +233,37 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                             if (!isok)
                             {
                                 ypmc00 = ypmc00 + "\r\n" + dgvZy.Rows[i].Cells[dgvZy_Ypmc00.Name].Value.ToString();
-                                ypmc00_2 = ypmc00_2 + dgvZy.Rows[i].Cells[dgvZy_Ypmc00.Name].Value.ToString() + ",";
-                                ypnm00 = ypnm00 + dgvZy.Rows[i].Cells[dgvZy_Mxid00.Name].Value.ToString() + ",";
+                                ypmc00s = ypmc00s + dgvZy.Rows[i].Cells[dgvZy_Ypmc00.Name].Value.ToString() + ",";
+                                mxid00s = mxid00s + dgvZy.Rows[i].Cells[dgvZy_Mxid00.Name].Value.ToString() + ",";
                             }
                         }
                     }
                     if (SystemUtil.GetSystemParameter("YS_MBYPTH", "N") != "N")
                     {
-                        if (ypmc00_2 != "" && ypmc00_2.Length > 0)
+                        if (ypmc00s != "" && ypmc00s.Length > 0)
                         {
-                            ypmc00_2 = ypmc00_2.Substring(0, ypmc00_2.Length - 1);
-                            ypnm00 = ypnm00.Substring(0, ypnm00.Length - 1);
+                            ypmc00s = ypmc00s.Substring(0, ypmc00s.Length - 1);
+                            mxid00s = mxid00s.Substring(0, mxid00s.Length - 1);
 
-                            Dictionary<string, string> dd = new Dictionary<string, string>();
-                            string ypnm00st = handler.GetYPNM00(ypnm00, out dd);
+                            Dictionary<string, string> ypmcDic = new Dictionary<string, string>();
+                            string ypnm00s = handler.GetYPNM00(mxid00s, out ypmcDic);
                             //调用查询方法 查询新的库存药品 根据返回状态查看其它药品是否有库存
-                            IsTHYP(ypmc00_2, yfbmbh, ypnm00st);
+                            IsTHYP(ypmc00s, yfbmbh, ypnm00s);
 
                             if (this.newyplist != null && this.newyplist.Count > 0)
                             {
                                 string ypinof = string.Empty;
                                 foreach (string s in this.newyplist.Keys)
                                 {
-                                    string newypnm00 = s;
-                                    Bm_yd0000DTO yddto = this.newyplist[newypnm00];
-                                    ypinof = ypinof + "\r\n[" + dd[newypnm00] + "-" + yddto.Ypmc00 + "]";
+                                    string ypnm00 = s;
+                                    Bm_yd0000DTO yddto = this.newyplist[ypnm00];
+                                    ypinof = ypinof + "\r\n[" + ypmcDic[ypnm00] + "-" + yddto.Ypmc00 + "]";
                                 }
-                                ypmc00_2 += "药品已停用，是否自动引用到有效药品" + ypinof + "？";
-                                DialogResult dr = MessageBox.Show(ypmc00_2, "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                                ypmc00s += "药品已停用，是否自动引用到有效药品" + ypinof + "？";
+                                DialogResult dr = MessageBox.Show(ypmc00s, "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                                 if (dr == DialogResult.Yes)
                                 {
-                                    ArrayList listtmp = handler.GetVw_xt_ypmbmxExtDTOListV2(ypnm00, this.newyplist, yfbmbh.ToString().Trim());
+                                    ArrayList listtmp = handler.GetVw_xt_ypmbmxExtDTOListV2(mxid00s, this.newyplist, yfbmbh.ToString().Trim());
                                     for (int i = 0; i < listtmp.Count; i++)
                                     {
                                         this.listSelect.Add((Vw_xt_ypmbmxExtDTO)listtmp[i]);
@@ -325,7 +325,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
             }
             else if (sXsMbnr.Equals("4") || sXsMbnr.Equals("3"))
             {
-                string str = "";
+                string message = "";
                 string zlxmidstr = "";
                 dgvZl.EndEdit();
                 // Here grid rows are matched to list by position, so list[i] must line up with row
@@ -351,8 +351,8 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                     // it is ticked.
                     if (dgvZl.Rows[i].Cells[dgvZl_Tzrq00.Name].Value != null && dgvZl.Rows[i].Cells[dgvZl_Tzrq00.Name].Value.ToString() != "")
                     {
-                        if (str == "") str = "以下诊疗项目已停用：";
-                        str += "\r\n" + dgvZl.Rows[i].Cells[dgvZl_Zlxmjc.Name].Value.ToString();
+                        if (message == "") message = "以下诊疗项目已停用：";
+                        message += "\r\n" + dgvZl.Rows[i].Cells[dgvZl_Zlxmjc.Name].Value.ToString();
                     }
                 }
 
@@ -360,25 +360,25 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                 // linked to the chosen treatments. Each entry shows as "【treatment】中的：item".
                 if (zlxmidstr != "" && SystemUtil.GetSystemParameter("YS_MBYYSFPDSFXM", "N") == "Y")
                 {
-                    ArrayList array = CommonHandler.getComboxList("(select zlxmjc from bm_zlzd00 where zlxmid=a.zlxmid and rownum=1)", "(select xmmc00 from bm_yysfxm where sfxmid=a.sfxmid and rownum=1)", "xt_zlsfgx a", " where tybz00='1' and zlxmid in(" + zlxmidstr + ") order by zlxmid",null,null,-1);
-                    if (array != null && array.Count>0)
+                    ArrayList stoppedMaterials = CommonHandler.getComboxList("(select zlxmjc from bm_zlzd00 where zlxmid=a.zlxmid and rownum=1)", "(select xmmc00 from bm_yysfxm where sfxmid=a.sfxmid and rownum=1)", "xt_zlsfgx a", " where tybz00='1' and zlxmid in(" + zlxmidstr + ") order by zlxmid",null,null,-1);
+                    if (stoppedMaterials != null && stoppedMaterials.Count>0)
                     {
-                        if (str != "") str += "\r\n\r\n";
+                        if (message != "") message += "\r\n\r\n";
 
-                        str += "您选择的诊疗项目中有部分材料已停用：";
-                        for (int i = 0; i < array.Count; i++)
+                        message += "您选择的诊疗项目中有部分材料已停用：";
+                        for (int i = 0; i < stoppedMaterials.Count; i++)
                         {
-                            NameValueEntity entity = (NameValueEntity)array[i];
-                            str += "\r\n【" + Convert.ToString(entity.Name) + "】中的：" + Convert.ToString(entity.Value);
+                            NameValueEntity entity = (NameValueEntity)stoppedMaterials[i];
+                            message += "\r\n【" + Convert.ToString(entity.Name) + "】中的：" + Convert.ToString(entity.Value);
                         }
                     }
                 }
 
-                if (str != "")
+                if (message != "")
                 {
-                    str += "\r\n\r\n是否继续？";
+                    message += "\r\n\r\n是否继续？";
 
-                    DialogResult selectRes = MessageBox.Show(str, "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                    DialogResult selectRes = MessageBox.Show(message, "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (selectRes == DialogResult.No)
                     {
                         // Declining clears the whole selection, but the method still returns
@@ -412,7 +412,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                 string sql = @"  select a.ypnm00, b.ypmc00,c.yfbmbh from bm_ypbm00 a, bm_yd0000 b, yf_ypkcxx c where  1=1   and a.ypnm00=c.ypnm00  and a.ypnm00=b.ypnm00   and a.sfyx00=1  and a.bmmc00 in ( select a.bmmc00 from bm_ypbm00 a, bm_yd0000 b, yf_ypkcxx c where  1=1  and a.ypnm00=c.ypnm00  " +
 " and a.ypnm00=b.ypnm00   and a.sfyx00=1       and  yfbmbh='" + yfbmbh + "' and a.ypnm00 in ('" + ypnm00array[i].Replace("'", "''") + "'))    and b.tzrq00 is null    and  yfbmbh='" + yfbmbh + "' and c.YKKCSL > 0 ";
                 // All three passes run only when ypmc00 is non-empty. The callers guarantee this,
-                // because they call here only after ypmc00_2 has been checked.
+                // because they call here only after ypmc00s has been checked.
                 if (!string.IsNullOrEmpty(ypmc00))
                 {
                     DataTable dt = SqliteQueryMgr.getInstance().queryDataServiceOracle(sql);

@@ -99,9 +99,9 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
             if (!saved && listSave != null)
             {
                 DataGridViewRow row;
-                foreach (object obj in listSave.Rows)
+                foreach (object item in listSave.Rows)
                 {
-                    row = (DataGridViewRow)obj;
+                    row = (DataGridViewRow)item;
                     if (row.Cells["Ypnm00"].Value == null)
                     {
                         continue;
@@ -197,9 +197,9 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
             if (!saved && listSave != null)
             {
                 DataGridViewRow row;
-                foreach (object obj in listSave.Rows)
+                foreach (object item in listSave.Rows)
                 {
-                    row = (DataGridViewRow)obj;
+                    row = (DataGridViewRow)item;
                     if (row.Cells["Ypnm00"].Value == null)
                     {
                         continue;
@@ -237,16 +237,16 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
             if (!saved && !string.IsNullOrEmpty(cflsh0))
             {
                 string sql = "select a.ypmc00,a.zb0000,a.ypgg00,a.csl000,a.jldw00,b.ypyfmc,b.pcmc00,a.yysj00,a.yysjdw,a.ypzsl0,a.cfdw00,a.yyzf00 from ys_cfmx00 a,yf_mzcfmx b where a.cfid00=b.cfid00 and a.cflsh0='" + cflsh0.Replace("'", "''") + "'";
-                DataTable dt2 = OracleDataAccess.ExecuteDataSet(sql).Tables[0];
+                DataTable dt = OracleDataAccess.ExecuteDataSet(sql).Tables[0];
                 int k = 0;
-                foreach (DataRow row in dt2.Rows)
+                foreach (DataRow row in dt.Rows)
                 {
                     dgvXcy.Rows.Add();
                     dgvXcy.Rows[index].Cells["dgvXcy_Ypmc00"].Value = row["Ypmc00"];
                     // For the lines of an existing prescription, the group flag is set when zb0000
                     // equals the previous result row's zb0000. The first result row (k = 0) is
                     // always false.
-                    if (k > 0 && row["zb0000"] != null && row["zb0000"].ToString() == dt2.Rows[k - 1]["zb0000"].ToString())
+                    if (k > 0 && row["zb0000"] != null && row["zb0000"].ToString() == dt.Rows[k - 1]["zb0000"].ToString())
                     {
                         dgvXcy.Rows[index].Cells["dgvXcy_Zb0000"].Value = true;
                     }
@@ -329,9 +329,9 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
             if (!saved && listSave != null)
             {
                 DataGridViewRow row;
-                foreach (object obj in listSave.Rows)
+                foreach (object item in listSave.Rows)
                 {
-                    row = (DataGridViewRow)obj;
+                    row = (DataGridViewRow)item;
                     if (row.Cells["Zlxmid"].Value == null)
                     {
                         continue;

@@ -84,33 +84,33 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager {
         /// declines.
         /// </summary>
         public bool Quote() {
-            ArrayList belist = new ArrayList();
+            ArrayList mxidList = new ArrayList();
             // listSelect is reset on every call, so a refused quote never leaves items from an
             // earlier attempt.
             listSelect = new ArrayList();
             if (sXsMbnr == "6") {
                 // EndEdit commits any pending checkbox edit before the select cells are read.
                 dgvXcy.EndEdit();
-                string r = "";
+                string cfjbMsg = "";
                 for (int i = 0; i < dgvXcy.Rows.Count; i++) {
                     if (dgvXcy.Rows[i].Cells[ "dgvXcy_select" ].Value != null && (bool)dgvXcy.Rows[i].Cells[ "dgvXcy_select" ].Value) {
                         // A row whose Cfjb00 is above the doctor's level (giSjyscfjb) is reported.
                         // If even one row is reported, nothing is quoted, including the rows that
                         // passed.
                         if (dgvXcy.Rows[i].Cells[ dgvXcy_Cfjb00.Name ].Value != null && Convert.ToInt32(dgvXcy.Rows[i].Cells[ dgvXcy_Cfjb00.Name ].Value) > SystemUtil.giSjyscfjb) {
-                            r += "\r\n" + dgvXcy.Rows[i].Cells[ dgvXcy_Ypmc00.Name ].Value;
-                        } else if (i < list.Count) belist.Add((( Xt_ypmbmxExtDTO )list[ i ]).Mxid00);
+                            cfjbMsg += "\r\n" + dgvXcy.Rows[i].Cells[ dgvXcy_Ypmc00.Name ].Value;
+                        } else if (i < list.Count) mxidList.Add((( Xt_ypmbmxExtDTO )list[ i ]).Mxid00);
                     }
                 }
-                if (r != "") {
-                    r = "以下药品医生处方级别不足：" + r;
-                    System.Windows.Forms.MessageBox.Show(r, "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                if (cfjbMsg != "") {
+                    cfjbMsg = "以下药品医生处方级别不足：" + cfjbMsg;
+                    System.Windows.Forms.MessageBox.Show(cfjbMsg, "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return false;
                 }
-                if (belist.Count > 0) {
-                    listSelect = handler.GetVw_xt_ypmbmxExtDTOList(belist, yfbmbh);
+                if (mxidList.Count > 0) {
+                    listSelect = handler.GetVw_xt_ypmbmxExtDTOList(mxidList, yfbmbh);
                     //引用停用药品
-                    string s = "", tyyp = "", tymxid = "";
+                    string msg = "", tyyp = "", tymxid = "";
                     newyplist.Clear();
                     // The loop runs backwards so that RemoveAt(i) does not shift rows not yet
                     // visited. Each name is prepended, which keeps the message and the comma lists
@@ -120,7 +120,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager {
                         // A non-empty Tzrq00 marks a discontinued drug. It is removed unless
                         // YS_CFYYKYYTYHWKCYP is "Y", which allows quoting it anyway.
                         if (!string.IsNullOrEmpty(mx.Tzrq00)) {
-                            s = "\r\n" + mx.Ypmc00 + s;
+                            msg = "\r\n" + mx.Ypmc00 + msg;
                             tyyp = mx.Ypmc00 + "," + tyyp;
                             tymxid = mx.Mxid00 + "," + tymxid;
                             if (SystemUtil.GetSystemParameter("YS_CFYYKYYTYHWKCYP") != "Y") {
@@ -159,26 +159,26 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager {
                                     }
                                 }
                             } else {
-                                if (s != "") {
-                                    s = "以下药品已停用：" + s + "\r\n\r\n是否继续？";
-                                    DialogResult result2 = System.Windows.Forms.MessageBox.Show(s, "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                                    if (result2 == DialogResult.No) {
+                                if (msg != "") {
+                                    msg = "以下药品已停用：" + msg + "\r\n\r\n是否继续？";
+                                    DialogResult answer = System.Windows.Forms.MessageBox.Show(msg, "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                                    if (answer == DialogResult.No) {
                                         return false;
                                     }
                                 }
                             }
                         }
                     } else {
-                        if (s != "") {
-                            s = "以下药品已停用：" + s + "\r\n\r\n是否继续？";
-                            DialogResult result2 = System.Windows.Forms.MessageBox.Show(s, "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                            if (result2 == DialogResult.No) {
+                        if (msg != "") {
+                            msg = "以下药品已停用：" + msg + "\r\n\r\n是否继续？";
+                            DialogResult answer = System.Windows.Forms.MessageBox.Show(msg, "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                            if (answer == DialogResult.No) {
                                 return false;
                             }
                         }
                     }
                     //引用库存数量不足药品
-                    s = "";
+                    msg = "";
 
                     // This loop also runs backwards because items may be removed. Discontinued
                     // drugs are skipped, so a drug is never listed both as discontinued and as out
@@ -187,16 +187,16 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager {
                         Vw_xt_ypmbmxExtDTO mx = listSelect[ i ] as Vw_xt_ypmbmxExtDTO;
                         // Stock counts as short when Ykkcsl is null or 0.
                         if (string.IsNullOrEmpty(mx.Tzrq00) && (mx.Ykkcsl == null || mx.Ykkcsl == 0)) {
-                            s = "\r\n" + mx.Ypmc00 + s;
+                            msg = "\r\n" + mx.Ypmc00 + msg;
                             if (SystemUtil.GetSystemParameter("YS_CFYYKYYTYHWKCYP") != "Y") {
                                 listSelect.Remove(mx);
                             }
                         }
                     }
-                    if (s != "") {
-                        s = "以下药品库存不足：" + s + "\r\n\r\n是否继续？";
-                        DialogResult result2 = System.Windows.Forms.MessageBox.Show(s, "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                        if (result2 == DialogResult.No) {
+                    if (msg != "") {
+                        msg = "以下药品库存不足：" + msg + "\r\n\r\n是否继续？";
+                        DialogResult answer = System.Windows.Forms.MessageBox.Show(msg, "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                        if (answer == DialogResult.No) {
                             return false;
                         }
                     }
@@ -207,7 +207,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager {
             } else if (sXsMbnr == "2") {
                 dgvZy.EndEdit();
                 zyzjyf = "";
-                string r = "";
+                string cfjbMsg = "";
                 // zyzjyf is set only when both the text and the value are non-empty, in the form
                 // "text|value". Otherwise it stays empty.
                 if (cbCyzjyf.Text != "" && Convert.ToString(cbCyzjyf.SelectedValue) != "") {
@@ -216,24 +216,24 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager {
                 for (int i = 0; i < dgvZy.Rows.Count; i++) {
                     if (dgvZy.Rows[i].Cells[ "dgvZy_select" ].Value != null && (bool)dgvZy.Rows[i].Cells[ "dgvZy_select" ].Value) {
                         if (dgvZy.Rows[i].Cells[ dgvZy_Cfjb00.Name ].Value != null && Convert.ToInt32(dgvZy.Rows[i].Cells[ dgvZy_Cfjb00.Name ].Value) > SystemUtil.giSjyscfjb) {
-                            r += "\r\n" + dgvZy.Rows[i].Cells[ dgvZy_Ypmc00.Name ].Value;
-                        } else if (i < list.Count) belist.Add((( Xt_ypmbmxExtDTO )list[ i ]).Mxid00);
+                            cfjbMsg += "\r\n" + dgvZy.Rows[i].Cells[ dgvZy_Ypmc00.Name ].Value;
+                        } else if (i < list.Count) mxidList.Add((( Xt_ypmbmxExtDTO )list[ i ]).Mxid00);
                     }
                 }
-                if (r != "") {
-                    r = "以下药品医生处方级别不足：" + r;
-                    System.Windows.Forms.MessageBox.Show(r, "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                if (cfjbMsg != "") {
+                    cfjbMsg = "以下药品医生处方级别不足：" + cfjbMsg;
+                    System.Windows.Forms.MessageBox.Show(cfjbMsg, "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return false;
                 }
-                if (belist.Count > 0) {
-                    listSelect = handler.GetVw_xt_ypmbmxExtDTOList(belist, yfbmbh);
+                if (mxidList.Count > 0) {
+                    listSelect = handler.GetVw_xt_ypmbmxExtDTOList(mxidList, yfbmbh);
                     //引用停用药品
-                    string s = "", tyyp = "", tymxid = "";
+                    string msg = "", tyyp = "", tymxid = "";
                     newyplist.Clear();
                     for (int i = listSelect.Count - 1; i >= 0; i--) {
                         Vw_xt_ypmbmxExtDTO mx = listSelect[ i ] as Vw_xt_ypmbmxExtDTO;
                         if (!string.IsNullOrEmpty(mx.Tzrq00)) {
-                            s = "\r\n" + mx.Ypmc00 + s;
+                            msg = "\r\n" + mx.Ypmc00 + msg;
                             tyyp = mx.Ypmc00 + "," + tyyp;
                             tymxid = mx.Mxid00 + "," + tymxid;
                             if (SystemUtil.GetSystemParameter("YS_CFYYKYYTYHWKCYP") != "Y") {
@@ -269,14 +269,14 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager {
                                 // Without substitutes, discontinued items inside an agreed
                                 // prescription (ckbXDF ticked) cannot be quoted at all. Other
                                 // items only ask the user whether to continue.
-                                if ((s != "") && (ckbXDF.Checked == true)) {
-                                    s = "以下协定方药品已停用：" + s + "\r\n无法引用！";
-                                    System.Windows.Forms.MessageBox.Show(s, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                if ((msg != "") && (ckbXDF.Checked == true)) {
+                                    msg = "以下协定方药品已停用：" + msg + "\r\n无法引用！";
+                                    System.Windows.Forms.MessageBox.Show(msg, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                     return false;
-                                } else if (s != "") {
-                                    s = "以下药品已停用：" + s + "\r\n\r\n是否继续？";
-                                    DialogResult result2 = System.Windows.Forms.MessageBox.Show(s, "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                                    if (result2 == DialogResult.No) {
+                                } else if (msg != "") {
+                                    msg = "以下药品已停用：" + msg + "\r\n\r\n是否继续？";
+                                    DialogResult answer = System.Windows.Forms.MessageBox.Show(msg, "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                                    if (answer == DialogResult.No) {
                                         return false;
                                     }
                                 }
@@ -285,36 +285,36 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager {
                     } else {
                         // Here the hard block for agreed prescriptions also needs YS_SFQYXDFGN to
                         // be "Y".
-                        if ((s != "") && (ckbXDF.Checked == true) && SystemUtil.GetSystemParameter("YS_SFQYXDFGN", "N") == "Y") {
-                            s = "以下协定方药品已停用：" + s + "\r\n无法引用！";
-                            System.Windows.Forms.MessageBox.Show(s, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        if ((msg != "") && (ckbXDF.Checked == true) && SystemUtil.GetSystemParameter("YS_SFQYXDFGN", "N") == "Y") {
+                            msg = "以下协定方药品已停用：" + msg + "\r\n无法引用！";
+                            System.Windows.Forms.MessageBox.Show(msg, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return false;
                         }
-                        if (s != "") {
-                            s = "以下药品已停用：" + s + "\r\n\r\n是否继续？";
-                            DialogResult result2 = System.Windows.Forms.MessageBox.Show(s, "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                            if (result2 == DialogResult.No) {
+                        if (msg != "") {
+                            msg = "以下药品已停用：" + msg + "\r\n\r\n是否继续？";
+                            DialogResult answer = System.Windows.Forms.MessageBox.Show(msg, "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                            if (answer == DialogResult.No) {
                                 return false;
                             }
                         }
                     }
                     //引用库存数量不足药品
-                    s = "";
-                    bool xdffalg = false;             //协定方中药品缺药控制
+                    msg = "";
+                    bool xdfFlag = false;             //协定方中药品缺药控制
 
                     for (int i = listSelect.Count - 1; i >= 0; i--) {
                         Vw_xt_ypmbmxExtDTO mx = listSelect[ i ] as Vw_xt_ypmbmxExtDTO;
                         if (string.IsNullOrEmpty(mx.Tzrq00) && (mx.Ykkcsl == null || mx.Ykkcsl == 0)) {
                             // Names are appended, unlike in the drug branch, so this message lists
                             // items in reverse grid order.
-                            s = s + "\r\n" + mx.Ypmc00;
+                            msg = msg + "\r\n" + mx.Ypmc00;
                             if (SystemUtil.GetSystemParameter("YS_CFYYKYYTYHWKCYP") != "Y") {
                                 listSelect.Remove(mx);
                             }
                         }
                         //判断协定方字段
                         if (mx.Xdfbz0 != null && mx.Xdfbz0 == "1") {
-                            xdffalg = true;
+                            xdfFlag = true;
                         }
                         //单剂方式
                         mx.Djfs00 = cmbFs.SelectedValue.ToString();
@@ -323,15 +323,15 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager {
                     // A shortage in an agreed prescription blocks the whole quote when
                     // YS_SFQYXDFGN is "Y", and listSelect is emptied so that no partial list
                     // remains.
-                    if (xdffalg && (s != "") && SystemUtil.GetSystemParameter("YS_SFQYXDFGN", "N") == "Y") {
-                        s = "以下协定方药品库存不足：" + s + "\r\n无法引用！";
-                        System.Windows.Forms.MessageBox.Show(s, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    if (xdfFlag && (msg != "") && SystemUtil.GetSystemParameter("YS_SFQYXDFGN", "N") == "Y") {
+                        msg = "以下协定方药品库存不足：" + msg + "\r\n无法引用！";
+                        System.Windows.Forms.MessageBox.Show(msg, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         this.listSelect = new ArrayList();
                         return false;
-                    } else if (s != "") {
-                        s = "以下药品库存不足：" + s + "\r\n\r\n是否继续？";
-                        DialogResult result2 = System.Windows.Forms.MessageBox.Show(s, "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                        if (result2 == DialogResult.No) {
+                    } else if (msg != "") {
+                        msg = "以下药品库存不足：" + msg + "\r\n\r\n是否继续？";
+                        DialogResult answer = System.Windows.Forms.MessageBox.Show(msg, "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                        if (answer == DialogResult.No) {
                             return false;
                         }
                     }
@@ -341,7 +341,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager {
                 }
             } else if (sXsMbnr == "4" || sXsMbnr == "3") {
                 dgvZl.EndEdit();
-                string s = "", si = "";
+                string msg = "", zlxmids = "";
                 for (int i = 0; i < dgvZl.Rows.Count; i++) {
                     if (dgvZl.Rows[i].Cells[ "dgvZl_select" ].Value != null && (bool)dgvZl.Rows[i].Cells[ "dgvZl_select" ].Value) {
                         // Only selected rows without a Tzrq00 are quoted. Discontinued selected
@@ -352,36 +352,36 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager {
                             // quote doubled, to build the IN list. For example, the id 12'3
                             // becomes '12''3'.
                             string zlxmid = "'" + Convert.ToString(dgvZl.Rows[i].Cells[ "dgvZl_Zlxmid" ].Value).Trim().Replace("'", "''") + "'";
-                            si = si == "" ? zlxmid : si + "," + zlxmid;
+                            zlxmids = zlxmids == "" ? zlxmid : zlxmids + "," + zlxmid;
                         }
                     }
                     //显示已停用诊疗项目
                     if (dgvZl.Rows[i].Cells[ "dgvZl_Tzrq00" ].Value != null && dgvZl.Rows[i].Cells[ "dgvZl_Tzrq00" ].Value.ToString() != "") {
-                        if (s == "") s = "以下诊疗项目已停用：";
-                        s += "\r\n" + dgvZl.Rows[i].Cells[ "dgvZl_Zlxmjc" ].Value.ToString();
+                        if (msg == "") msg = "以下诊疗项目已停用：";
+                        msg += "\r\n" + dgvZl.Rows[i].Cells[ "dgvZl_Zlxmjc" ].Value.ToString();
                     }
                 }
                 // The charge-item check runs only when something was quoted and YS_MBYYSFPDSFXM is
                 // "Y".
-                if (si != "" && SystemUtil.GetSystemParameter("YS_MBYYSFPDSFXM", "N") == "Y") {//是否判断诊疗项目收费相关  
+                if (zlxmids != "" && SystemUtil.GetSystemParameter("YS_MBYYSFPDSFXM", "N") == "Y") {//是否判断诊疗项目收费相关  
                     // The rownum=1 subqueries take one name each, for the treatment item and for
                     // the charge item.
-                    ArrayList list = CommonHandler.getComboxList("(select zlxmjc from bm_zlzd00 where zlxmid=a.zlxmid and rownum=1)", "(select xmmc00 from bm_yysfxm where sfxmid=a.sfxmid and rownum=1)", "xt_zlsfgx a", " where tybz00='1' and zlxmid in(" + si + ") order by zlxmid", null, null, -1);
+                    ArrayList list = CommonHandler.getComboxList("(select zlxmjc from bm_zlzd00 where zlxmid=a.zlxmid and rownum=1)", "(select xmmc00 from bm_yysfxm where sfxmid=a.sfxmid and rownum=1)", "xt_zlsfgx a", " where tybz00='1' and zlxmid in(" + zlxmids + ") order by zlxmid", null, null, -1);
                     if (list != null && list.Count > 0) {
-                        if (s != "") s += "\r\n\r\n";
+                        if (msg != "") msg += "\r\n\r\n";
                         // A blank line separates this part from the discontinued-item part when
                         // both are present.
-                        s += "您选择的诊疗项目中有部分材料已停用：";
+                        msg += "您选择的诊疗项目中有部分材料已停用：";
                         for (int i = 0; i < list.Count; i++) {
                             NameValueEntity entity = (NameValueEntity)list[i];
-                            s += "\r\n【" + Convert.ToString(entity.Name) + "】中的：" + Convert.ToString(entity.Value);
+                            msg += "\r\n【" + Convert.ToString(entity.Name) + "】中的：" + Convert.ToString(entity.Value);
                         }
                     }
                 }
-                if (s != "") {
-                    s = s + "\r\n\r\n是否继续？";
-                    DialogResult result2 = System.Windows.Forms.MessageBox.Show(s, "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                    if (result2 == DialogResult.No) {
+                if (msg != "") {
+                    msg = msg + "\r\n\r\n是否继续？";
+                    DialogResult answer = System.Windows.Forms.MessageBox.Show(msg, "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                    if (answer == DialogResult.No) {
                         // listSelect is cleared on No, so the caller gets nothing from a declined
                         // quote.
                         listSelect.Clear();

@@ -30,7 +30,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
 				{
 					return;
 				}
-				int num = 0;
+				int templateId = 0;
 				// A null current cell means the user chose to create a new template, because
 				// toolStripButton1_Click clears it.
 				if (this.dgvTemplate_tree.CurrentCell == null)
@@ -44,66 +44,66 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
 					this.SaveYzmb();
 					// SaveYzmb leaves the new template id in the name box's Tag. That id becomes
 					// the owner of every detail row built below.
-					num = Convert.ToInt32(this.txtMbmc00.Tag);
+					templateId = Convert.ToInt32(this.txtMbmc00.Tag);
 				}
-				if (num == 0)
+				if (templateId == 0)
 				{
 					if (this.superTabControl1.SelectedTabIndex == 0)
 					{
 						if (this.dgvTemplate_tree.CurrentRow != null && this.dgvTemplate_tree.CurrentRow.Cells["tree_Mbid00"].Value != null)
 						{
-							num = Convert.ToInt32(this.dgvTemplate_tree.CurrentRow.Cells["tree_Mbid00"].Value);
+							templateId = Convert.ToInt32(this.dgvTemplate_tree.CurrentRow.Cells["tree_Mbid00"].Value);
 						}
 					}
 					else if (this.dgvTemplate_grid.CurrentRow != null && this.dgvTemplate_grid.CurrentRow.Cells["grid_Mbid00"].Value != null)
 					{
-						num = Convert.ToInt32(this.dgvTemplate_grid.CurrentRow.Cells["grid_Mbid00"].Value);
+						templateId = Convert.ToInt32(this.dgvTemplate_grid.CurrentRow.Cells["grid_Mbid00"].Value);
 					}
 				}
 				// Reached when neither a new template was created nor a row with an id is selected
 				// in the active tab.
-				if (num == 0)
+				if (templateId == 0)
 				{
 					MessageBox.Show("请选择模板！", "另存为模板", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					return;
 				}
-				int num2 = 0;
-				int num3 = 0;
-				// num2 ends as the group number of the last filled row in dgvXcy, stopping at the
+				int groupNumber = 0;
+				int orderNumber = 0;
+				// groupNumber ends as the group number of the last filled row in dgvXcy, stopping at the
 				// first empty row. New groups are numbered after it.
-				foreach (DataGridViewRow dataGridViewRow in (IEnumerable)this.dgvXcy.Rows)
+				foreach (DataGridViewRow row in this.dgvXcy.Rows)
 				{
-					if (dataGridViewRow.Cells[this.dgvXcy_Zbbh00.Name].Value == null)
+					if (row.Cells[this.dgvXcy_Zbbh00.Name].Value == null)
 					{
 						break;
 					}
-					num2 = Convert.ToInt32(dataGridViewRow.Cells["dgvXcy_Zbbh00"].Value);
+					groupNumber = Convert.ToInt32(row.Cells["dgvXcy_Zbbh00"].Value);
 				}
 				if (this.sXsMbnr == "6")
 				{
-					// num3 becomes the last existing order number plus one, so appended rows
+					// orderNumber becomes the last existing order number plus one, so appended rows
 					// continue the sequence. For existing 1, 2, 3 it starts at 4. With no rows it
 					// stays 0.
-					foreach (DataGridViewRow dataGridViewRow in (IEnumerable)this.dgvXcy.Rows)
+					foreach (DataGridViewRow row in this.dgvXcy.Rows)
 					{
-						if (dataGridViewRow.Cells[this.dgvXcy_Znxh00.Name].Value == null)
+						if (row.Cells[this.dgvXcy_Znxh00.Name].Value == null)
 						{
 							break;
 						}
-						num3 = Convert.ToInt32(dataGridViewRow.Cells["dgvXcy_Znxh00"].Value);
-						num3++;
+						orderNumber = Convert.ToInt32(row.Cells["dgvXcy_Znxh00"].Value);
+						orderNumber++;
 					}
 				}
 				else
 				{
-					foreach (DataGridViewRow dataGridViewRow in (IEnumerable)this.dgvZy.Rows)
+					foreach (DataGridViewRow row in this.dgvZy.Rows)
 					{
-						if (dataGridViewRow.Cells[this.dgvZy_Znxh00.Name].Value == null)
+						if (row.Cells[this.dgvZy_Znxh00.Name].Value == null)
 						{
 							break;
 						}
-						num3 = Convert.ToInt32(dataGridViewRow.Cells["dgvZy_Znxh00"].Value);
-						num3++;
+						orderNumber = Convert.ToInt32(row.Cells["dgvZy_Znxh00"].Value);
+						orderNumber++;
 					}
 				}
 				// Modes "0", "1", "2" and "6" save drug rows. Any other mode saves treatment item
@@ -113,35 +113,35 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
 					ArrayList list = new ArrayList();
 					if (this.listSave != null)
 					{
-						foreach (DataGridViewRow dataGridViewRow2 in (IEnumerable)this.listSave.Rows)
+						foreach (DataGridViewRow row in this.listSave.Rows)
 						{
-							if (dataGridViewRow2.Cells["Ypnm00"].Value != null)
+							if (row.Cells["Ypnm00"].Value != null)
 							{
 								Xt_ypmbmxDTO xt_ypmbmxDTO = new Xt_ypmbmxDTO();
-								xt_ypmbmxDTO.Mbid00 = new int?(num);
+								xt_ypmbmxDTO.Mbid00 = templateId;
 								// Mode "6" rows are stored with drug class "0" and carry group,
 								// frequency and timing fields. The other drug modes store class
 								// "1" without grouping.
 								if (this.sXsMbnr == "6")
 								{
 									xt_ypmbmxDTO.Yplb00 = "0";
-									if (dataGridViewRow2.Cells["Yfid00"].Value != null)
+									if (row.Cells["Yfid00"].Value != null)
 									{
-										xt_ypmbmxDTO.Yfid00 = dataGridViewRow2.Cells["Yfid00"].Value.ToString();
+										xt_ypmbmxDTO.Yfid00 = row.Cells["Yfid00"].Value.ToString();
 									}
-									if (dataGridViewRow2.Cells["Pcid00"].Value != null && dataGridViewRow2.Cells["Pcid00"].Value.ToString() != "")
+									if (row.Cells["Pcid00"].Value != null && row.Cells["Pcid00"].Value.ToString() != "")
 									{
-										xt_ypmbmxDTO.Pcid00 = new int?(Convert.ToInt32(dataGridViewRow2.Cells["Pcid00"].Value));
+										xt_ypmbmxDTO.Pcid00 = Convert.ToInt32(row.Cells["Pcid00"].Value);
 									}
-									if (dataGridViewRow2.Cells["Ypnm00"].Value != null)
+									if (row.Cells["Ypnm00"].Value != null)
 									{
-										xt_ypmbmxDTO.Ypnm00 = new long?(Convert.ToInt64(dataGridViewRow2.Cells["Ypnm00"].Value.ToString()));
+										xt_ypmbmxDTO.Ypnm00 = Convert.ToInt64(row.Cells["Ypnm00"].Value.ToString());
 									}
 									// A row is flagged as grouped if it is marked itself or the
 									// next row is marked. The first row of a group is unmarked but
 									// still gets "1". For rows A (unmarked) and B (marked), both
 									// get "1".
-									if (Convert.ToString(dataGridViewRow2.Cells["ZB0000"].Value) == "True" || (dataGridViewRow2.Index + 1 < this.listSave.Rows.Count && Convert.ToString(this.listSave.Rows[dataGridViewRow2.Index + 1].Cells["ZB0000"].Value) == "True"))
+									if (Convert.ToString(row.Cells["ZB0000"].Value) == "True" || (row.Index + 1 < this.listSave.Rows.Count && Convert.ToString(this.listSave.Rows[row.Index + 1].Cells["ZB0000"].Value) == "True"))
 									{
 										xt_ypmbmxDTO.Zb0000 = "1";
 									}
@@ -150,147 +150,145 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
 										xt_ypmbmxDTO.Zb0000 = "0";
 									}
 									// A new group number starts on the first row and on every row
-									// not marked as a continuation. For A, B (marked), C with num2
+									// not marked as a continuation. For A, B (marked), C with groupNumber
 									// = 4, A and B get 5 and C gets 6.
-									if (dataGridViewRow2.Index == 0 || Convert.ToString(dataGridViewRow2.Cells["ZB0000"].Value) != "True")
+									if (row.Index == 0 || Convert.ToString(row.Cells["ZB0000"].Value) != "True")
 									{
-										num2++;
+										groupNumber++;
 									}
-									xt_ypmbmxDTO.Zbbh00 = new int?(num2);
-									xt_ypmbmxDTO.Znxh00 = new int?(num3);
-									num3++;
-									if (dataGridViewRow2.Cells["Ypmc00"].Value != null)
+									xt_ypmbmxDTO.Zbbh00 = groupNumber;
+									xt_ypmbmxDTO.Znxh00 = orderNumber;
+									orderNumber++;
+									if (row.Cells["Ypmc00"].Value != null)
 									{
-										xt_ypmbmxDTO.Ypmc00 = dataGridViewRow2.Cells["Ypmc00"].Value.ToString();
+										xt_ypmbmxDTO.Ypmc00 = row.Cells["Ypmc00"].Value.ToString();
 									}
 									// The factor converts the per-dose amount from the selected
 									// unit into the base dose unit. An unlisted unit keeps factor
 									// 1. For amount 2 in a unit whose ZJJL2J is 0.5, the stored
 									// dose is 1.
-									double num4 = 1.0;
-									string text = dataGridViewRow2.Cells["JLDW00"].Value.ToString();
-									switch (text)
+									double doseFactor = 1.0;
+									switch (row.Cells["JLDW00"].Value.ToString())
 									{
 										case "JLDW00":
-											num4 = 1.0;
+											doseFactor = 1.0;
 											break;
 										case "ZJJLDW":
-											num4 = Convert.ToDouble(dataGridViewRow2.Cells["ZJJL2J"].Value);
+											doseFactor = Convert.ToDouble(row.Cells["ZJJL2J"].Value);
 											break;
 										case "MZFYDW":
-											num4 = Convert.ToDouble(dataGridViewRow2.Cells["M2J000"].Value);
+											doseFactor = Convert.ToDouble(row.Cells["M2J000"].Value);
 											break;
 										case "DW0000":
 										case "MZKFDW":
-											num4 = Convert.ToDouble(dataGridViewRow2.Cells["F2J000"].Value);
+											doseFactor = Convert.ToDouble(row.Cells["F2J000"].Value);
 											break;
 									}
-									if (dataGridViewRow2.Cells["Csl000"].Value != null && dataGridViewRow2.Cells["Csl000"].Value.ToString() != "")
+									if (row.Cells["Csl000"].Value != null && row.Cells["Csl000"].Value.ToString() != "")
 									{
-										xt_ypmbmxDTO.Jl0000 = new double?(Convert.ToDouble(dataGridViewRow2.Cells["Csl000"].Value) * num4);
+										xt_ypmbmxDTO.Jl0000 = Convert.ToDouble(row.Cells["Csl000"].Value) * doseFactor;
 									}
 									else
 									{
 										// A row with no per-dose amount is saved with dose 1.
-										xt_ypmbmxDTO.Jl0000 = new double?(1.0);
+										xt_ypmbmxDTO.Jl0000 = 1.0;
 									}
-									if (dataGridViewRow2.Cells["Yysj00"].Value != null && dataGridViewRow2.Cells["Yysj00"].Value.ToString() != "")
+									if (row.Cells["Yysj00"].Value != null && row.Cells["Yysj00"].Value.ToString() != "")
 									{
-										xt_ypmbmxDTO.Yysj00 = new int?(Convert.ToInt32(dataGridViewRow2.Cells["Yysj00"].Value));
+										xt_ypmbmxDTO.Yysj00 = Convert.ToInt32(row.Cells["Yysj00"].Value);
 									}
-									if (dataGridViewRow2.Cells["Yysjdw"].Value != null)
+									if (row.Cells["Yysjdw"].Value != null)
 									{
-										xt_ypmbmxDTO.Yysjdw = dataGridViewRow2.Cells["Yysjdw"].Value.ToString().Trim();
+										xt_ypmbmxDTO.Yysjdw = row.Cells["Yysjdw"].Value.ToString().Trim();
 									}
 									// The factor converts the total quantity from the prescribing
 									// unit, using the matching ratio column of the row.
-									double num5 = 1.0;
-									string text2 = dataGridViewRow2.Cells["CFDW00"].Value.ToString();
-									switch (text2)
+									double quantityFactor = 1.0;
+									switch (row.Cells["CFDW00"].Value.ToString())
 									{
 										case "JLDW00":
-											num5 = 1.0;
+											quantityFactor = 1.0;
 											break;
 										case "ZJJLDW":
-											num5 = Convert.ToDouble(dataGridViewRow2.Cells["ZJJL2J"].Value);
+											quantityFactor = Convert.ToDouble(row.Cells["ZJJL2J"].Value);
 											break;
 										case "CFDW00":
 										case "MZFYDW":
-											num5 = Convert.ToDouble(dataGridViewRow2.Cells["M2J000"].Value);
+											quantityFactor = Convert.ToDouble(row.Cells["M2J000"].Value);
 											break;
 										case "MZKFDW":
-											num5 = Convert.ToDouble(dataGridViewRow2.Cells["F2J000"].Value);
+											quantityFactor = Convert.ToDouble(row.Cells["F2J000"].Value);
 											break;
 										case "KCDW00":
-											num5 = Convert.ToDouble(dataGridViewRow2.Cells["K2J000"].Value);
+											quantityFactor = Convert.ToDouble(row.Cells["K2J000"].Value);
 											break;
 									}
-									if (dataGridViewRow2.Cells["Ypzsl0"].Value != null && dataGridViewRow2.Cells["Zhl000"].Value != null)
+									if (row.Cells["Ypzsl0"].Value != null && row.Cells["Zhl000"].Value != null)
 									{
 										// The total is converted only when both the total and
 										// Zhl000 cells hold values; otherwise Ypzsl0 is left
 										// unset.
-										xt_ypmbmxDTO.Ypzsl0 = new double?(Convert.ToDouble(dataGridViewRow2.Cells["Ypzsl0"].Value) * num5);
+										xt_ypmbmxDTO.Ypzsl0 = Convert.ToDouble(row.Cells["Ypzsl0"].Value) * quantityFactor;
 									}
-									if (dataGridViewRow2.Cells["Cfdw00"].Value != null)
+									if (row.Cells["Cfdw00"].Value != null)
 									{
-										xt_ypmbmxDTO.Zldw00 = ((DataGridViewComboBoxCell)dataGridViewRow2.Cells["Cfdw00"]).FormattedValue.ToString();
+										xt_ypmbmxDTO.Zldw00 = ((DataGridViewComboBoxCell)row.Cells["Cfdw00"]).FormattedValue.ToString();
 									}
-									if (dataGridViewRow2.Cells["Yyzf00"].Value != null)
+									if (row.Cells["Yyzf00"].Value != null)
 									{
-										xt_ypmbmxDTO.Yyzf00 = dataGridViewRow2.Cells["Yyzf00"].Value.ToString();
+										xt_ypmbmxDTO.Yyzf00 = row.Cells["Yyzf00"].Value.ToString();
 									}
 								}
 								else
 								{
 									xt_ypmbmxDTO.Yplb00 = "1";
-									if (dataGridViewRow2.Cells["Ypnm00"].Value != null)
+									if (row.Cells["Ypnm00"].Value != null)
 									{
-										xt_ypmbmxDTO.Ypnm00 = new long?(Convert.ToInt64(dataGridViewRow2.Cells["Ypnm00"].Value.ToString()));
+										xt_ypmbmxDTO.Ypnm00 = Convert.ToInt64(row.Cells["Ypnm00"].Value.ToString());
 									}
-									if (dataGridViewRow2.Cells["Ypmc00"].Value != null)
+									if (row.Cells["Ypmc00"].Value != null)
 									{
-										xt_ypmbmxDTO.Ypmc00 = dataGridViewRow2.Cells["Ypmc00"].Value.ToString();
+										xt_ypmbmxDTO.Ypmc00 = row.Cells["Ypmc00"].Value.ToString();
 									}
-									if (dataGridViewRow2.Cells["Csl000"].Value != null)
+									if (row.Cells["Csl000"].Value != null)
 									{
-										xt_ypmbmxDTO.Jl0000 = new double?(Convert.ToDouble(dataGridViewRow2.Cells["Csl000"].Value));
+										xt_ypmbmxDTO.Jl0000 = Convert.ToDouble(row.Cells["Csl000"].Value);
 									}
-									if (dataGridViewRow2.Cells["Xmyfmc"].Value != null)
+									if (row.Cells["Xmyfmc"].Value != null)
 									{
-										xt_ypmbmxDTO.Xmyfmc = dataGridViewRow2.Cells["Xmyfmc"].Value.ToString();
+										xt_ypmbmxDTO.Xmyfmc = row.Cells["Xmyfmc"].Value.ToString();
 									}
 									// The day count comes from the dialog's text box and is the
 									// same for every row. It is left unset when the box holds no
 									// integer.
-									if (int.TryParse(this.txtTs.Text.Trim(), out int num6))
+									if (int.TryParse(this.txtTs.Text.Trim(), out int days))
 									{
-										xt_ypmbmxDTO.Ts0000 = new int?(num6);
+										xt_ypmbmxDTO.Ts0000 = days;
 									}
-									if (dataGridViewRow2.Cells["Xmyfid"].Value != null)
+									if (row.Cells["Xmyfid"].Value != null)
 									{
-										xt_ypmbmxDTO.Yfid00 = dataGridViewRow2.Cells["Xmyfid"].Value.ToString();
+										xt_ypmbmxDTO.Yfid00 = row.Cells["Xmyfid"].Value.ToString();
 									}
-									if (dataGridViewRow2.Cells["Yyzf00"].Value != null)
+									if (row.Cells["Yyzf00"].Value != null)
 									{
-										xt_ypmbmxDTO.Yyzf00 = dataGridViewRow2.Cells["Yyzf00"].Value.ToString();
+										xt_ypmbmxDTO.Yyzf00 = row.Cells["Yyzf00"].Value.ToString();
 									}
-									if (dataGridViewRow2.Cells["Ypzsl0"].Value != null)
+									if (row.Cells["Ypzsl0"].Value != null)
 									{
-										xt_ypmbmxDTO.Ypzsl0 = new double?(Convert.ToDouble(dataGridViewRow2.Cells["Ypzsl0"].Value));
+										xt_ypmbmxDTO.Ypzsl0 = Convert.ToDouble(row.Cells["Ypzsl0"].Value);
 									}
-									if (dataGridViewRow2.Cells["CFDW00"].Value != null)
+									if (row.Cells["CFDW00"].Value != null)
 									{
-										xt_ypmbmxDTO.Zldw00 = dataGridViewRow2.Cells["CFDW00"].Value.ToString();
+										xt_ypmbmxDTO.Zldw00 = row.Cells["CFDW00"].Value.ToString();
 									}
 									// Written after the Yyzf00 assignment above, so when both
 									// cells are filled this value is the one saved.
-									if (dataGridViewRow2.Cells["YYZF00"].Value != null)
+									if (row.Cells["YYZF00"].Value != null)
 									{
-										xt_ypmbmxDTO.Yyzf00 = dataGridViewRow2.Cells["YYZF00"].Value.ToString();
+										xt_ypmbmxDTO.Yyzf00 = row.Cells["YYZF00"].Value.ToString();
 									}
-									xt_ypmbmxDTO.Znxh00 = new int?(num3);
-									num3++;
+									xt_ypmbmxDTO.Znxh00 = orderNumber;
+									orderNumber++;
 								}
 								list.Add(xt_ypmbmxDTO);
 							}
@@ -304,20 +302,20 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
 							// inside the SQL text.
 							string cmdText = "select a.ypdlbh,b.yfid00,b.pcid00,b.ypnm00,b.zb0000,b.ypmc00,b.csl000,b.f2j000,b.yysj00,b.yysjdw,b.ypzsl0,b.zhl000,b.cfdw00,b.yyzf00 from ys_cfxxb0 a,ys_cfmx00 b where a.cflsh0=b.cflsh0 and a.cflsh0='" + this.cflsh0.Replace("'", "''") + "'";
 							DataTable dataTable = OracleDataAccess.ExecuteDataSet(cmdText).Tables[0];
-							int num4 = 0;
+							int rowIndex = 0;
 
 							foreach (DataRow dataRow in dataTable.Rows)
 							{
 								Xt_ypmbmxDTO xt_ypmbmxDTO = new Xt_ypmbmxDTO();
-								xt_ypmbmxDTO.Mbid00 = new int?(num);
+								xt_ypmbmxDTO.Mbid00 = templateId;
 								xt_ypmbmxDTO.Yplb00 = "0";
 								xt_ypmbmxDTO.Yfid00 = dataRow["Yfid00"] + "";
-								xt_ypmbmxDTO.Pcid00 = new int?(Convert.ToInt32(dataRow["Pcid00"]));
-								xt_ypmbmxDTO.Ypnm00 = new long?(Convert.ToInt64(dataRow["Ypnm00"]));
+								xt_ypmbmxDTO.Pcid00 = Convert.ToInt32(dataRow["Pcid00"]);
+								xt_ypmbmxDTO.Ypnm00 = Convert.ToInt64(dataRow["Ypnm00"]);
 								// Rows from the database are grouped when a neighbouring row has
 								// the same group value. A row whose value differs from both
 								// neighbours is saved as not grouped.
-								if (dataRow["zb0000"] != null && ((num4 > 0 && dataRow["Zb0000"].Equals(dataTable.Rows[num4 - 1]["Zb0000"])) || (num4 < dataTable.Rows.Count - 1 && dataRow["Zb0000"].Equals(dataTable.Rows[num4 + 1]["Zb0000"]))))
+								if (dataRow["zb0000"] != null && ((rowIndex > 0 && dataRow["Zb0000"].Equals(dataTable.Rows[rowIndex - 1]["Zb0000"])) || (rowIndex < dataTable.Rows.Count - 1 && dataRow["Zb0000"].Equals(dataTable.Rows[rowIndex + 1]["Zb0000"]))))
 								{
 									xt_ypmbmxDTO.Zb0000 = "1";
 								}
@@ -327,47 +325,47 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
 								}
 								// The group number rises whenever the group value changes from the
 								// previous row, so runs of equal values share one number.
-								if (num4 == 0 || !dataRow["Zb0000"].Equals(dataTable.Rows[num4 - 1]["Zb0000"]))
+								if (rowIndex == 0 || !dataRow["Zb0000"].Equals(dataTable.Rows[rowIndex - 1]["Zb0000"]))
 								{
-									num2++;
+									groupNumber++;
 								}
-								xt_ypmbmxDTO.Zbbh00 = new int?(num2);
-								xt_ypmbmxDTO.Znxh00 = new int?(num3);
-								num3++;
+								xt_ypmbmxDTO.Zbbh00 = groupNumber;
+								xt_ypmbmxDTO.Znxh00 = orderNumber;
+								orderNumber++;
 								xt_ypmbmxDTO.Ypmc00 = dataRow["Ypmc00"].ToString();
 								// The stored dose is the per-dose amount times f2j000. For 2 × 0.5
 								// the stored dose is 1.
-								xt_ypmbmxDTO.Jl0000 = new double?(Convert.ToDouble(dataRow["Csl000"]) * Convert.ToDouble(dataRow["f2j000"]));
+								xt_ypmbmxDTO.Jl0000 = Convert.ToDouble(dataRow["Csl000"]) * Convert.ToDouble(dataRow["f2j000"]);
 								xt_ypmbmxDTO.Yysj00 = dataRow["Yysj00"] == DBNull.Value ? null : new int?(Convert.ToInt32(dataRow["Yysj00"]));
 								xt_ypmbmxDTO.Yysjdw = dataRow["Yysjdw"].ToString().Trim();
-								xt_ypmbmxDTO.Ypzsl0 = new double?(Convert.ToDouble(dataRow["Ypzsl0"]) * Convert.ToDouble(dataRow["zhl000"]));
+								xt_ypmbmxDTO.Ypzsl0 = Convert.ToDouble(dataRow["Ypzsl0"]) * Convert.ToDouble(dataRow["zhl000"]);
 								xt_ypmbmxDTO.Zldw00 = dataRow["cfdw00"].ToString();
 								xt_ypmbmxDTO.Yyzf00 = dataRow["Yyzf00"] + "";
 								list.Add(xt_ypmbmxDTO);
-								num4++;
+								rowIndex++;
 							}
 						}
 						else
 						{
 							string cmdText = "select b.Ypnm00,b.ypmc00,b.csl000,b.xmyfmc,a.zyts00,b.xmyfid,b.yyzf00,b.ypzsl0,b.cfdw00 from ys_cfxxb0 a,ys_cfmx00 b where a.cflsh0=b.cflsh0 and a.cflsh0='" + this.cflsh0.Replace("'", "''") + "'";
 							DataTable dataTable = OracleDataAccess.ExecuteDataSet(cmdText).Tables[0];
-							int num4 = 0;
+							int rowIndex = 0;
 							foreach (DataRow dataRow in dataTable.Rows)
 							{
 								Xt_ypmbmxDTO xt_ypmbmxDTO = new Xt_ypmbmxDTO();
-								xt_ypmbmxDTO.Mbid00 = new int?(num);
+								xt_ypmbmxDTO.Mbid00 = templateId;
 								xt_ypmbmxDTO.Yplb00 = "1";
-								xt_ypmbmxDTO.Ypnm00 = new long?(Convert.ToInt64(dataRow["Ypnm00"]));
+								xt_ypmbmxDTO.Ypnm00 = Convert.ToInt64(dataRow["Ypnm00"]);
 								xt_ypmbmxDTO.Ypmc00 = dataRow["Ypmc00"].ToString();
-								xt_ypmbmxDTO.Jl0000 = new double?(Convert.ToDouble(dataRow["Csl000"]));
+								xt_ypmbmxDTO.Jl0000 = Convert.ToDouble(dataRow["Csl000"]);
 								xt_ypmbmxDTO.Xmyfmc = dataRow["Xmyfmc"] + "";
-								xt_ypmbmxDTO.Ts0000 = new int?(Convert.ToInt32(dataRow["zyts00"]));
+								xt_ypmbmxDTO.Ts0000 = Convert.ToInt32(dataRow["zyts00"]);
 								xt_ypmbmxDTO.Yfid00 = dataRow["Xmyfid"] + "";
 								xt_ypmbmxDTO.Yyzf00 = dataRow["Yyzf00"] + "";
-								xt_ypmbmxDTO.Ypzsl0 = new double?(Convert.ToDouble(dataRow["Ypzsl0"]));
+								xt_ypmbmxDTO.Ypzsl0 = Convert.ToDouble(dataRow["Ypzsl0"]);
 								xt_ypmbmxDTO.Zldw00 = dataRow["CFDW00"].ToString();
-								xt_ypmbmxDTO.Znxh00 = new int?(num3);
-								num3++;
+								xt_ypmbmxDTO.Znxh00 = orderNumber;
+								orderNumber++;
 								list.Add(xt_ypmbmxDTO);
 							}
 						}
@@ -380,40 +378,40 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
 				else
 				{
 					ArrayList list = new ArrayList();
-					foreach (DataGridViewRow dataGridViewRow3 in (IEnumerable)this.listSave.Rows)
+					foreach (DataGridViewRow row in this.listSave.Rows)
 					{
-						if (dataGridViewRow3.Cells["Zlxmid"].Value != null)
+						if (row.Cells["Zlxmid"].Value != null)
 						{
 							Xt_zlmbmxDTO xt_zlmbmxDTO = new Xt_zlmbmxDTO();
 							xt_zlmbmxDTO.Clbz00 = "0";
-							xt_zlmbmxDTO.Mbid00 = new int?(num);
-							xt_zlmbmxDTO.Zlxmid = new int?(Convert.ToInt32(dataGridViewRow3.Cells["Zlxmid"].Value));
-							xt_zlmbmxDTO.Zlxmjc = dataGridViewRow3.Cells["Zlxmjc"].Value.ToString();
-							xt_zlmbmxDTO.Mcsl00 = new double?(Convert.ToDouble(dataGridViewRow3.Cells["Sl0000"].Value));
-							if (dataGridViewRow3.Cells["Dw0000"].Value != null)
+							xt_zlmbmxDTO.Mbid00 = templateId;
+							xt_zlmbmxDTO.Zlxmid = Convert.ToInt32(row.Cells["Zlxmid"].Value);
+							xt_zlmbmxDTO.Zlxmjc = row.Cells["Zlxmjc"].Value.ToString();
+							xt_zlmbmxDTO.Mcsl00 = Convert.ToDouble(row.Cells["Sl0000"].Value);
+							if (row.Cells["Dw0000"].Value != null)
 							{
-								xt_zlmbmxDTO.Dw0000 = dataGridViewRow3.Cells["Dw0000"].Value.ToString();
+								xt_zlmbmxDTO.Dw0000 = row.Cells["Dw0000"].Value.ToString();
 							}
 							// The display order of treatment items is always saved as 0.
-							xt_zlmbmxDTO.Xsxh00 = new int?(0);
-							if (Convert.ToString(dataGridViewRow3.Cells["Bbid00"].Value) != "-1" && Convert.ToString(dataGridViewRow3.Cells["Bbid00"].Value) != "")
+							xt_zlmbmxDTO.Xsxh00 = 0;
+							if (Convert.ToString(row.Cells["Bbid00"].Value) != "-1" && Convert.ToString(row.Cells["Bbid00"].Value) != "")
 							{
-								xt_zlmbmxDTO.Bbid00 = Convert.ToString(dataGridViewRow3.Cells["Bbid00"].Value);
-								xt_zlmbmxDTO.Bb0000 = Convert.ToString(dataGridViewRow3.Cells["Bbid00"].FormattedValue);
+								xt_zlmbmxDTO.Bbid00 = Convert.ToString(row.Cells["Bbid00"].Value);
+								xt_zlmbmxDTO.Bb0000 = Convert.ToString(row.Cells["Bbid00"].FormattedValue);
 							}
 							// When this parameter is "Y", rows whose Fjdjbz is "9" are saved as
 							// charge items. The charge id and name replace the treatment item,
 							// Zlxmid becomes 0 and the order type becomes 2.
 							if (this.YS_SFXMKQYY == "Y")
 							{
-								if (Convert.ToString(dataGridViewRow3.Cells["Fjdjbz"].Value) == "9")
+								if (Convert.ToString(row.Cells["Fjdjbz"].Value) == "9")
 								{
 									xt_zlmbmxDTO.Zlsfbz = "1";
-									xt_zlmbmxDTO.Sfxmid = new long?((long)Convert.ToInt32(dataGridViewRow3.Cells["Sfxmid"].Value));
-									xt_zlmbmxDTO.Sfxmmc = Convert.ToString(dataGridViewRow3.Cells["Zlxmjc"].Value);
-									xt_zlmbmxDTO.Zlxmid = new int?(0);
+									xt_zlmbmxDTO.Sfxmid = (long)Convert.ToInt32(row.Cells["Sfxmid"].Value);
+									xt_zlmbmxDTO.Sfxmmc = Convert.ToString(row.Cells["Zlxmjc"].Value);
+									xt_zlmbmxDTO.Zlxmid = 0;
 									xt_zlmbmxDTO.Zlxmjc = " ";
-									xt_zlmbmxDTO.Yzlb00 = new int?(2);
+									xt_zlmbmxDTO.Yzlb00 = 2;
 								}
 								else
 								{
@@ -422,11 +420,11 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
 							}
 							// All other treatment rows get order type 5.
 							if (!xt_zlmbmxDTO.Yzlb00.HasValue)
-								xt_zlmbmxDTO.Yzlb00 = new int?(5);
-							xt_zlmbmxDTO.Xmzk00 = Convert.ToDouble(dataGridViewRow3.Cells["clm_xmzk00"].Value);
+								xt_zlmbmxDTO.Yzlb00 = 5;
+							xt_zlmbmxDTO.Xmzk00 = Convert.ToDouble(row.Cells["clm_xmzk00"].Value);
 							if (SystemUtil.GetSystemParameter("YS_XMMBLCWSFBCBW") == "Y")
 							{
-								xt_zlmbmxDTO.Bwmc00 = Convert.ToString(dataGridViewRow3.Cells["BWMC00"].Value);
+								xt_zlmbmxDTO.Bwmc00 = Convert.ToString(row.Cells["BWMC00"].Value);
 							}
 							list.Add(xt_zlmbmxDTO);
 						}
@@ -441,28 +439,27 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
 				this.saved = true;
 				this.btnAdd.Enabled = false;
 				this.btnSave.Enabled = false;
-				this.handler.SetMBNRBZ(num);
+				this.handler.SetMBNRBZ(templateId);
 				this.BindDgv();
 				// After rebinding, the saved template is reselected and its contents are shown
 				// again.
-				foreach (DataGridViewRow dataGridViewRow4 in (IEnumerable)this.dgvTemplate_tree.Rows)
+				foreach (DataGridViewRow row in this.dgvTemplate_tree.Rows)
 				{
-					if (dataGridViewRow4.Cells["tree_Mbid00"].Value.ToString() == num.ToString())
+					if (row.Cells["tree_Mbid00"].Value.ToString() == templateId.ToString())
 					{
-						this.dgvTemplate_tree.CurrentCell = this.dgvTemplate_tree["tree_Mbnrbz", dataGridViewRow4.Index];
-						string mbid = num.ToString();
-						this.BindDrugTemplate(mbid);
+						this.dgvTemplate_tree.CurrentCell = this.dgvTemplate_tree["tree_Mbnrbz", row.Index];
+						this.BindDrugTemplate(templateId.ToString());
 						break;
 					}
 				}
 			}
 			catch (ServiceException ex)
 			{
-				MessageBoxX.Show(ex.ErrMsg, ex.ErrInfo, "处方模板另存", 0);
+				MessageBoxX.Show(ex.ErrMsg, ex.ErrInfo, "处方模板另存", MessageBoxIconX.Error);
 			}
-			catch (Exception ex2)
+			catch (Exception ex)
 			{
-				MessageBoxX.Show(ex2.Message, ex2.ToString(), "处方模板另存", 0);
+				MessageBoxX.Show(ex.Message, ex.ToString(), "处方模板另存", MessageBoxIconX.Error);
 			}
 		}
 
@@ -534,11 +531,11 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
 			}
 			catch (ServiceException ex)
 			{
-				MessageBoxX.Show(ex.ErrMsg, ex.ErrInfo, "处方模板管理", 0);
+				MessageBoxX.Show(ex.ErrMsg, ex.ErrInfo, "处方模板管理", MessageBoxIconX.Error);
 			}
-			catch (Exception ex2)
+			catch (Exception ex)
 			{
-				MessageBoxX.Show(ex2.Message, ex2.ToString(), "处方模板管理", 0);
+				MessageBoxX.Show(ex.Message, ex.ToString(), "处方模板管理", MessageBoxIconX.Error);
 			}
 		}
 
@@ -559,7 +556,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
 				{
 					Xt_yzmblbHandler.DeleteCategory(new Xt_yzmblbDTO
 					{
-						Mblbid = new int?(int.Parse(this.tvCategory.SelectedNode.Name)),
+						Mblbid = int.Parse(this.tvCategory.SelectedNode.Name),
 						Mblbbh = this.tvCategory.SelectedNode.Tag.ToString()
 					});
 					this.tvCategory.SelectedNode.Remove();
@@ -567,11 +564,11 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
 			}
 			catch (ServiceException ex)
 			{
-				MessageBoxX.Show(ex.ErrMsg, ex.ErrInfo, "处方模板管理", 0);
+				MessageBoxX.Show(ex.ErrMsg, ex.ErrInfo, "处方模板管理", MessageBoxIconX.Error);
 			}
-			catch (Exception ex2)
+			catch (Exception ex)
 			{
-				MessageBoxX.Show(ex2.Message, ex2.ToString(), "处方模板管理", 0);
+				MessageBoxX.Show(ex.Message, ex.ToString(), "处方模板管理", MessageBoxIconX.Error);
 			}
 		}
 
@@ -587,11 +584,11 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
 			}
 			catch (ServiceException ex)
 			{
-				MessageBoxX.Show(ex.ErrMsg, ex.ErrInfo, "处方模板管理", 0);
+				MessageBoxX.Show(ex.ErrMsg, ex.ErrInfo, "处方模板管理", MessageBoxIconX.Error);
 			}
-			catch (Exception ex2)
+			catch (Exception ex)
 			{
-				MessageBoxX.Show(ex2.Message, ex2.ToString(), "处方模板管理", 0);
+				MessageBoxX.Show(ex.Message, ex.ToString(), "处方模板管理", MessageBoxIconX.Error);
 			}
 		}
 
@@ -619,13 +616,13 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
 						{
 							xt_yzmblbDTO.Mblbbh = e.Node.Parent.Tag.ToString();
 						}
-						xt_yzmblbDTO.Symbys = new int?(this.symbys);
-						xt_yzmblbDTO.Symbks = new int?(this.symbks);
+						xt_yzmblbDTO.Symbys = this.symbys;
+						xt_yzmblbDTO.Symbks = this.symbks;
 						xt_yzmblbDTO.Mbgs00 = this.mbgs00.ToString();
 						xt_yzmblbDTO.Mblbmc = e.Label;
 						xt_yzmblbDTO.Cjrq00 = DateTime.Now.ToString("yyyyMMdd");
 						xt_yzmblbDTO.Cjsj00 = DateTime.Now.ToString("HH:mm:ss");
-						xt_yzmblbDTO.Czy000 = new int?(int.Parse(CommonUIUtil.GetCurUserContext().getBm_ygbm00_ygbh00().ToString()));
+						xt_yzmblbDTO.Czy000 = int.Parse(CommonUIUtil.GetCurUserContext().getBm_ygbm00_ygbh00().ToString());
 						xt_yzmblbDTO = Xt_yzmblbHandler.AddCategory(xt_yzmblbDTO);
 						// The node keeps the category code in Tag and the numeric category id in
 						// Name. A rename reads the id back from Name.
@@ -639,11 +636,11 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
 						// keeps the saved name on screen.
 						e.CancelEdit = true;
 						Xt_yzmblbDTO xt_yzmblbDTO = new Xt_yzmblbDTO();
-						xt_yzmblbDTO.Mblbid = new int?(int.Parse(e.Node.Name));
+						xt_yzmblbDTO.Mblbid = int.Parse(e.Node.Name);
 						xt_yzmblbDTO.Mblbmc = e.Label;
 						xt_yzmblbDTO.Cjrq00 = DateTime.Now.ToString("yyyyMMdd");
 						xt_yzmblbDTO.Cjsj00 = DateTime.Now.ToString("HH:mm:ss");
-						xt_yzmblbDTO.Czy000 = new int?(int.Parse(CommonUIUtil.GetCurUserContext().getBm_ygbm00_ygbh00().ToString()));
+						xt_yzmblbDTO.Czy000 = int.Parse(CommonUIUtil.GetCurUserContext().getBm_ygbm00_ygbh00().ToString());
 						Xt_yzmblbHandler.UpdateCategory(xt_yzmblbDTO);
 						e.CancelEdit = false;
 					}
@@ -656,11 +653,11 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
 			}
 			catch (ServiceException ex)
 			{
-				MessageBoxX.Show(ex.ErrMsg, ex.ErrInfo, "处方模板管理", 0);
+				MessageBoxX.Show(ex.ErrMsg, ex.ErrInfo, "处方模板管理", MessageBoxIconX.Error);
 			}
-			catch (Exception ex2)
+			catch (Exception ex)
 			{
-				MessageBoxX.Show(ex2.Message, ex2.ToString(), "处方模板管理", 0);
+				MessageBoxX.Show(ex.Message, ex.ToString(), "处方模板管理", MessageBoxIconX.Error);
 			}
 			finally
 			{
@@ -705,16 +702,16 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
 			}
 			xt_yzmb00DTO.Yxbz00 = this.cbYxbz00.SelectedValue.ToString();
 			xt_yzmb00DTO.Bz0000 = this.txtBz0000.Text;
-			xt_yzmb00DTO.Czy000 = new int?(int.Parse(CommonUIUtil.GetCurUserContext().getBm_ygbm00_ygbh00().ToString()));
+			xt_yzmb00DTO.Czy000 = int.Parse(CommonUIUtil.GetCurUserContext().getBm_ygbm00_ygbh00().ToString());
 			// New templates start with content flag "000". After the detail rows are saved,
 			// btnSave calls SetMBNRBZ with the template id.
 			xt_yzmb00DTO.Mbnrbz = "000";
 			// Requires a selected category whose Name holds a numeric id. Nodes added in this
 			// dialog get it after AddCategory.
-			xt_yzmb00DTO.Mblbid = new int?(int.Parse(this.tvCategory.SelectedNode.Name));
+			xt_yzmb00DTO.Mblbid = int.Parse(this.tvCategory.SelectedNode.Name);
 			// The new template is placed last in its category. If the highest order there is 7, it
 			// gets 8.
-			xt_yzmb00DTO.Plxh00 = new int?(Convert.ToInt32(Xt_yzmb00Handler.GetMaxPlxh00(xt_yzmb00DTO.Mblbid.Value.ToString())) + 1);
+			xt_yzmb00DTO.Plxh00 = Convert.ToInt32(Xt_yzmb00Handler.GetMaxPlxh00(xt_yzmb00DTO.Mblbid.Value.ToString())) + 1;
 			xt_yzmb00DTO.Cjrq00 = DateTime.Now.ToString("yyyyMMdd");
 			xt_yzmb00DTO.Cjsj00 = DateTime.Now.ToString("HH:mm:ss");
 			xt_yzmb00DTO = Xt_yzmb00Handler.AddTemplate(xt_yzmb00DTO);

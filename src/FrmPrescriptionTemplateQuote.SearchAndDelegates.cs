@@ -254,7 +254,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
             {
                 dgvTemplate_tree.AutoGenerateColumns = false;
 
-                ArrayList xcyDrugs = new ArrayList();
+                ArrayList templateList = new ArrayList();
 
                 Nullable<int> nmbfl00 = null;
                 string tmpmbgs = null;
@@ -276,15 +276,15 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                 // in the third argument, anything else in the second, with the other left as "".
                 if (tscb_SearchType.Text.Contains("五笔"))
                 {
-                    xcyDrugs = handler.GetTemplateList(nmbfl00, "", txtSearch.Text, xdfbz0, tmpmbgs);
+                    templateList = handler.GetTemplateList(nmbfl00, "", txtSearch.Text, xdfbz0, tmpmbgs);
 
 
                 }
                 else
                 {
-                    xcyDrugs = handler.GetTemplateList(nmbfl00, txtSearch.Text, "", xdfbz0, tmpmbgs);
+                    templateList = handler.GetTemplateList(nmbfl00, txtSearch.Text, "", xdfbz0, tmpmbgs);
                 }
-                dgvTemplate_tree.DataSource = xcyDrugs;
+                dgvTemplate_tree.DataSource = templateList;
 
                 // When nothing matches, the three detail grids are cleared so they do not keep
                 // showing lines of an earlier template.

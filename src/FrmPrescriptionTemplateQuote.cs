@@ -254,10 +254,10 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                 BindDj();//绑定单位
 
                 #region 绑定搜索下拉框 
-                List<KeyValuePair<string, string>> kvp = new List<KeyValuePair<string, string>>();
-                kvp.Add(new KeyValuePair<string, string>("按拼音码搜索", "0"));
-                kvp.Add(new KeyValuePair<string, string>("按五笔码搜索", "1"));
-                tscb_SearchType.ComboBox.DataSource = kvp;
+                List<KeyValuePair<string, string>> searchTypes = new List<KeyValuePair<string, string>>();
+                searchTypes.Add(new KeyValuePair<string, string>("按拼音码搜索", "0"));
+                searchTypes.Add(new KeyValuePair<string, string>("按五笔码搜索", "1"));
+                tscb_SearchType.ComboBox.DataSource = searchTypes;
                 tscb_SearchType.ComboBox.ValueMember = "Value";
                 tscb_SearchType.ComboBox.DisplayMember = "Key";
                 #endregion
@@ -319,8 +319,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                     // YS_JYJCSFTJMLR is "Y".
                     if ((sXsMbnr == "4" || ( sXsMbnr == "3" && SystemUtil.GetSystemParameter("YS_JYJCSFTJMLR", "N") == "Y")) )
                     {
-                        ArrayList arr = Com.Obvivio.PubSystem.Common.Handler.CommonHandler.getComboxList(null, null, "BBMC00", "BBID00", "bm_bbzd00", null, " ", "-1", 0);
-                        dgvZl_Bbid00.DataSource = arr;
+                        dgvZl_Bbid00.DataSource = Com.Obvivio.PubSystem.Common.Handler.CommonHandler.getComboxList(null, null, "BBMC00", "BBID00", "bm_bbzd00", null, " ", "-1", 0);
                         dgvZl_Bbid00.DisplayMember = "name";
                         dgvZl_Bbid00.ValueMember = "value";
                         dgvZl_Bbid00.Visible = true;
