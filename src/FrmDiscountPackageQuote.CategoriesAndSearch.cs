@@ -82,13 +82,13 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                     e.CancelEdit = false;
                 }
             }
-            catch (ServiceException e1)
+            catch (ServiceException ex)
             {
-                MessageBoxX.Show(e1.ErrMsg, e1.ErrInfo, "处方模板管理", MessageBoxIconX.Warning);
+                MessageBoxX.Show(ex.ErrMsg, ex.ErrInfo, "处方模板管理", MessageBoxIconX.Warning);
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
-                MessageBoxX.Show(e1.Message, e1.ToString(), "处方模板管理", MessageBoxIconX.Warning);
+                MessageBoxX.Show(ex.Message, ex.ToString(), "处方模板管理", MessageBoxIconX.Warning);
             }
             finally
             {
@@ -216,8 +216,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                             // The detail grids are reloaded for the template row current in the
                             // tree grid. If no row is current this throws, and the catch below
                             // reports it.
-                            string mbid = Convert.ToString(this.dgvTemplate_tree.CurrentRow.Cells["tree_Mbid00"].Value);
-                            BindDrugTemplate(mbid);
+                            BindDrugTemplate(Convert.ToString(this.dgvTemplate_tree.CurrentRow.Cells["tree_Mbid00"].Value));
                         }
                     }
                 }
@@ -242,8 +241,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                         if (delZ.Count > 0)
                         {
                             xt_ypmbmxHandler.DeleteDrug(delZ);
-                            string mbid = Convert.ToString(this.dgvTemplate_tree.CurrentRow.Cells["tree_Mbid00"].Value);
-                            BindDrugTemplate(mbid);
+                            BindDrugTemplate(Convert.ToString(this.dgvTemplate_tree.CurrentRow.Cells["tree_Mbid00"].Value));
                         }
                     }
                 }
@@ -268,8 +266,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                         if (delMx.Count > 0)
                         {
                             Xt_zlmbmxHandler.DeleteClinics(delMx);
-                            string mbid = Convert.ToString(this.dgvTemplate_tree.CurrentRow.Cells["tree_Mbid00"].Value);
-                            BindDrugTemplate(mbid);
+                            BindDrugTemplate(Convert.ToString(this.dgvTemplate_tree.CurrentRow.Cells["tree_Mbid00"].Value));
                         }
                     }
                 }
@@ -296,14 +293,14 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                 return;
             }
 
-            Point p = new Point();
-            p.X = e.X;
-            p.Y = e.Y;
-            TreeNode n = this.tvCategory.GetNodeAt(p);
+            Point point = new Point();
+            point.X = e.X;
+            point.Y = e.Y;
+            TreeNode node = this.tvCategory.GetNodeAt(point);
             // Right-click also selects the node under the cursor, so the menu commands act on it.
             // Clicking empty space selects null.
-            this.tvCategory.SelectedNode = n;
-            if (n == null)
+            this.tvCategory.SelectedNode = node;
+            if (node == null)
             {
                 this.新建分类ToolStripMenuItem.Visible = false;
                 this.修改分类ToolStripMenuItem.Visible = false;

@@ -71,18 +71,18 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager {
             {
                 if (this.listSave != null)
                 {
-                    foreach (DataGridViewRow dataGridViewRow in this.listSave.Rows)
+                    foreach (DataGridViewRow saveRow in this.listSave.Rows)
                     {
-                        if (dataGridViewRow.Cells["Ypnm00"].Value == null) continue;
+                        if (saveRow.Cells["Ypnm00"].Value == null) continue;
 
                         dgvZy.Rows.Add(1);
 
-                        dgvZy.Rows[dgvZy.Rows.Count - 1].Cells[this.dgvZy_Ypmc00.Name].Value = dataGridViewRow.Cells["Ypmc00"].Value;
-                        dgvZy.Rows[dgvZy.Rows.Count - 1].Cells[this.dgvZy_Ypmc00.Name].Tag = dataGridViewRow.Cells["Ypnm00"].Value;
-                        dgvZy.Rows[dgvZy.Rows.Count - 1].Cells[this.dgvZy_Jl0000.Name].Value = dataGridViewRow.Cells["Csl000"].Value;
-                        dgvZy.Rows[dgvZy.Rows.Count - 1].Cells[this.dgvZy_Jldw00.Name].Value = dataGridViewRow.Cells["Jldw00"].Value;
-                        dgvZy.Rows[dgvZy.Rows.Count - 1].Cells[this.dgvZy_Xmyfmc.Name].Value = dataGridViewRow.Cells["Xmyfmc"].Value;
-                        dgvZy.Rows[dgvZy.Rows.Count - 1].Cells[this.dgvZy_Yfid00.Name].Tag = dataGridViewRow.Cells["XMYFID"].Value;
+                        dgvZy.Rows[dgvZy.Rows.Count - 1].Cells[this.dgvZy_Ypmc00.Name].Value = saveRow.Cells["Ypmc00"].Value;
+                        dgvZy.Rows[dgvZy.Rows.Count - 1].Cells[this.dgvZy_Ypmc00.Name].Tag = saveRow.Cells["Ypnm00"].Value;
+                        dgvZy.Rows[dgvZy.Rows.Count - 1].Cells[this.dgvZy_Jl0000.Name].Value = saveRow.Cells["Csl000"].Value;
+                        dgvZy.Rows[dgvZy.Rows.Count - 1].Cells[this.dgvZy_Jldw00.Name].Value = saveRow.Cells["Jldw00"].Value;
+                        dgvZy.Rows[dgvZy.Rows.Count - 1].Cells[this.dgvZy_Xmyfmc.Name].Value = saveRow.Cells["Xmyfmc"].Value;
+                        dgvZy.Rows[dgvZy.Rows.Count - 1].Cells[this.dgvZy_Yfid00.Name].Tag = saveRow.Cells["XMYFID"].Value;
                         dgvZy.Rows[dgvZy.Rows.Count - 1].Cells[this.dgvZy_select.Name].Value = SystemUtil.GetSystemParameter("YS_CFMBYYSFQX", "Y") != "N";
                         dgvZy.Rows[dgvZy.Rows.Count - 1].DefaultCellStyle.ForeColor = Color.Red;
                         dgvZy.Rows[dgvZy.Rows.Count - 1].Selected = false;
@@ -98,9 +98,9 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager {
         private void BindXcy(string mbid00s)
         {
             dgvXcy.Rows.Clear();
-            // p indexes the template rows and then continues through the unsaved rows, so both
+            // rowIndex indexes the template rows and then continues through the unsaved rows, so both
             // parts share one running row index.
-            int p = 0;
+            int rowIndex = 0;
             if (!"-1".Equals(mbid00s))
             {
                 this.list = handler.GetDrugTemplateList(this.yfbmbh, this.sXsMbnr, null, mbid00s, this.type);
@@ -108,78 +108,78 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager {
                 foreach (Xt_ypmbmxExtDTO item in list)
                 {
                     dgvXcy.Rows.Add();
-                    this.dgvXcy.Rows[p].Cells[this.dgvXcy_Mxid00.Name].Value = item.Mxid00;
+                    this.dgvXcy.Rows[rowIndex].Cells[this.dgvXcy_Mxid00.Name].Value = item.Mxid00;
                     // Only grouped rows after the first get a tick: a row shares a group with the
                     // one above when both carry the same Zbbh00. Row 0 and rows whose Zb0000 is
                     // not "1" leave the cell unset.
-                    if (p > 0 && item.Zb0000 == "1")
+                    if (rowIndex > 0 && item.Zb0000 == "1")
                     {
-                        // list[p - 1] is the previous item because p advances once per item, in
+                        // list[rowIndex - 1] is the previous item because rowIndex advances once per item, in
                         // the same order as the foreach.
-                        if (item.Zbbh00 == ((Xt_ypmbmxExtDTO)list[p - 1]).Zbbh00)
+                        if (item.Zbbh00 == ((Xt_ypmbmxExtDTO)list[rowIndex - 1]).Zbbh00)
                         {
-                            this.dgvXcy.Rows[p].Cells["dgvXcy_Zb0000"].Value = true;
+                            this.dgvXcy.Rows[rowIndex].Cells["dgvXcy_Zb0000"].Value = true;
                         }
                         else
                         {
-                            this.dgvXcy.Rows[p].Cells["dgvXcy_Zb0000"].Value = false;
+                            this.dgvXcy.Rows[rowIndex].Cells["dgvXcy_Zb0000"].Value = false;
                         }
                     }
-                    this.dgvXcy.Rows[p].Cells["dgvXcy_Zbbh00"].Value = item.Zbbh00;
-                    this.dgvXcy.Rows[p].Cells["dgvXcy_Ypmc00"].Value = item.Ypmc00;
-                    this.dgvXcy.Rows[p].Cells["dgvXcy_Ypgg00"].Value = item.Ypgg00;
+                    this.dgvXcy.Rows[rowIndex].Cells["dgvXcy_Zbbh00"].Value = item.Zbbh00;
+                    this.dgvXcy.Rows[rowIndex].Cells["dgvXcy_Ypmc00"].Value = item.Ypmc00;
+                    this.dgvXcy.Rows[rowIndex].Cells["dgvXcy_Ypgg00"].Value = item.Ypgg00;
 
                     // The stored dose is turned into the outpatient unit shown in Mzkfdw by
                     // dividing by F2j000, to two decimals; with Jl0000 = 500 and F2j000 = 250 the
                     // cell shows 2.
-                    this.dgvXcy.Rows[p].Cells["dgvXcy_Jl0000"].Value = Math.Round(Convert.ToDouble(item.Jl0000 / item.F2j000), 2);
-                    this.dgvXcy.Rows[p].Cells["dgvXcy_Jldw00"].Value = item.Mzkfdw;
-                    this.dgvXcy.Rows[p].Cells["dgvXcy_Ypyfmc"].Value = item.Ypyfmc;
-                    this.dgvXcy.Rows[p].Cells["dgvXcy_Pcmc00"].Value = item.Pcmc00;
-                    this.dgvXcy.Rows[p].Cells["dgvXcy_Yysj00"].Value = item.Yysj00;
-                    this.dgvXcy.Rows[p].Cells["dgvXcy_Yysjdw"].Value = item.Yysjdw;
-                    this.dgvXcy.Rows[p].Cells["dgvXcy_Zsl000"].Value = item.Zsl000;
-                    this.dgvXcy.Rows[p].Cells["dgvXcy_Zldw00"].Value = item.Zldw00;
-                    this.dgvXcy.Rows[p].Cells["dgvXcy_Yyzf00"].Value = item.Yyzf00;
-                    this.dgvXcy.Rows[p].Cells[this.dgvXcy_select.Name].Value = SystemUtil.GetSystemParameter("YS_CFMBYYSFQX", "Y") != "N";
-                    p++;
+                    this.dgvXcy.Rows[rowIndex].Cells["dgvXcy_Jl0000"].Value = Math.Round(Convert.ToDouble(item.Jl0000 / item.F2j000), 2);
+                    this.dgvXcy.Rows[rowIndex].Cells["dgvXcy_Jldw00"].Value = item.Mzkfdw;
+                    this.dgvXcy.Rows[rowIndex].Cells["dgvXcy_Ypyfmc"].Value = item.Ypyfmc;
+                    this.dgvXcy.Rows[rowIndex].Cells["dgvXcy_Pcmc00"].Value = item.Pcmc00;
+                    this.dgvXcy.Rows[rowIndex].Cells["dgvXcy_Yysj00"].Value = item.Yysj00;
+                    this.dgvXcy.Rows[rowIndex].Cells["dgvXcy_Yysjdw"].Value = item.Yysjdw;
+                    this.dgvXcy.Rows[rowIndex].Cells["dgvXcy_Zsl000"].Value = item.Zsl000;
+                    this.dgvXcy.Rows[rowIndex].Cells["dgvXcy_Zldw00"].Value = item.Zldw00;
+                    this.dgvXcy.Rows[rowIndex].Cells["dgvXcy_Yyzf00"].Value = item.Yyzf00;
+                    this.dgvXcy.Rows[rowIndex].Cells[this.dgvXcy_select.Name].Value = SystemUtil.GetSystemParameter("YS_CFMBYYSFQX", "Y") != "N";
+                    rowIndex++;
                 }
             }
             if (!saved)
             {
                 if (this.listSave != null)
                 {
-                    foreach (DataGridViewRow dataGridViewRow in this.listSave.Rows)
+                    foreach (DataGridViewRow saveRow in this.listSave.Rows)
                     {
-                        if (dataGridViewRow.Cells["Ypnm00"].Value == null) continue;
+                        if (saveRow.Cells["Ypnm00"].Value == null) continue;
 
                         this.dgvXcy.Rows.Add();
-                        this.dgvXcy.Rows[p].Cells["dgvXcy_Ypmc00"].Value = dataGridViewRow.Cells["Ypmc00"].Value;
+                        this.dgvXcy.Rows[rowIndex].Cells["dgvXcy_Ypmc00"].Value = saveRow.Cells["Ypmc00"].Value;
                         // Row 0 of the saved grid never starts a combined group, whatever its own
                         // Zb0000 cell holds.
-                        if (dataGridViewRow.Index > 0 && Convert.ToString(dataGridViewRow.Cells["Zb0000"].Value) == "True")
+                        if (saveRow.Index > 0 && Convert.ToString(saveRow.Cells["Zb0000"].Value) == "True")
                         {
-                            this.dgvXcy.Rows[p].Cells["dgvXcy_Zb0000"].Value = true;
+                            this.dgvXcy.Rows[rowIndex].Cells["dgvXcy_Zb0000"].Value = true;
                         }
                         else
                         {
-                            this.dgvXcy.Rows[p].Cells["dgvXcy_Zb0000"].Value = false;
+                            this.dgvXcy.Rows[rowIndex].Cells["dgvXcy_Zb0000"].Value = false;
                         }
-                        this.dgvXcy.Rows[p].Cells["dgvXcy_Ypgg00"].Value = dataGridViewRow.Cells["Ypgg00"].Value;
-                        this.dgvXcy.Rows[p].Cells["dgvXcy_Jl0000"].Value = dataGridViewRow.Cells["Csl000"].Value;
+                        this.dgvXcy.Rows[rowIndex].Cells["dgvXcy_Ypgg00"].Value = saveRow.Cells["Ypgg00"].Value;
+                        this.dgvXcy.Rows[rowIndex].Cells["dgvXcy_Jl0000"].Value = saveRow.Cells["Csl000"].Value;
                         // FormattedValue is copied, not Value, so the display text of the source
                         // combo goes into this plain cell.
-                        this.dgvXcy.Rows[p].Cells["dgvXcy_Jldw00"].Value = ((DataGridViewComboBoxCell)dataGridViewRow.Cells["Jldw00"]).FormattedValue;
-                        this.dgvXcy.Rows[p].Cells["dgvXcy_Ypyfmc"].Value = dataGridViewRow.Cells["Ypyfmc"].Value;
-                        this.dgvXcy.Rows[p].Cells["dgvXcy_Pcmc00"].Value = dataGridViewRow.Cells["Pcmc00"].Value;
-                        this.dgvXcy.Rows[p].Cells["dgvXcy_Yysj00"].Value = dataGridViewRow.Cells["Yysj00"].Value;
-                        this.dgvXcy.Rows[p].Cells["dgvXcy_Yysjdw"].Value = dataGridViewRow.Cells["Yysjdw"].Value;
-                        this.dgvXcy.Rows[p].Cells["dgvXcy_Zsl000"].Value = Convert.ToDouble(dataGridViewRow.Cells["Ypzsl0"].Value);
-                        this.dgvXcy.Rows[p].Cells["dgvXcy_Zldw00"].Value = ((DataGridViewComboBoxCell)dataGridViewRow.Cells["Cfdw00"]).FormattedValue;
-                        this.dgvXcy.Rows[p].Cells["dgvXcy_Yyzf00"].Value = dataGridViewRow.Cells["Yyzf00"].Value;
-                        this.dgvXcy.Rows[p].DefaultCellStyle.ForeColor = Color.Red;
-                        this.dgvXcy.Rows[p].Selected = false;
-                        p++;
+                        this.dgvXcy.Rows[rowIndex].Cells["dgvXcy_Jldw00"].Value = ((DataGridViewComboBoxCell)saveRow.Cells["Jldw00"]).FormattedValue;
+                        this.dgvXcy.Rows[rowIndex].Cells["dgvXcy_Ypyfmc"].Value = saveRow.Cells["Ypyfmc"].Value;
+                        this.dgvXcy.Rows[rowIndex].Cells["dgvXcy_Pcmc00"].Value = saveRow.Cells["Pcmc00"].Value;
+                        this.dgvXcy.Rows[rowIndex].Cells["dgvXcy_Yysj00"].Value = saveRow.Cells["Yysj00"].Value;
+                        this.dgvXcy.Rows[rowIndex].Cells["dgvXcy_Yysjdw"].Value = saveRow.Cells["Yysjdw"].Value;
+                        this.dgvXcy.Rows[rowIndex].Cells["dgvXcy_Zsl000"].Value = Convert.ToDouble(saveRow.Cells["Ypzsl0"].Value);
+                        this.dgvXcy.Rows[rowIndex].Cells["dgvXcy_Zldw00"].Value = ((DataGridViewComboBoxCell)saveRow.Cells["Cfdw00"]).FormattedValue;
+                        this.dgvXcy.Rows[rowIndex].Cells["dgvXcy_Yyzf00"].Value = saveRow.Cells["Yyzf00"].Value;
+                        this.dgvXcy.Rows[rowIndex].DefaultCellStyle.ForeColor = Color.Red;
+                        this.dgvXcy.Rows[rowIndex].Selected = false;
+                        rowIndex++;
                     }
                 }
             }
@@ -192,31 +192,31 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager {
         private void BindZl(string mbid00s)
         {
             //折扣寸套餐
-            string str1 = "";
+            string tcid00s = "";
             // Only digits and commas from Tcxmids reach this SQL text, through OnlyIdList; the
             // patient id is concatenated directly from the current registration.
-            ArrayList arrayList = CommonHandler.getComboxList("to_char(TCID00)", "to_char(TCID00)", "SF_BRTCXM", " where brid00=" + SystemUtil.dqghxx00.Brid00 + " and TCXMID in(" + OnlyIdList(this.Tcxmids) + ") and ZT0000 in ('0','1')", (string)null, (string)null, -1);
-            if (arrayList != null && arrayList.Count > 0)
+            ArrayList tcidList = CommonHandler.getComboxList("to_char(TCID00)", "to_char(TCID00)", "SF_BRTCXM", " where brid00=" + SystemUtil.dqghxx00.Brid00 + " and TCXMID in(" + OnlyIdList(this.Tcxmids) + ") and ZT0000 in ('0','1')", null, null, -1);
+            if (tcidList != null && tcidList.Count > 0)
             {
-                for (int i = 0; i < arrayList.Count; i++)
+                for (int i = 0; i < tcidList.Count; i++)
                 {
-                    str1 = !(str1 == "") ? str1 + "," + ((NameValueEntity)arrayList[i]).Name : ((NameValueEntity)arrayList[i]).Name;
+                    tcid00s = !(tcid00s == "") ? tcid00s + "," + ((NameValueEntity)tcidList[i]).Name : ((NameValueEntity)tcidList[i]).Name;
                 }
             }
             // TCID00 values from the first query are joined into the IN list; when the patient
-            // has no matching package, str1 stays "" and OnlyIdList makes the clause "in(-1)".
-            ArrayList arrayList1 = CommonHandler.getComboxList("to_char(MBMXID)", "to_char(MBMXID)", "sf_tcxfmx", " where  brid00=" + SystemUtil.dqghxx00.Brid00 + " and TCID00 in(" + OnlyIdList(str1) + ")", (string)null, (string)null, -1);
-            string str2 = "";
-            if (arrayList1 != null && arrayList1.Count > 0)
+            // has no matching package, tcid00s stays "" and OnlyIdList makes the clause "in(-1)".
+            ArrayList mbmxidList = CommonHandler.getComboxList("to_char(MBMXID)", "to_char(MBMXID)", "sf_tcxfmx", " where  brid00=" + SystemUtil.dqghxx00.Brid00 + " and TCID00 in(" + OnlyIdList(tcid00s) + ")", null, null, -1);
+            string mbmxids = "";
+            if (mbmxidList != null && mbmxidList.Count > 0)
             {
-                for (int i = 0; i < arrayList1.Count; i++)
+                for (int i = 0; i < mbmxidList.Count; i++)
                 {
-                    str2 = !(str2 == "") ? str2 + "," + ((NameValueEntity)arrayList1[i]).Name : ((NameValueEntity)arrayList1[i]).Name;
+                    mbmxids = !(mbmxids == "") ? mbmxids + "," + ((NameValueEntity)mbmxidList[i]).Name : ((NameValueEntity)mbmxidList[i]).Name;
                 }
             }
 
             this.dgvZl.Rows.Clear();
-            int p = 0;
+            int rowIndex = 0;
             if (!"-1".Equals(mbid00s))
             {
                 this.list = this.handler.GetClinicsTemplateList(null, mbid00s);
@@ -228,94 +228,94 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager {
                     // strings, not booleans.
                     if (item.Clbz00 == "0")
                     {
-                        this.dgvZl.Rows[p].Cells[this.dgvZl_Clbz00.Name].Value = "True";
+                        this.dgvZl.Rows[rowIndex].Cells[this.dgvZl_Clbz00.Name].Value = "True";
                     }
                     else
                     {
-                        this.dgvZl.Rows[p].Cells[this.dgvZl_Clbz00.Name].Value = "False";
+                        this.dgvZl.Rows[rowIndex].Cells[this.dgvZl_Clbz00.Name].Value = "False";
                     }
 
-                    this.dgvZl.Rows[p].Cells[this.dgvZl_Mxid00.Name].Value = item.Mxid00;
-                    this.dgvZl.Rows[p].Cells[this.dgvZl_Zlxmjc.Name].Value = item.Zlxmjc;
-                    this.dgvZl.Rows[p].Cells[this.dgvZl_Pcmc00.Name].Value = item.Pcmc00;
-                    this.dgvZl.Rows[p].Cells[this.dgvZl_Mcsl00.Name].Value = item.Mcsl00;
-                    this.dgvZl.Rows[p].Cells[this.dgvZl_Dw0000.Name].Value = item.Dw0000;
-                    this.dgvZl.Rows[p].Cells[this.dgvZl_Ts0000.Name].Value = item.Ts0000;
-                    this.dgvZl.Rows[p].Cells[this.dgvZl_Tsdw00.Name].Value = item.Tsdw00;
-                    this.dgvZl.Rows[p].Cells[this.dgvZl_Bz0000.Name].Value = item.Bz0000;
-                    this.dgvZl.Rows[p].Cells[this.dgvZl_Tzrq00.Name].Value = item.Tzrq00;
+                    this.dgvZl.Rows[rowIndex].Cells[this.dgvZl_Mxid00.Name].Value = item.Mxid00;
+                    this.dgvZl.Rows[rowIndex].Cells[this.dgvZl_Zlxmjc.Name].Value = item.Zlxmjc;
+                    this.dgvZl.Rows[rowIndex].Cells[this.dgvZl_Pcmc00.Name].Value = item.Pcmc00;
+                    this.dgvZl.Rows[rowIndex].Cells[this.dgvZl_Mcsl00.Name].Value = item.Mcsl00;
+                    this.dgvZl.Rows[rowIndex].Cells[this.dgvZl_Dw0000.Name].Value = item.Dw0000;
+                    this.dgvZl.Rows[rowIndex].Cells[this.dgvZl_Ts0000.Name].Value = item.Ts0000;
+                    this.dgvZl.Rows[rowIndex].Cells[this.dgvZl_Tsdw00.Name].Value = item.Tsdw00;
+                    this.dgvZl.Rows[rowIndex].Cells[this.dgvZl_Bz0000.Name].Value = item.Bz0000;
+                    this.dgvZl.Rows[rowIndex].Cells[this.dgvZl_Tzrq00.Name].Value = item.Tzrq00;
 
                     //折扣
-                    this.dgvZl.Rows[p].Cells[this.clm_xmzk00.Name].Value = item.Xmzk00;
-                    this.dgvZl.Rows[p].Cells[this.dgvZl_Xmje00.Name].Value = item.Xmje00;
+                    this.dgvZl.Rows[rowIndex].Cells[this.clm_xmzk00.Name].Value = item.Xmzk00;
+                    this.dgvZl.Rows[rowIndex].Cells[this.dgvZl_Xmje00.Name].Value = item.Xmje00;
 
                     //确定哪些行可用
                     if (item.Tzrq00 != null && item.Tzrq00.Trim() != "")
                     {
-                        this.dgvZl.Rows[p].DefaultCellStyle.ForeColor = Color.Red;
-                        this.dgvZl.Rows[p].Cells[this.dgvZl_select.Name].ReadOnly = true;
+                        this.dgvZl.Rows[rowIndex].DefaultCellStyle.ForeColor = Color.Red;
+                        this.dgvZl.Rows[rowIndex].Cells[this.dgvZl_select.Name].ReadOnly = true;
                     }
                     else
-                        this.dgvZl.Rows[p].Cells[this.dgvZl_select.Name].Value = SystemUtil.GetSystemParameter("YS_CFMBYYSFQX", "Y") != "N";
+                        this.dgvZl.Rows[rowIndex].Cells[this.dgvZl_select.Name].Value = SystemUtil.GetSystemParameter("YS_CFMBYYSFQX", "Y") != "N";
 
-                    this.dgvZl.Rows[p].Cells[this.dgvZl_Zlxmid.Name].Value = item.Zlxmid;
+                    this.dgvZl.Rows[rowIndex].Cells[this.dgvZl_Zlxmid.Name].Value = item.Zlxmid;
                     // Bbid00 is filled only when sXsMbnr is "4".
                     if (this.sXsMbnr == "4")
                     {
-                        this.dgvZl.Rows[p].Cells[this.dgvZl_Bbid00.Name].Value = item.Bbid00;
+                        this.dgvZl.Rows[rowIndex].Cells[this.dgvZl_Bbid00.Name].Value = item.Bbid00;
                     }
 
                     // Both sides are wrapped in commas so an id matches only a whole entry: with
-                    // str2 "12,345", Mxid00 "34" tests ",34," against ",12,345," and misses.
-                    if ((("," + str2 + ",").Contains("," + (item.Mxid00 + ","))))
+                    // mbmxids "12,345", Mxid00 "34" tests ",34," against ",12,345," and misses.
+                    if ((("," + mbmxids + ",").Contains("," + (item.Mxid00 + ","))))
                     {
-                        this.dgvZl.Rows[p].Cells[this.SFSY00.Index].Value = "是";
+                        this.dgvZl.Rows[rowIndex].Cells[this.SFSY00.Index].Value = "是";
 
-                        this.dgvZl.Rows[p].DefaultCellStyle.ForeColor = System.Drawing.Color.Red;
-                        this.dgvZl.Rows[p].DefaultCellStyle.SelectionForeColor = System.Drawing.Color.Red;
+                        this.dgvZl.Rows[rowIndex].DefaultCellStyle.ForeColor = System.Drawing.Color.Red;
+                        this.dgvZl.Rows[rowIndex].DefaultCellStyle.SelectionForeColor = System.Drawing.Color.Red;
                         // Rows covered by the package are locked unless YS_SFQYTCGN is "Y"; they
                         // are ticked either way, so they are always part of the selection.
                         if (SystemUtil.GetSystemParameter("YS_SFQYTCGN", "N") != "Y")
                         {
-                            this.dgvZl.Rows[p].ReadOnly = true;
+                            this.dgvZl.Rows[rowIndex].ReadOnly = true;
                         }
 
-                        this.dgvZl.Rows[p].Cells[this.dgvZl_select.Index].Value = true;
+                        this.dgvZl.Rows[rowIndex].Cells[this.dgvZl_select.Index].Value = true;
                     }
                     else
                     {
-                        this.dgvZl.Rows[p].Cells[this.SFSY00.Index].Value = "否";
+                        this.dgvZl.Rows[rowIndex].Cells[this.SFSY00.Index].Value = "否";
                     }
-                    p++;
+                    rowIndex++;
                 }
             }
             if (!this.saved)
             {
                 if (this.listSave != null)
                 {
-                    foreach (DataGridViewRow dataGridViewRow in this.listSave.Rows)
+                    foreach (DataGridViewRow saveRow in this.listSave.Rows)
                     {
                         // Only rows with a Zlxmid are treatment items; the other rows in listSave
                         // are skipped here.
-                        if (dataGridViewRow.Cells["Zlxmid"].Value == null) continue;
+                        if (saveRow.Cells["Zlxmid"].Value == null) continue;
 
                         this.dgvZl.Rows.Add();
 
                         // Unsaved treatment items are always flagged "True" in Clbz00 and get no
                         // select value.
-                        this.dgvZl.Rows[p].Cells[this.dgvZl_Clbz00.Name].Value = "True";
-                        this.dgvZl.Rows[p].Cells[this.dgvZl_Zlxmjc.Name].Value = dataGridViewRow.Cells["Zlxmjc"].Value;
-                        this.dgvZl.Rows[p].Cells[this.dgvZl_Mcsl00.Name].Value = dataGridViewRow.Cells["Sl0000"].Value;
-                        this.dgvZl.Rows[p].Cells[this.dgvZl_Dw0000.Name].Value = dataGridViewRow.Cells["Dw0000"].Value;
-                        this.dgvZl.Rows[p].DefaultCellStyle.ForeColor = Color.Red;
-                        this.dgvZl.Rows[p].Selected = false;
+                        this.dgvZl.Rows[rowIndex].Cells[this.dgvZl_Clbz00.Name].Value = "True";
+                        this.dgvZl.Rows[rowIndex].Cells[this.dgvZl_Zlxmjc.Name].Value = saveRow.Cells["Zlxmjc"].Value;
+                        this.dgvZl.Rows[rowIndex].Cells[this.dgvZl_Mcsl00.Name].Value = saveRow.Cells["Sl0000"].Value;
+                        this.dgvZl.Rows[rowIndex].Cells[this.dgvZl_Dw0000.Name].Value = saveRow.Cells["Dw0000"].Value;
+                        this.dgvZl.Rows[rowIndex].DefaultCellStyle.ForeColor = Color.Red;
+                        this.dgvZl.Rows[rowIndex].Selected = false;
 
                         if (this.sXsMbnr == "4")
                         {
-                            this.dgvZl.Rows[p].Cells[this.dgvZl_Bbid00.Name].Value = dataGridViewRow.Cells["Bbid00"].Value;
+                            this.dgvZl.Rows[rowIndex].Cells[this.dgvZl_Bbid00.Name].Value = saveRow.Cells["Bbid00"].Value;
                         }
 
-                        p++;
+                        rowIndex++;
                     }
                 }
             }

@@ -32,7 +32,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
             {
                 // Collects the Mxid00 of each checked row. Row i is read from this.list[i], so the
                 // grid rows must stay in the same order as this.list.
-                ArrayList list = new ArrayList();
+                ArrayList mxid00List = new ArrayList();
                 if (sXsMbnr == "6")//西药引用
                 {
                     // Commits a pending checkbox edit so that the last click is seen in the cell
@@ -44,15 +44,15 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                         // counts as unchecked.
                         if (dgvXcy.Rows[i].Cells["dgvXcy_select"].Value != null && (bool)dgvXcy.Rows[i].Cells["dgvXcy_select"].Value)
                         {
-                            list.Add(((com.obvivio.his.model.emr.ext.Xt_ypmbmxExtDTO)this.list[i]).Mxid00);
+                            mxid00List.Add(((com.obvivio.his.model.emr.ext.Xt_ypmbmxExtDTO)this.list[i]).Mxid00);
                         }
                     }
-                    if (list.Count > 0)
+                    if (mxid00List.Count > 0)
                     {
                         // The handler is given the pharmacy code yfbmbh. A checked line whose
                         // Mxid00 does not come back, or comes back with a stop date, is reported
                         // below as discontinued and left out.
-                        listSelect = handler.GetVw_xt_ypmbmxExtDTOList(list, yfbmbh);
+                        listSelect = handler.GetVw_xt_ypmbmxExtDTOList(mxid00List, yfbmbh);
                         RemoveStopped(listSelect);
                         string strMsg = "";
                         for (int i = 0; i < this.dgvXcy.Rows.Count; i++)
@@ -119,12 +119,12 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                     {
                         if (this.dgvZy.Rows[i].Cells["dgvZy_select"].Value != null && (bool)this.dgvZy.Rows[i].Cells["dgvZy_select"].Value)
                         {
-                            list.Add(((com.obvivio.his.model.emr.ext.Xt_ypmbmxExtDTO)this.list[i]).Mxid00);
+                            mxid00List.Add(((com.obvivio.his.model.emr.ext.Xt_ypmbmxExtDTO)this.list[i]).Mxid00);
                         }
                     }
-                    if (list.Count > 0)
+                    if (mxid00List.Count > 0)
                     {
-                        listSelect = handler.GetVw_xt_ypmbmxExtDTOList(list, yfbmbh);
+                        listSelect = handler.GetVw_xt_ypmbmxExtDTOList(mxid00List, yfbmbh);
                         RemoveStopped(listSelect);
                         string strMsg = "";
                         for (int i = 0; i < this.dgvZy.Rows.Count; i++)
@@ -312,16 +312,16 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                     //获取模板编号
                     if (superTabControl1.SelectedTabIndex == 0)
                     {
-                        if (this.dgvTemplate_tree.CurrentRow != null && ((DataGridViewRow)this.dgvTemplate_tree.CurrentRow).Cells["tree_Mbid00"].Value != null)
+                        if (this.dgvTemplate_tree.CurrentRow != null && this.dgvTemplate_tree.CurrentRow.Cells["tree_Mbid00"].Value != null)
                         {
-                            mbbh = Convert.ToInt32((((DataGridViewRow)this.dgvTemplate_tree.CurrentRow).Cells["tree_Mbid00"].Value));
+                            mbbh = Convert.ToInt32((this.dgvTemplate_tree.CurrentRow.Cells["tree_Mbid00"].Value));
                         }
                     }
                     else
                     {
-                        if (this.dgvTemplate_grid.CurrentRow != null && ((DataGridViewRow)this.dgvTemplate_grid.CurrentRow).Cells["grid_Mbid00"].Value != null)
+                        if (this.dgvTemplate_grid.CurrentRow != null && this.dgvTemplate_grid.CurrentRow.Cells["grid_Mbid00"].Value != null)
                         {
-                            mbbh = Convert.ToInt32((((DataGridViewRow)this.dgvTemplate_grid.CurrentRow).Cells["grid_Mbid00"].Value));
+                            mbbh = Convert.ToInt32((this.dgvTemplate_grid.CurrentRow.Cells["grid_Mbid00"].Value));
                         }
                     }
                 }
@@ -342,7 +342,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                 }
                 if (sXsMbnr == "0" || sXsMbnr == "1" || sXsMbnr == "2" || sXsMbnr == "6")   //药品
                 {
-                    ArrayList List = new ArrayList();
+                    ArrayList drugList = new ArrayList();
                     foreach (DataGridViewRow row in this.listSave.Rows)
                     {
                         #region 保存药品
@@ -350,27 +350,27 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                         {
                             continue;
                         }
-                        Xt_ypmbmxDTO DTO = new Xt_ypmbmxDTO();
-                        DTO.Mbid00 = mbbh;
+                        Xt_ypmbmxDTO dto = new Xt_ypmbmxDTO();
+                        dto.Mbid00 = mbbh;
                         if (sXsMbnr == "6")//西药
                         {
-                            DTO.Yplb00 = "0";
-                            if (row.Cells["Yfid00"].Value != null) DTO.Yfid00 = row.Cells["Yfid00"].Value.ToString();
-                            if (row.Cells["Pcid00"].Value != null && row.Cells["Pcid00"].Value.ToString() != "") DTO.Pcid00 = Convert.ToInt32(row.Cells["Pcid00"].Value);
-                            if (row.Cells["Ypnm00"].Value != null) DTO.Ypnm00 = Convert.ToInt64(row.Cells["Ypnm00"].Value.ToString());
+                            dto.Yplb00 = "0";
+                            if (row.Cells["Yfid00"].Value != null) dto.Yfid00 = row.Cells["Yfid00"].Value.ToString();
+                            if (row.Cells["Pcid00"].Value != null && row.Cells["Pcid00"].Value.ToString() != "") dto.Pcid00 = Convert.ToInt32(row.Cells["Pcid00"].Value);
+                            if (row.Cells["Ypnm00"].Value != null) dto.Ypnm00 = Convert.ToInt64(row.Cells["Ypnm00"].Value.ToString());
                             //组包标志
                             if (Convert.ToString(row.Cells["ZB0000"].Value) == "True" || (row.Index + 1 < listSave.Rows.Count && Convert.ToString(listSave.Rows[row.Index + 1].Cells["ZB0000"].Value) == "True"))
-                                DTO.Zb0000 = "1";
-                            else DTO.Zb0000 = "0";
+                                dto.Zb0000 = "1";
+                            else dto.Zb0000 = "0";
                             // A new group number starts on the first row and on every row not
                             // joined to the one above. Starting from 3, rows [not ticked, ticked,
                             // not ticked] get 4, 4, 5.
                             if (row.Index == 0 || Convert.ToString(row.Cells["ZB0000"].Value) != "True")
                                 zbbh++;
-                            DTO.Zbbh00 = zbbh;
+                            dto.Zbbh00 = zbbh;
                             // The position in the group is the row index in listSave.
-                            DTO.Znxh00 = row.Index;
-                            if (row.Cells["Ypmc00"].Value != null) DTO.Ypmc00 = row.Cells["Ypmc00"].Value.ToString();
+                            dto.Znxh00 = row.Index;
+                            if (row.Cells["Ypmc00"].Value != null) dto.Ypmc00 = row.Cells["Ypmc00"].Value.ToString();
                             //剂量单位
                             double jldw = 1;
                             // Factor that converts the entered dose unit into the stored unit. An
@@ -387,11 +387,11 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                                     jldw = Convert.ToDouble(row.Cells["F2J000"].Value); break;
                             }
                             if (row.Cells["Csl000"].Value != null && row.Cells["Csl000"].Value.ToString() != "")
-                                DTO.Jl0000 = Convert.ToDouble(row.Cells["Csl000"].Value) * jldw;
-                            else DTO.Jl0000 = 1;
+                                dto.Jl0000 = Convert.ToDouble(row.Cells["Csl000"].Value) * jldw;
+                            else dto.Jl0000 = 1;
                             if (row.Cells["Yysj00"].Value != null && row.Cells["Yysj00"].Value.ToString() != "")
-                                DTO.Yysj00 = Convert.ToInt32(row.Cells["Yysj00"].Value);
-                            if (row.Cells["Yysjdw"].Value != null) DTO.Yysjdw = row.Cells["Yysjdw"].Value.ToString().Trim();
+                                dto.Yysj00 = Convert.ToInt32(row.Cells["Yysj00"].Value);
+                            if (row.Cells["Yysjdw"].Value != null) dto.Yysjdw = row.Cells["Yysjdw"].Value.ToString().Trim();
                             //实际单位
                             double sjdw = 1;
                             // Same kind of conversion for the total quantity. The unit code picks
@@ -411,40 +411,40 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                             // The total is stored only when Zhl000 is also filled, even though
                             // Zhl000 is not used in the calculation.
                             if (row.Cells["Ypzsl0"].Value != null && row.Cells["Zhl000"].Value != null)
-                                DTO.Ypzsl0 = Convert.ToDouble(row.Cells["Ypzsl0"].Value) * sjdw;
-                            if (row.Cells["Cfdw00"].Value != null) DTO.Zldw00 = ((DataGridViewComboBoxCell)(row.Cells["Cfdw00"]))
+                                dto.Ypzsl0 = Convert.ToDouble(row.Cells["Ypzsl0"].Value) * sjdw;
+                            if (row.Cells["Cfdw00"].Value != null) dto.Zldw00 = ((DataGridViewComboBoxCell)(row.Cells["Cfdw00"]))
                                     .FormattedValue.ToString();
-                            if (row.Cells["Yyzf00"].Value != null) DTO.Yyzf00 = row.Cells["Yyzf00"].Value.ToString();
+                            if (row.Cells["Yyzf00"].Value != null) dto.Yyzf00 = row.Cells["Yyzf00"].Value.ToString();
 
                         }
                         else
                         {
                             // All non-western drug kinds are stored with Yplb00 "1" and no unit
                             // conversion.
-                            DTO.Yplb00 = "1";
-                            if (row.Cells["Ypnm00"].Value != null) DTO.Ypnm00 = Convert.ToInt64(row.Cells["Ypnm00"].Value.ToString());
-                            if (row.Cells["Ypmc00"].Value != null) DTO.Ypmc00 = row.Cells["Ypmc00"].Value.ToString();
-                            if (row.Cells["Csl000"].Value != null) DTO.Jl0000 = Convert.ToDouble(row.Cells["Csl000"].Value);
-                            if (row.Cells["Xmyfmc"].Value != null) DTO.Xmyfmc = row.Cells["Xmyfmc"].Value.ToString();
+                            dto.Yplb00 = "1";
+                            if (row.Cells["Ypnm00"].Value != null) dto.Ypnm00 = Convert.ToInt64(row.Cells["Ypnm00"].Value.ToString());
+                            if (row.Cells["Ypmc00"].Value != null) dto.Ypmc00 = row.Cells["Ypmc00"].Value.ToString();
+                            if (row.Cells["Csl000"].Value != null) dto.Jl0000 = Convert.ToDouble(row.Cells["Csl000"].Value);
+                            if (row.Cells["Xmyfmc"].Value != null) dto.Xmyfmc = row.Cells["Xmyfmc"].Value.ToString();
                             // zbbh is reused as the parse target for the number of doses. Ts0000
                             // stays unset when txtTs is not a number.
                             if (Int32.TryParse(txtTs.Text.Trim(), out zbbh))
                             {
-                                DTO.Ts0000 = zbbh;
+                                dto.Ts0000 = zbbh;
                             }
-                            if (row.Cells["Xmyfid"].Value != null) DTO.Yfid00 = row.Cells["Xmyfid"].Value.ToString();
-                            if (row.Cells["Yyzf00"].Value != null) DTO.Yyzf00 = row.Cells["Yyzf00"].Value.ToString();
-                            if (row.Cells["Ypzsl0"].Value != null) DTO.Ypzsl0 = Convert.ToDouble(row.Cells["Ypzsl0"].Value);
-                            if (row.Cells["CFDW00"].Value != null) DTO.Zldw00 = row.Cells["CFDW00"].Value.ToString();
-                            if (row.Cells["YYZF00"].Value != null) DTO.Yyzf00 = row.Cells["YYZF00"].Value.ToString();
+                            if (row.Cells["Xmyfid"].Value != null) dto.Yfid00 = row.Cells["Xmyfid"].Value.ToString();
+                            if (row.Cells["Yyzf00"].Value != null) dto.Yyzf00 = row.Cells["Yyzf00"].Value.ToString();
+                            if (row.Cells["Ypzsl0"].Value != null) dto.Ypzsl0 = Convert.ToDouble(row.Cells["Ypzsl0"].Value);
+                            if (row.Cells["CFDW00"].Value != null) dto.Zldw00 = row.Cells["CFDW00"].Value.ToString();
+                            if (row.Cells["YYZF00"].Value != null) dto.Yyzf00 = row.Cells["YYZF00"].Value.ToString();
                         }
     
-                        List.Add(DTO);
+                        drugList.Add(dto);
                         #endregion
                     }
-                    if (List.Count > 0)
+                    if (drugList.Count > 0)
                     {
-                        new Xt_ypmbmxHandler().AddUpdateDrug(List);
+                        new Xt_ypmbmxHandler().AddUpdateDrug(drugList);
                     }
                 }
                 else//诊疗
@@ -508,8 +508,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                     if (dgvRow.Cells["tree_Mbid00"].Value.ToString() == mbbh.ToString())
                     {
                         dgvTemplate_tree.CurrentCell = dgvTemplate_tree["tree_Mbnrbz", dgvRow.Index];
-                        string mbbh0 = mbbh.ToString();
-                        BindDrugTemplate(mbbh0);
+                        BindDrugTemplate(mbbh.ToString());
                         break;
                     }
                 }

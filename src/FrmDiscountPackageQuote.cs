@@ -225,16 +225,16 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                          // A blank first entry lets the free-add usage range stay unset. The list
                          // is bound only when the lookup returns at least one row, so with an
                          // empty result the combo keeps no data source.
-                         NameValueEntity o = new NameValueEntity();
-                        o.Name ="";
-                        o.Value = "";
-                        cbCyzjyfList.Add(o);
-                        foreach(com.obvivio.his.model.emr.dto.Vw_zs_cyzjyfDTO obj in cyzjyflist)
+                         NameValueEntity entry = new NameValueEntity();
+                        entry.Name ="";
+                        entry.Value = "";
+                        cbCyzjyfList.Add(entry);
+                        foreach(com.obvivio.his.model.emr.dto.Vw_zs_cyzjyfDTO cyzjyf in cyzjyflist)
                         {
-                            o = new NameValueEntity();
-                            o.Name = obj.Ypyfmc;
-                            o.Value = obj.Yfid00;
-                            cbCyzjyfList.Add(o);
+                            entry = new NameValueEntity();
+                            entry.Name = cyzjyf.Ypyfmc;
+                            entry.Value = cyzjyf.Yfid00;
+                            cbCyzjyfList.Add(entry);
                         }
                         cbCyzjyf.DataSource=cbCyzjyfList;
                     }
@@ -252,8 +252,8 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                     
                     if (sXsMbnr == "4")//检验医嘱
                     {
-                        ArrayList list = CommonHandler.getComboxList(null, null, "BBMC00", "BBID00", "bm_bbzd00", null, " ", "-1", 0);
-                        dgvZl_Bbid00.DataSource = list;
+                        ArrayList bbzdList = CommonHandler.getComboxList(null, null, "BBMC00", "BBID00", "bm_bbzd00", null, " ", "-1", 0);
+                        dgvZl_Bbid00.DataSource = bbzdList;
                         dgvZl_Bbid00.DisplayMember = "name";
                         dgvZl_Bbid00.ValueMember = "value";
                         dgvZl_Bbid00.Visible = true;
@@ -327,19 +327,19 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
             // Categories are looked up for the current user and filtered by Tcxmids. Each node
             // keeps the category number in Tag and the category id in Name, and BindDgv parses
             // Name when loading templates.
-            ArrayList list = Xt_yzmblbHandler.GetCategoryList("", "2", 0, 0, userId, Tcxmids);
+            ArrayList categoryList = Xt_yzmblbHandler.GetCategoryList("", "2", 0, 0, userId, Tcxmids);
             TreeNode node = new TreeNode();
-            if (list.Count > 0)
+            if (categoryList.Count > 0)
             {
-                for (int i = 0; i < list.Count; i++)
+                for (int i = 0; i < categoryList.Count; i++)
                 {
                     //根节点
                     
-                    com.obvivio.his.model.emr.dto.Xt_yzmblbDTO obj = (com.obvivio.his.model.emr.dto.Xt_yzmblbDTO)list[i];
+                    com.obvivio.his.model.emr.dto.Xt_yzmblbDTO category = (com.obvivio.his.model.emr.dto.Xt_yzmblbDTO)categoryList[i];
                     node = new TreeNode();
-                    node.Text = obj.Mblbmc + "【" + obj.Tcxmid + "】";
-                    node.Tag = obj.Mblbbh;
-                    node.Name = obj.Mblbid.ToString();
+                    node.Text = category.Mblbmc + "【" + category.Tcxmid + "】";
+                    node.Tag = category.Mblbbh;
+                    node.Name = category.Mblbid.ToString();
                     tvCategory.Nodes.Add(node);
 
                 }
