@@ -40,10 +40,10 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
 
                 // The service returns null when there is nothing to return. Callers always get a
                 // non-null ArrayList back.
-                object obj = GetOutPutDataFromService.GetSelectObject("OE_BACK_MBFLYY_00004", dto);
-                if (obj != null)
+                object result = GetOutPutDataFromService.GetSelectObject("OE_BACK_MBFLYY_00004", dto);
+                if (result != null)
                 {
-                    return (ArrayList)obj;
+                    return (ArrayList)result;
                 }
                 else { return new ArrayList(); }
             }
@@ -77,10 +77,10 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                 dto.Symbks = symbks;
                 dto.Xdfbz0 = xdfbz0;
 
-                object obj = GetOutPutDataFromService.GetSelectObject("OE_BACK_YZMBYY_00004", dto);
-                if (obj != null)
+                object result = GetOutPutDataFromService.GetSelectObject("OE_BACK_YZMBYY_00004", dto);
+                if (result != null)
                 {
-                    return (ArrayList)obj;
+                    return (ArrayList)result;
                 }
                 else { return new ArrayList(); }
             }
@@ -112,10 +112,10 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                 dto.Mbid00s = mbid00s;
                 dto.Type = type;
 
-                object obj = GetOutPutDataFromService.GetSelectObject("OE_BACK_YPMBYY_00004", dto);
-                if (obj != null)
+                object result = GetOutPutDataFromService.GetSelectObject("OE_BACK_YPMBYY_00004", dto);
+                if (result != null)
                 {
-                    return (ArrayList)obj;
+                    return (ArrayList)result;
                 }
                 else { return new ArrayList(); }
             }
@@ -142,10 +142,10 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                 dto.Mbid00 = mbid00;
                 dto.Mbid00s = mbid00s;
 
-                object obj = GetOutPutDataFromService.GetSelectObject("OE_BACK_ZLMBYY_00004", dto);
-                if (obj != null)
+                object result = GetOutPutDataFromService.GetSelectObject("OE_BACK_ZLMBYY_00004", dto);
+                if (result != null)
                 {
-                    return (ArrayList)obj;
+                    return (ArrayList)result;
                 }
                 else { return new ArrayList(); }
             }
@@ -177,10 +177,10 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                 dto.Ybzxlb = SystemUtil.patient.Ybzxlb;
                 dto.Yfbmbh = yfbmbh;
 
-                object obj = GetOutPutDataFromService.GetSelectObject("OE_BACK_MZCF_REFTEMP", dto);
-                if (obj != null)
+                object result = GetOutPutDataFromService.GetSelectObject("OE_BACK_MZCF_REFTEMP", dto);
+                if (result != null)
                 {
-                    return (ArrayList)obj;
+                    return (ArrayList)result;
                 }
                 else { return new ArrayList(); }
             }
@@ -209,31 +209,31 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
             // dictionary.
             list = new Dictionary<string, string>();
 
-            string sWhere = String.Empty;
+            string ypnm00s = String.Empty;
 
             string sqlstr = " select ypnm00,ypmc00 from XT_YPMBMX";
             sqlstr += " where 1=1  and MXID00 IN (" + ToIdList(mxid00) + ")    order by mbid00";
 
-            DataTable sqliteDT = SqliteQueryMgr.getInstance().queryDataServiceOracle(sqlstr);
-            if (sqliteDT != null && sqliteDT.Rows.Count > 0)
+            DataTable ypmbmxDT = SqliteQueryMgr.getInstance().queryDataServiceOracle(sqlstr);
+            if (ypmbmxDT != null && ypmbmxDT.Rows.Count > 0)
             {
-                for (int sqliteDR = 0; sqliteDR < sqliteDT.Rows.Count; sqliteDR++)
+                for (int i = 0; i < ypmbmxDT.Rows.Count; i++)
                 {
-                    sWhere += sqliteDT.Rows[sqliteDR]["ypnm00"].ToString().Trim() + ",";
+                    ypnm00s += ypmbmxDT.Rows[i]["ypnm00"].ToString().Trim() + ",";
 
-                    if (!list.ContainsKey(sqliteDT.Rows[sqliteDR]["ypnm00"].ToString().Trim()))
+                    if (!list.ContainsKey(ypmbmxDT.Rows[i]["ypnm00"].ToString().Trim()))
                     {
-                        list.Add(sqliteDT.Rows[sqliteDR]["ypnm00"].ToString().Trim(), sqliteDT.Rows[sqliteDR]["ypmc00"].ToString().Trim());
+                        list.Add(ypmbmxDT.Rows[i]["ypnm00"].ToString().Trim(), ypmbmxDT.Rows[i]["ypmc00"].ToString().Trim());
                     }
                 }
             }
-            if (sWhere.Length > 0)
+            if (ypnm00s.Length > 0)
             {
                 // Drops the trailing comma left by the loop. For example, "101,102," becomes
                 // "101,102".
-                sWhere = sWhere.Substring(0, sWhere.Length - 1);
+                ypnm00s = ypnm00s.Substring(0, ypnm00s.Length - 1);
             }
-            return sWhere;
+            return ypnm00s;
         }
 
 
@@ -252,106 +252,106 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                 string sqlstr = " select * from XT_YPMBMX";
                 sqlstr += " where 1=1  and MXID00 IN (" + ToIdList(mxidList) + ")    order by mbid00";
 
-                DataTable sqliteDT = SqliteQueryMgr.getInstance().queryDataServiceOracle(sqlstr);
-                if (sqliteDT != null && sqliteDT.Rows.Count > 0)
+                DataTable ypmbmxDT = SqliteQueryMgr.getInstance().queryDataServiceOracle(sqlstr);
+                if (ypmbmxDT != null && ypmbmxDT.Rows.Count > 0)
                 {
-                    for (int sqliteDR = 0; sqliteDR < sqliteDT.Rows.Count; sqliteDR++)
+                    for (int i = 0; i < ypmbmxDT.Rows.Count; i++)
                     {
                         // Rows whose YPNM00 is not a key in diclist are skipped, so the result can
                         // be shorter than the ID list.
-                        if (diclist.ContainsKey(sqliteDT.Rows[sqliteDR]["YPNM00"].ToString()))
+                        if (diclist.ContainsKey(ypmbmxDT.Rows[i]["YPNM00"].ToString()))
                         {
 
-                            Vw_xt_ypmbmxExtDTO temp = new Vw_xt_ypmbmxExtDTO();
-                            DataRow dr = sqliteDT.Rows[sqliteDR];
-                            Bm_yd0000DTO ypnminfo = diclist[sqliteDT.Rows[sqliteDR]["YPNM00"].ToString()];
+                            Vw_xt_ypmbmxExtDTO dto = new Vw_xt_ypmbmxExtDTO();
+                            DataRow dr = ypmbmxDT.Rows[i];
+                            Bm_yd0000DTO ypnminfo = diclist[ypmbmxDT.Rows[i]["YPNM00"].ToString()];
                          
                             // Writes the dictionary entry's Ypnm00 back into the row before the
                             // later lookups. The drug master, stock and YPNM00 parse below all use
                             // this value rather than the stored one.
                             dr["YPNM00"] = ypnminfo.Ypnm00;
 
-                            temp.Ypmc00 = ypnminfo.Ypmc00;
-                            DataTable sqliteDT2 = Getbm_yd0000(dr["YPNM00"].ToString().Trim()); /**通过通用名查询yd0000,ypyf00**/
+                            dto.Ypmc00 = ypnminfo.Ypmc00;
+                            DataTable yd0000DT = Getbm_yd0000(dr["YPNM00"].ToString().Trim()); /**通过通用名查询yd0000,ypyf00**/
                             // A drug without a drug master row is skipped like one missing from diclist.
-                            if (sqliteDT2.Rows.Count == 0) continue;
+                            if (yd0000DT.Rows.Count == 0) continue;
                             // This usage lookup result is not read anywhere below.
-                            DataTable sqliteDT3 = Getbm_ypyf00(dr["Yfid00"].ToString().Trim());
-                            DataTable sqliteDT4 = Getbm_pc0000(dr["Pcid00"].ToString().Trim());
+                            DataTable ypyf00DT = Getbm_ypyf00(dr["Yfid00"].ToString().Trim());
+                            DataTable pc0000DT = Getbm_pc0000(dr["Pcid00"].ToString().Trim());
 
-                            temp.Mxid00 = Convert.ToInt32(dr["MXID00"].ToString().Trim());
-                            temp.Mbid00 = Convert.ToInt32(dr["MBID00"].ToString().Trim());
-                            temp.Ypnm00 = Convert.ToInt64(dr["YPNM00"].ToString().Trim());
+                            dto.Mxid00 = Convert.ToInt32(dr["MXID00"].ToString().Trim());
+                            dto.Mbid00 = Convert.ToInt32(dr["MBID00"].ToString().Trim());
+                            dto.Ypnm00 = Convert.ToInt64(dr["YPNM00"].ToString().Trim());
 
-                            DataTable sqliteDTYPLB = GetYPLB00(temp.Ypnm00.ToString().Trim());
-                            if (sqliteDTYPLB.Rows.Count > 0)
+                            DataTable yplb00DT = GetYPLB00(dto.Ypnm00.ToString().Trim());
+                            if (yplb00DT.Rows.Count > 0)
                             {
-                                temp.Yblb00 = sqliteDTYPLB.Rows[0]["YBLB00"].ToString(); // 甲类乙类
-                                temp.Yblbmc = sqliteDTYPLB.Rows[0]["YBLBMC"].ToString(); //目前主要用于药品审核中甲类药品进行标记
+                                dto.Yblb00 = yplb00DT.Rows[0]["YBLB00"].ToString(); // 甲类乙类
+                                dto.Yblbmc = yplb00DT.Rows[0]["YBLBMC"].ToString(); //目前主要用于药品审核中甲类药品进行标记
                                 // A null ratio falls back to 0.
-                                temp.Zfbl00 = sqliteDTYPLB.Rows[0]["ZFBL00"] == DBNull.Value ? 0 : Convert.ToInt32(sqliteDTYPLB.Rows[0]["ZFBL00"].ToString()); //定点扶贫
+                                dto.Zfbl00 = yplb00DT.Rows[0]["ZFBL00"] == DBNull.Value ? 0 : Convert.ToInt32(yplb00DT.Rows[0]["ZFBL00"].ToString()); //定点扶贫
                             }
                              
-                            temp.Ypgg00 = sqliteDT2.Rows[0]["YPGG00"].ToString(); //药品规格
-                            temp.Lsdj00 = sqliteDT2.Rows[0]["LSJ000"] == DBNull.Value ? 0 : Convert.ToDouble(sqliteDT2.Rows[0]["LSJ000"].ToString()); //零售单价
+                            dto.Ypgg00 = yd0000DT.Rows[0]["YPGG00"].ToString(); //药品规格
+                            dto.Lsdj00 = yd0000DT.Rows[0]["LSJ000"] == DBNull.Value ? 0 : Convert.ToDouble(yd0000DT.Rows[0]["LSJ000"].ToString()); //零售单价
                             // A price from the outpatient price view for this pharmacy overrides
                             // the master retail price LSJ000 whenever a row exists.
-                            DataTable sqliteDT5 = GetYPDJ(ypnminfo.Ypnm00.ToString().Trim(), yfbmbh); //门诊电子病历零售价
-                            if (sqliteDT5.Rows.Count > 0)
+                            DataTable ypdjDT = GetYPDJ(ypnminfo.Ypnm00.ToString().Trim(), yfbmbh); //门诊电子病历零售价
+                            if (ypdjDT.Rows.Count > 0)
                             {
-                                temp.Lsdj00 = Convert.ToDouble(sqliteDT5.Rows[0]["FYDJ00"].ToString().Trim());
+                                dto.Lsdj00 = Convert.ToDouble(ypdjDT.Rows[0]["FYDJ00"].ToString().Trim());
                             }
-                            if (sqliteDT4.Rows.Count > 0)
+                            if (pc0000DT.Rows.Count > 0)
                             {
-                                temp.Zqcd00 = sqliteDT4.Rows[0]["Zqcd00"] == DBNull.Value ? 0 : Convert.ToInt32(sqliteDT4.Rows[0]["Zqcd00"].ToString());
+                                dto.Zqcd00 = pc0000DT.Rows[0]["Zqcd00"] == DBNull.Value ? 0 : Convert.ToInt32(pc0000DT.Rows[0]["Zqcd00"].ToString());
                             }
-                            temp.Pslx00 = sqliteDT2.Rows[0]["pslx00"].ToString(); //皮试类型
-                            DataTable sqliteDT6 = Getbm_ps0000(sqliteDT2.Rows[0]["pslx00"].ToString());
-                            if (sqliteDT6.Rows.Count == 0)
+                            dto.Pslx00 = yd0000DT.Rows[0]["pslx00"].ToString(); //皮试类型
+                            DataTable ps0000DT = Getbm_ps0000(yd0000DT.Rows[0]["pslx00"].ToString());
+                            if (ps0000DT.Rows.Count == 0)
                             {
-                                temp.Psmc00 = "";
+                                dto.Psmc00 = "";
                             } //药品使用--皮试名称
                             else
                             {
-                                temp.Psmc00 = sqliteDT6.Rows[0]["psmc00"].ToString() == null ? "" : sqliteDT6.Rows[0]["psmc00"].ToString();
+                                dto.Psmc00 = ps0000DT.Rows[0]["psmc00"].ToString() == null ? "" : ps0000DT.Rows[0]["psmc00"].ToString();
                             }
 
                             // These four factors are converted without a null check, so an empty
                             // value in the drug master throws.
-                            temp.F2j000 = Convert.ToDouble(sqliteDT2.Rows[0]["F2j000"].ToString()); //转换率系数
-                            temp.Zjjl2j = Convert.ToDouble(sqliteDT2.Rows[0]["zjjl2j"].ToString()); //转换率系数
-                            temp.K2j000 = Convert.ToDouble(sqliteDT2.Rows[0]["K2j000"].ToString()); //转换率系数
-                            temp.M2j000 = Convert.ToDouble(sqliteDT2.Rows[0]["M2j000"].ToString()); //转换率系数
+                            dto.F2j000 = Convert.ToDouble(yd0000DT.Rows[0]["F2j000"].ToString()); //转换率系数
+                            dto.Zjjl2j = Convert.ToDouble(yd0000DT.Rows[0]["zjjl2j"].ToString()); //转换率系数
+                            dto.K2j000 = Convert.ToDouble(yd0000DT.Rows[0]["K2j000"].ToString()); //转换率系数
+                            dto.M2j000 = Convert.ToDouble(yd0000DT.Rows[0]["M2j000"].ToString()); //转换率系数
                             // With no frequency row, Zqcs00 falls back to 0 and Zqcd00 keeps its
                             // default.
-                            if (sqliteDT4.Rows.Count == 0)
+                            if (pc0000DT.Rows.Count == 0)
                             {
-                                temp.Zqcs00 = 0;
+                                dto.Zqcs00 = 0;
                             } //药品用法--次数
                             else
                             {
-                                temp.Zqcs00 = Convert.ToInt32(sqliteDT4.Rows[0]["Zqcs00"].ToString());
+                                dto.Zqcs00 = Convert.ToInt32(pc0000DT.Rows[0]["Zqcs00"].ToString());
                             } //药品用法--次数
-                            temp.Lbbh00 = sqliteDT2.Rows[0]["LBBH00"].ToString(); //药品类型编号
-                            temp.Mzdj00 = sqliteDT2.Rows[0]["Mzdj00"].ToString();
-                            temp.Dpdj00 = sqliteDT2.Rows[0]["Dpdj00"].ToString();
-                            temp.Sjdj00 = sqliteDT2.Rows[0]["Sjdj00"].ToString();
-                            temp.Jldw00 = sqliteDT2.Rows[0]["Jldw00"].ToString();
-                            temp.Mzkfdw = sqliteDT2.Rows[0]["Mzkfdw"].ToString();
-                            temp.Zjjldw = sqliteDT2.Rows[0]["Zjjldw"].ToString();
-                            temp.Mzfydw = sqliteDT2.Rows[0]["Mzfydw"].ToString();
-                            temp.Kcdw00 = sqliteDT2.Rows[0]["Kcdw00"].ToString();
-                            temp.Zjmzcf = sqliteDT2.Rows[0]["Zjmzcf"].ToString();
-                            DataTable sqliteDT7 = GetYPKCSL(dr["YPNM00"].ToString(),yfbmbh); //药品库存数量
-                            if (sqliteDT7.Rows.Count > 0)
+                            dto.Lbbh00 = yd0000DT.Rows[0]["LBBH00"].ToString(); //药品类型编号
+                            dto.Mzdj00 = yd0000DT.Rows[0]["Mzdj00"].ToString();
+                            dto.Dpdj00 = yd0000DT.Rows[0]["Dpdj00"].ToString();
+                            dto.Sjdj00 = yd0000DT.Rows[0]["Sjdj00"].ToString();
+                            dto.Jldw00 = yd0000DT.Rows[0]["Jldw00"].ToString();
+                            dto.Mzkfdw = yd0000DT.Rows[0]["Mzkfdw"].ToString();
+                            dto.Zjjldw = yd0000DT.Rows[0]["Zjjldw"].ToString();
+                            dto.Mzfydw = yd0000DT.Rows[0]["Mzfydw"].ToString();
+                            dto.Kcdw00 = yd0000DT.Rows[0]["Kcdw00"].ToString();
+                            dto.Zjmzcf = yd0000DT.Rows[0]["Zjmzcf"].ToString();
+                            DataTable ypkcslDT = GetYPKCSL(dr["YPNM00"].ToString(),yfbmbh); //药品库存数量
+                            if (ypkcslDT.Rows.Count > 0)
                             {
                                 try
                                 {
                                     // Stock is rounded up to a whole number. For example, 2.3
                                     // becomes 3. Any conversion failure leaves Ykkcsl unset
                                     // instead of failing the row.
-                                    double kcsl = Math.Ceiling(Convert.ToDouble(sqliteDT7.Rows[0]["SJKCSL"]));
-                                    temp.Ykkcsl = Convert.ToInt32(kcsl);
+                                    double kcsl = Math.Ceiling(Convert.ToDouble(ypkcslDT.Rows[0]["SJKCSL"]));
+                                    dto.Ykkcsl = Convert.ToInt32(kcsl);
                                 }
                                 catch (Exception)
                                 {
@@ -359,7 +359,7 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                                 }
 
                             }
-                            list.Add(temp);
+                            list.Add(dto);
                         
                         }
                     }
@@ -387,10 +387,8 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
         private DataTable GetYPDJ(string ypnm00, string yfbmbh)
         {
 
-            string sqlstr1 = "select * from    VW_YS_FDMYPSR_MZDZBL where ypnm00='" + EscapeSqlText(ypnm00) + "' and yfbmbh='" + EscapeSqlText(yfbmbh) + "' ";
-            DataTable sqliteDT1 = SqliteQueryMgr.getInstance().queryDataServiceOracle(sqlstr1);
-
-            return sqliteDT1;
+            string sql = "select * from    VW_YS_FDMYPSR_MZDZBL where ypnm00='" + EscapeSqlText(ypnm00) + "' and yfbmbh='" + EscapeSqlText(yfbmbh) + "' ";
+            return SqliteQueryMgr.getInstance().queryDataServiceOracle(sql);
         }
 
         /// <summary>
@@ -401,9 +399,8 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
         /// <returns></returns>
         private DataTable GetYPKCSL(string ypnm00, string yfbmbh)
         {
-            string sqlstr1 = "select * from    VW_YS_PTYPKXX_MZDZBL where ypnm00='" + EscapeSqlText(ypnm00) + "' and yfbmbh='" + EscapeSqlText(yfbmbh) + "' ";
-            DataTable sqliteDT1 = SqliteQueryMgr.getInstance().queryDataServiceOracle(sqlstr1);            
-            return sqliteDT1;
+            string sql = "select * from    VW_YS_PTYPKXX_MZDZBL where ypnm00='" + EscapeSqlText(ypnm00) + "' and yfbmbh='" + EscapeSqlText(yfbmbh) + "' ";
+            return SqliteQueryMgr.getInstance().queryDataServiceOracle(sql);
         }
 
         /// <summary>
@@ -411,44 +408,34 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
         /// </summary>
         private DataTable GetYPLB00(string ypnm00)
         {
-            string sqlstr1 = "SELECT YBLB00,ZFBL00,YBLBMC,YPNM00 FROM VW_YS_YBFDMYPSR_MZDZBL where ypnm00='" + EscapeSqlText(ypnm00) + "' ";
-            DataTable sqliteDT1 = SqliteQueryMgr.getInstance().queryDataServiceOracle(sqlstr1);
-
-            return sqliteDT1;
+            string sql = "SELECT YBLB00,ZFBL00,YBLBMC,YPNM00 FROM VW_YS_YBFDMYPSR_MZDZBL where ypnm00='" + EscapeSqlText(ypnm00) + "' ";
+            return SqliteQueryMgr.getInstance().queryDataServiceOracle(sql);
         }
 
         private DataTable Getbm_ps0000(string psid00)
         {
-            string sqlstr1 = " select psmc00 from BM_PS0000 where psid00='" + EscapeSqlText(psid00) + "' ";
-            DataTable sqliteDT1 = SqliteQueryMgr.getInstance().queryDataServiceOracle(sqlstr1);
-
-            return sqliteDT1;
+            string sql = " select psmc00 from BM_PS0000 where psid00='" + EscapeSqlText(psid00) + "' ";
+            return SqliteQueryMgr.getInstance().queryDataServiceOracle(sql);
         }
 
         private DataTable Getbm_yd0000(string ypnm00)
         {
-            string sqlstr1 = " select * from bm_yd0000 where ypnm00='" + EscapeSqlText(ypnm00) + "' ";
-            DataTable sqliteDT1 = SqliteQueryMgr.getInstance().queryDataServiceOracle(sqlstr1);
-
-            return sqliteDT1;
+            string sql = " select * from bm_yd0000 where ypnm00='" + EscapeSqlText(ypnm00) + "' ";
+            return SqliteQueryMgr.getInstance().queryDataServiceOracle(sql);
         }
 
         private DataTable Getbm_ypyf00(string yfid00)
         {
 
-            string sqlstr1 = " select * from BM_YPYF00 where yfid00='" + EscapeSqlText(yfid00) + "' ";
-            DataTable sqliteDT1 = SqliteQueryMgr.getInstance().queryDataServiceOracle(sqlstr1);
-
-            return sqliteDT1;
+            string sql = " select * from BM_YPYF00 where yfid00='" + EscapeSqlText(yfid00) + "' ";
+            return SqliteQueryMgr.getInstance().queryDataServiceOracle(sql);
         }
 
         private DataTable Getbm_pc0000(string pcid00)
         {
 
-            string sqlstr1 = " select * from vw_bm_pc0000 where pcid00='" + EscapeSqlText(pcid00) + "' ";
-            DataTable sqliteDT1 = SqliteQueryMgr.getInstance().queryDataServiceOracle(sqlstr1);
-
-            return sqliteDT1;
+            string sql = " select * from vw_bm_pc0000 where pcid00='" + EscapeSqlText(pcid00) + "' ";
+            return SqliteQueryMgr.getInstance().queryDataServiceOracle(sql);
         }
 
         /// <summary>
@@ -493,10 +480,10 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                 // An empty mbgl00 leaves Mbgl00 unset. A non-numeric value throws FormatException.
                 if (!string.IsNullOrEmpty(mbgl00))
                     dto.Mbgl00 = Convert.ToInt32(mbgl00);
-                object obj = GetOutPutDataFromService.GetSelectObject("OE_BACK_ZLMBYY_00004", dto);
-                if (obj != null)
+                object result = GetOutPutDataFromService.GetSelectObject("OE_BACK_ZLMBYY_00004", dto);
+                if (result != null)
                 {
-                    return (ArrayList)obj;
+                    return (ArrayList)result;
                 }
                 else { return new ArrayList(); }
             }
@@ -522,10 +509,10 @@ namespace Com.Obvivio.OutpatientEMR.PrescriptionTemplateManager
                 dto.Type = type;
                 if (!string.IsNullOrEmpty(mbgl00))
                     dto.Mbgl00 = Convert.ToInt32(mbgl00);
-                object obj = GetOutPutDataFromService.GetSelectObject("OE_BACK_YPMBYY_00004", dto);
-                if (obj != null)
+                object result = GetOutPutDataFromService.GetSelectObject("OE_BACK_YPMBYY_00004", dto);
+                if (result != null)
                 {
-                    return (ArrayList)obj;
+                    return (ArrayList)result;
                 }
                 else { return new ArrayList(); }
             }
