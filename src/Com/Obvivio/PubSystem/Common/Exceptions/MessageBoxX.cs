@@ -32,9 +32,9 @@ namespace Com.Obvivio.PubSystem.Common.Exceptions
             label.Image = (icon == MessageBoxIconX.Warning || icon == MessageBoxIconX.Exclamation ? SystemIcons.Warning : SystemIcons.Error).ToBitmap();
             label.ImageAlign = ContentAlignment.MiddleLeft;
             label.TextAlign = ContentAlignment.MiddleCenter;
-            TextBox text = new TextBox { Text = detail, Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, Dock = DockStyle.Fill };
+            TextBox detailBox = new TextBox { Text = detail, Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, Dock = DockStyle.Fill };
             Button ok = new Button { Text = "确定", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
-            Controls.Add(text);
+            Controls.Add(detailBox);
             Controls.Add(label);
             Controls.Add(ok);
             AcceptButton = ok;
